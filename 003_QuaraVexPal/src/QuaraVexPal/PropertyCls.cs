@@ -1,6 +1,6 @@
 using System;
 
-namespace LorbeVikFenneNex
+namespace QuaraVexPal
 {
     /// <summary>
     /// Plain holder with no constructor, validation or logic, so every property keeps whatever the
