@@ -10,7 +10,7 @@ int port = -1;
 string dataFile = null;
 for (int i = 0; i < args.Length; i++)
 {
-    if (args[i] == "--port" && i + 1 < args.Length) port = int.Parse(args[++i]);
+    if (args[i] == "--port" && i + 1 < args.Length) port = int.TryParse(args[++i], out int n) ? n : -2;
     else if (args[i] == "--data" && i + 1 < args.Length) dataFile = args[++i];
     else if (port < 0 && int.TryParse(args[i], out int p)) port = p;
     else if (dataFile == null) dataFile = args[i];

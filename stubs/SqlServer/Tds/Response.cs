@@ -161,7 +161,7 @@ namespace SqlServerStandIn.Tds
         {
             w.Write(Token.LoginAck);
             w.Write((ushort)(1 + 4 + 1 + 2 * program.Length + 4));
-            w.Write((byte)1);                                  // interface: T-SQL
+            w.Write((byte)0);                                  // interface: SQL_DFLT
             w.Write(new byte[] { 0x74, 0x00, 0x00, 0x04 });    // TDS 7.4
             BVarChar(program);
             w.Write(new byte[] { major, minor, (byte)(build >> 8), (byte)build });

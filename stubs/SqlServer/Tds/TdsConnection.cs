@@ -91,7 +91,7 @@ namespace SqlServerStandIn.Tds
             int requested = BitConverter.ToInt32(d, 8);
             int size = requested < 512 ? 4096 : Math.Min(requested, 32767);
             int dbOffset = BitConverter.ToUInt16(d, 68), dbChars = BitConverter.ToUInt16(d, 70);
-            string database = dbChars == 0 ? "master" : Encoding.Unicode.GetString(d, dbOffset, dbChars * 2);
+            string database = dbChars == 0 ? "master" : Encoding.Unicode.GetString(d, dbOffset, Math.Min(dbChars, 128) * 2);
             try
             {
                 if ((d[25] & 0x80) != 0) throw new SqlError(18456, "Login failed: this stand-in for SQL Server accepts SQL logins only.") { Severity = 14 };
@@ -170,11 +170,10 @@ namespace SqlServerStandIn.Tds
                     status = bare.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase)
                         ? ExecuteSql(parameters, response)
                         : session.ExecuteProcedure(name, parameters, response);
-                }
-                catch (Exception e) { response.Error(e); }
-                if (status.HasValue)
                     for (int i = 0; i < parameters.Count; i++)
                         if (parameters[i].Output) response.ReturnValue(i, parameters[i]);
+                }
+                catch (Exception e) { status = null; response.Error(e); }
                 response.EndProcedure(status);
                 if (!parsed) return;
             }
