@@ -76,11 +76,10 @@ namespace SqlServerStandIn.Tds
                 case 0x3D: case 0x3A: p.Type = SqlType.DateTime; p.Value = DateTimeValue(type == 0x3D ? 8 : 4); return p;
                 case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24:
                     {
-                        U8(); // max length
-                        int n = U8();
+                        int max = U8(), n = U8();
                         p.Type = type switch
                         {
-                            0x26 => n == 8 ? SqlType.BigInt : SqlType.Int, 0x68 => SqlType.Bit, 0x6D => SqlType.Float,
+                            0x26 => max == 8 ? SqlType.BigInt : SqlType.Int, 0x68 => SqlType.Bit, 0x6D => SqlType.Float,
                             0x6E => SqlType.Decimal, 0x6F => SqlType.DateTime, _ => SqlType.VarChar,
                         };
                         if (n == 0) return p;
@@ -171,8 +170,8 @@ namespace SqlServerStandIn.Tds
         {
             if (n == 4) { int days = U16(), minutes = U16(); return Base1900.AddDays(days).AddMinutes(minutes); }
             int d = I32();
-            uint ticks = U32(); // 1/300 s
-            return Base1900.AddDays(d).AddTicks((long)Math.Round(ticks * (TimeSpan.TicksPerSecond / 300.0)));
+            uint ticks = U32(); // 1/300 s, shown to the millisecond as SQL Server does (.997, not .9966667)
+            return Base1900.AddDays(d).AddMilliseconds(Math.Round(ticks * 10 / 3.0));
         }
 
         decimal DecimalValue(int n, int scale)
