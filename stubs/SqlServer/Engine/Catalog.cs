@@ -193,8 +193,9 @@ namespace SqlServerStandIn.Engine
             CreateTableRaw(t);
         }
 
-        void DefineTable(TableInfo t, TableDefinition def)
+        void DefineTable(TableInfo t, TableDefinition def, bool existingData = false)
         {
+            int before = t.Constraints.Count;
             foreach (var d in def.ColumnDefinitions)
             {
                 if (t.Col(d.ColumnIdentifier.Value) != null)
@@ -206,7 +207,7 @@ namespace SqlServerStandIn.Engine
             }
             foreach (var k in def.TableConstraints)
                 if (ConstraintFromDefinition(k, t.Name, null) is ConstraintInfo ci) t.Constraints.Add(ci);
-            foreach (var k in t.Constraints) CheckConstraint(t, k, false);
+            foreach (var k in t.Constraints.Skip(before).ToList()) CheckConstraint(t, k, existingData);
         }
 
         void CreateTableRaw(TableInfo t)
@@ -287,11 +288,10 @@ namespace SqlServerStandIn.Engine
             var t = FindTable(name, false) ?? throw new SqlError(4902, "Cannot find the object \"" + name + "\" because it does not exist or you do not have permissions.");
             var def = st.Definition;
             var copy = Clone(t);
-            DefineTable(copy, def);
+            bool hasRows = Scalar("SELECT 1 FROM " + t.SqlName + " LIMIT 1") != null;
+            DefineTable(copy, def, hasRows);
             var newCols = copy.Cols.Skip(t.Cols.Count).ToList();
             var newKeys = copy.Constraints.Skip(t.Constraints.Count).ToList();
-            foreach (var k in newKeys) CheckConstraint(copy, k, true);
-            bool hasRows = Scalar("SELECT 1 FROM " + t.SqlName + " LIMIT 1") != null;
             foreach (var c in newCols)
                 if (c.NotNull && c.DefaultSql == null && !c.Identity && hasRows)
                     throw new SqlError(4901, "ALTER TABLE only allows columns to be added that can contain nulls, or have a DEFAULT definition specified, or the column being added is an identity or timestamp column, or alternatively if none of the previous conditions are satisfied the table must be empty to allow addition of this column. Column '" + c.Name + "' cannot be added to non-empty table '" + t.Name + "' because it does not satisfy these conditions.");

@@ -696,8 +696,8 @@ namespace SqlServerStandIn.Engine
         static string DatePartArg(ScalarExpression e) => e switch
         {
             ColumnReferenceExpression c => Session.Last(c.MultiPartIdentifier),
-            StringLiteral sl => sl.Value,
-            _ => throw new SqlError(1023, "Invalid parameter 1 specified for datepart.")
+            Literal sl => sl.Value,
+            _ => throw new SqlError(1023, "Invalid parameter 1 specified for datepart (" + e.GetType().Name + ").")
         };
 
         string ConstString(ScalarExpression e, Scope scope)

@@ -189,7 +189,7 @@ namespace SqlServerStandIn.Engine
                 case SqlType.Int: return (int)ToLong(v, t);
                 case SqlType.BigInt: return ToLong(v, t);
                 case SqlType.Float: return v is string s1 ? double.Parse(s1, Inv) : System.Convert.ToDouble(v, Inv);
-                case SqlType.Decimal: return Math.Round(ToDecimal(v), t.Scale, MidpointRounding.AwayFromZero);
+                case SqlType.Decimal: return Math.Round(ToDecimal(v), t.Scale, MidpointRounding.AwayFromZero) + new decimal(0, 0, 0, false, Math.Min(t.Scale, (byte)28));
                 case SqlType.DateTime: return v is string s2 ? ParseDate(s2, "mdy", true) : System.DateTime.FromOADate(System.Convert.ToDouble(v) - 2);
                 case SqlType.VarBinary: return v is byte[] ? v : Encoding.UTF8.GetBytes(ToText(v, null));
                 default: return ToText(v, null);
