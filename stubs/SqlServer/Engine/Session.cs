@@ -481,7 +481,6 @@ namespace SqlServerStandIn.Engine
                     break;
                 case PredicateSetStatement ps:
                     if ((ps.Options & SetOptions.NoCount) != 0) noCount = ps.IsOn;
-                    Done(sink, StatementKind.Other, null);
                     break;
                 case SetCommandStatement sc:
                     foreach (var c in sc.Commands)
@@ -492,7 +491,6 @@ namespace SqlServerStandIn.Engine
                             if (v != "mdy" && v != "dmy" && v != "ymd" && v != "ydm" && v != "myd" && v != "dym") throw new SqlError(2741, "SET DATEFORMAT date order '" + v + "' is invalid.");
                             DateOrder = v;
                         }
-                    Done(sink, StatementKind.Other, null);
                     break;
                 case SetIdentityInsertStatement si:
                 {
@@ -501,7 +499,6 @@ namespace SqlServerStandIn.Engine
                     break;
                 }
                 case SetTransactionIsolationLevelStatement _: case UseStatement _: case SetRowCountStatement _: case SetStatisticsStatement _: case SetOnOffStatement _:
-                    Done(sink, StatementKind.Other, null);
                     break;
                 case CreateTableStatement ct: Atomic(() => CreateTable(ct)); Done(sink, StatementKind.Other, null); break;
                 case AlterTableAddTableElementStatement at: Ddl(() => AlterTableAdd(at)); Done(sink, StatementKind.Other, null); break;
