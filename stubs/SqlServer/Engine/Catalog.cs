@@ -269,7 +269,13 @@ namespace SqlServerStandIn.Engine
             if (k.RefCols.Length != k.Cols.Length)
                 throw new SqlError(8139, "Number of referencing columns in foreign key differs from number of referenced columns, table '" + t.Name + "'.");
             for (int i = 0; i < k.RefCols.Length; i++)
-                k.RefCols[i] = (parent.Col(k.RefCols[i]) ?? throw new SqlError(1770, "Foreign key '" + k.Name + "' references invalid column '" + k.RefCols[i] + "' in referenced table '" + parent.Name + "'.")).Name;
+            {
+                var pc = parent.Col(k.RefCols[i]) ?? throw new SqlError(1770, "Foreign key '" + k.Name + "' references invalid column '" + k.RefCols[i] + "' in referenced table '" + parent.Name + "'.");
+                var cc = t.Col(k.Cols[i]);
+                if (pc.Type.Kind != cc.Type.Kind && !(pc.Type.IsString && cc.Type.IsString) || pc.Type.Kind == SqlType.Decimal && (pc.Type.Precision != cc.Type.Precision || pc.Type.Scale != cc.Type.Scale))
+                    throw new SqlError(1778, "Column '" + parent.Name + "." + pc.Name + "' is not the same data type as referencing column '" + t.Name + "." + cc.Name + "' in foreign key '" + k.Name + "'.");
+                k.RefCols[i] = pc.Name;
+            }
             if (!parent.Constraints.Any(x => x.Kind != "FOREIGN KEY" && x.Cols.Length == k.RefCols.Length && x.Cols.All(c => k.RefCols.Contains(c, StringComparer.OrdinalIgnoreCase))))
                 throw new SqlError(1776, "There are no primary or candidate keys in the referenced table '" + parent.Name + "' that match the referencing column list in the foreign key '" + k.Name + "'.");
             if (!existingData) return;
