@@ -301,7 +301,7 @@ namespace SqlServerStandIn.Engine
             foreach (var c in newCols)
                 if (c.NotNull && c.DefaultSql == null && !c.Identity && hasRows)
                     throw new SqlError(4901, "ALTER TABLE only allows columns to be added that can contain nulls, or have a DEFAULT definition specified, or the column being added is an identity or timestamp column, or alternatively if none of the previous conditions are satisfied the table must be empty to allow addition of this column. Column '" + c.Name + "' cannot be added to non-empty table '" + t.Name + "' because it does not satisfy these conditions.");
-            if (newKeys.Count == 0 && newCols.All(c => !c.Identity && !(c.NotNull && c.DefaultSql == null)))
+            if (newKeys.Count == 0 && newCols.All(c => !c.Identity && !c.NotNull && c.DefaultSql == null))
             {
                 foreach (var c in newCols) Exec("ALTER TABLE " + t.SqlName + " ADD COLUMN " + ColumnSql(c));
                 SchemaChanged();
@@ -367,7 +367,7 @@ namespace SqlServerStandIn.Engine
         /// <summary>Replaces table t by definition n, keeping the rows of the columns both have.</summary>
         void Rebuild(TableInfo t, TableInfo n, List<ConstraintInfo> added)
         {
-            bool own = !InTransaction;
+            bool own = !SqliteInTx;
             var indexes = Rows("SELECT sql FROM " + (t.Temp ? "temp" : "main") + ".sqlite_master WHERE type='index' AND tbl_name=@t COLLATE NOCASE AND sql IS NOT NULL", P("@t", t.Raw))
                 .Select(r => (string)r[0]).ToList();
             string common = string.Join(", ", n.Cols.Where(c => t.Col(c.Name) != null).Select(c => Q(c.Name)));

@@ -111,11 +111,14 @@ namespace SqlServerStandIn.Engine
             {
                 string name = c.ExpressionName.Value;
                 var renames = c.Columns.Select(x => x.Value).ToArray();
+                List<OutCol> Named(List<OutCol> cols) => renames.Length == 0 ? cols
+                    : renames.Length != cols.Count ? throw new SqlError(8158, "'" + name + "' has more columns than were specified in the column list.")
+                    : cols.Select((x, i) => new OutCol { Name = renames[i], SqlName = renames[i], Type = x.Type }).ToList();
                 if (c.QueryExpression is BinaryQueryExpression b)
-                    scope.Ctes[name] = QueryExpr(Leftmost(b), new Scope(scope), renames.Length > 0 ? renames : null).Cols;
-                var q = QueryExpr(c.QueryExpression, new Scope(scope), renames.Length > 0 ? renames : null);
-                scope.Ctes[name] = q.Cols;
-                parts.Add(Q(name) + " AS (" + q.Sql + ")");
+                    scope.Ctes[name] = Named(QueryExpr(Leftmost(b), new Scope(scope), null).Cols);
+                var q = QueryExpr(c.QueryExpression, new Scope(scope), null);
+                scope.Ctes[name] = Named(q.Cols);
+                parts.Add(Q(name) + " (" + string.Join(", ", scope.Ctes[name].Select(x => Q(x.SqlName))) + ") AS (" + q.Sql + ")");
             }
             return "WITH RECURSIVE " + string.Join(", ", parts) + " ";
         }
@@ -816,7 +819,6 @@ namespace SqlServerStandIn.Engine
                     string n = ConstString(args[0], scope);
                     string want = args.Count > 1 ? ConstString(args[1], scope)?.Trim().ToUpperInvariant() : null;
                     n = n?.Split('.').Last().Trim('[', ']');
-                    if (n != null && n.StartsWith("tempdb..", StringComparison.OrdinalIgnoreCase)) n = n.Substring(8);
                     string type = n == null ? null : s.ObjectType(n);
                     return Const(type != null && (want == null || want == type) ? (object)(long)Session.ObjectId(n) : null, TsType.Int);
                 }

@@ -453,7 +453,7 @@ namespace SqlServerStandIn.Engine
             }
         }
 
-        /// <summary>The type of a value whose static type is unknown.</summary>
+        /// <summary>The type of a result column whose static type is unknown, from its values.</summary>
         public static TsType InferType(IEnumerable<object> values)
         {
             TsType t = null;
@@ -465,11 +465,13 @@ namespace SqlServerStandIn.Engine
                     long l => l >= int.MinValue && l <= int.MaxValue ? TsType.Int : TsType.BigInt,
                     double _ => TsType.Float,
                     byte[] _ => TsType.Of("varbinary", -1, null),
+                    string s => TsType.VarChar(s.Length > 8000 ? -1 : 8000),
                     _ => TsType.VarChar(8000)
                 };
-                if (n == null) continue;
-                if (t == null || t.Kind == SqlType.Int && n.Kind != SqlType.Int) t = n;
-                if (t.Kind == SqlType.BigInt && n.Kind == SqlType.Float || t.IsString && n.Kind != SqlType.VarChar && false) t = n;
+                if (n == null || t == n) continue;
+                if (t == null || t.Kind == SqlType.Int && (n.Kind == SqlType.BigInt || n.Kind == SqlType.Float) || t.Kind == SqlType.BigInt && n.Kind == SqlType.Float) t = n;
+                else if (n.IsString || n.Kind == SqlType.VarBinary) t = n;
+                else if (t.Kind == SqlType.VarChar && n.Kind == SqlType.VarChar && n.Length < 0) t = n;
             }
             return t ?? TsType.Int;
         }
