@@ -184,7 +184,7 @@ namespace SqlServerStandIn.Engine
             }
         }
 
-        SqlError KeyError(ConstraintError e, TableInfo t, Func<string, object> value, string verb)
+        SqlError KeyError(ConstraintError e, TableInfo t, Func<string, object> value, string verb, string rowids = null, IEnumerable<KeyValuePair<string, object>> ps = null)
         {
             if (e.Extended == 1555 || e.Extended == 2067)
             {
@@ -199,15 +199,26 @@ namespace SqlServerStandIn.Engine
                 var cn = e.Message.Substring(e.Message.LastIndexOf('.') + 1);
                 return NullError(t.Col(cn) ?? new ColumnInfo { Name = cn }, t, verb);
             }
-            if (e.Extended == 787)
-            {
-                // a parent row still referenced by a child (no cascade), or a cascade that broke another key
-                foreach (var r in Rows("SELECT name, tbl, cols FROM __tsql_constraints WHERE kind='FOREIGN KEY' AND reftbl=@t COLLATE NOCASE" + (verb == "DELETE" ? " AND ondel IS NULL" : " AND onupd IS NULL"), P("@t", t.Name)))
-                    return new SqlError(547, "The " + verb + " statement conflicted with the REFERENCE constraint \"" + r[0] + "\". The conflict occurred in database \"" + Db
-                        + "\", table \"dbo." + r[1] + "\", column '" + ((string)r[2]).Split(',')[0] + "'.");
-                return new SqlError(547, "The " + verb + " statement conflicted with a FOREIGN KEY constraint.");
-            }
+            if (e.Extended == 787) return ReferenceError(t, verb, rowids, ps);
             return new SqlError(547, "The " + verb + " statement conflicted with a CHECK constraint (" + e.Message + ").");
+        }
+
+        /// <summary>A parent row still referenced by a child (no cascade): names the foreign key whose child rows refer to
+        /// the parent rows given by the rowids query.</summary>
+        SqlError ReferenceError(TableInfo t, string verb, string rowids, IEnumerable<KeyValuePair<string, object>> ps)
+        {
+            var fks = Rows("SELECT name, tbl, cols, refcols FROM __tsql_constraints WHERE kind='FOREIGN KEY' AND reftbl=@t COLLATE NOCASE" + (verb == "DELETE" ? " AND ondel IS NULL" : " AND onupd IS NULL"), P("@t", t.Name));
+            object[] hit = fks.FirstOrDefault();
+            if (rowids != null)
+                foreach (var r in fks)
+                {
+                    string[] cols = ((string)r[2]).Split(','), refs = ((string)r[3]).Split(',');
+                    string on = string.Join(" AND ", cols.Select((c, i) => "c." + Q(c) + " = p." + Q(refs[i])));
+                    if (Rows("SELECT 1 FROM main." + Q((string)r[1]) + " c JOIN " + t.SqlName + " p ON " + on + " WHERE p.rowid IN (" + rowids + ") LIMIT 1", ps).Count > 0) { hit = r; break; }
+                }
+            if (hit == null) return new SqlError(547, "The " + verb + " statement conflicted with a FOREIGN KEY constraint.");
+            return new SqlError(547, "The " + verb + " statement conflicted with the REFERENCE constraint \"" + hit[0] + "\". The conflict occurred in database \"" + Db
+                + "\", table \"dbo." + hit[1] + "\", column '" + ((string)hit[2]).Split(',')[0] + "'.");
         }
 
         void InsertRows(TableInfo t, List<ColumnInfo> cols, List<object[]> rows, TsType[] types, string verb)
@@ -359,7 +370,7 @@ namespace SqlServerStandIn.Engine
                         ps.Add(P("@v" + (sets.Count - 1), newRow[t.Cols.IndexOf(c)]));
                     }
                     try { Exec("UPDATE " + t.SqlName + " SET " + string.Join(", ", sets) + " WHERE rowid = @rid", ps); }
-                    catch (ConstraintError e) { throw KeyError(e, t, cn => Val(cn).Item2, "UPDATE"); }
+                    catch (ConstraintError e) { throw KeyError(e, t, cn => Val(cn).Item2, "UPDATE", "@rid", new[] { P("@rid", r[0]) }); }
                 }
                 n = seen.Count;
             });
@@ -381,16 +392,16 @@ namespace SqlServerStandIn.Engine
             var scope = new Scope(null);
             string with = tr.With(st.WithCtesAndXmlNamespaces, scope);
             var (t, alias, from) = TargetAndFrom(spec.Target, spec.FromClause, tr, scope);
+            string ids = "SELECT " + Q(alias) + ".rowid FROM " + from + (spec.WhereClause != null ? " WHERE " + WhereOf(spec.WhereClause, tr, scope) : "")
+                  + (spec.TopRowFilter != null ? " LIMIT " + tr.Scalar(spec.TopRowFilter.Expression, scope).Sql : "");
             string sql = spec.WhereClause == null && spec.FromClause == null && spec.TopRowFilter == null && with.Length == 0
                 ? "DELETE FROM " + t.SqlName
-                : with + "DELETE FROM " + t.SqlName + " WHERE rowid IN (SELECT " + Q(alias) + ".rowid FROM " + from
-                  + (spec.WhereClause != null ? " WHERE " + WhereOf(spec.WhereClause, tr, scope) : "")
-                  + (spec.TopRowFilter != null ? " LIMIT " + tr.Scalar(spec.TopRowFilter.Expression, scope).Sql : "") + ")";
+                : with + "DELETE FROM " + t.SqlName + " WHERE rowid IN (" + ids + ")";
             int n = 0;
             Atomic(() =>
             {
                 try { n = Exec(sql, tr.Params); }
-                catch (ConstraintError e) { throw KeyError(e, t, c => null, "DELETE"); }
+                catch (ConstraintError e) { throw KeyError(e, t, c => null, "DELETE", with.Length == 0 ? ids : null, tr.Params); }
             });
             RowCount = n;
             Done(sink, StatementKind.Delete, n);
