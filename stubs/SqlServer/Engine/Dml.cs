@@ -135,7 +135,7 @@ namespace SqlServerStandIn.Engine
                 case ExecuteInsertSource ex:
                 {
                     var cap = new CaptureSink();
-                    RunExecute(ex.Execute, cap, null);
+                    RunExecute(ex.Execute, cap);
                     foreach (var (c, r) in cap.Sets)
                     {
                         if (c.Length != cols.Count) throw new SqlError(213, "Column name or number of supplied values does not match table definition.");

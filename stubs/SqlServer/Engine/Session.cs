@@ -446,7 +446,6 @@ namespace SqlServerStandIn.Engine
                     { State = Convert.ToByte(Eval(th.State, null), Inv) };
                 case TryCatchStatement tc:
                 {
-                    int depth = frame.Depth;
                     try { return RunBlock(tc.TryStatements.Statements, sink); }
                     catch (SqlError e)
                     {
@@ -457,7 +456,7 @@ namespace SqlServerStandIn.Engine
                         finally { CaughtError = prev; }
                     }
                 }
-                case ExecuteStatement ex: RunExecute(ex.ExecuteSpecification, sink, null); break;
+                case ExecuteStatement ex: RunExecute(ex.ExecuteSpecification, sink); break;
                 case BeginTransactionStatement _:
                     if (TranCount == 0) { Begin(); sink.Transaction(TransactionEvent.Begin); } else TranCount++;
                     break;
@@ -547,7 +546,7 @@ namespace SqlServerStandIn.Engine
             throw new SqlError(number, msg) { Severity = (byte)Math.Min(severity, 25), State = (byte)Math.Max(0, Math.Min(state, 255)) };
         }
 
-        void RunExecute(ExecuteSpecification spec, IResultSink sink, Translator unused)
+        void RunExecute(ExecuteSpecification spec, IResultSink sink)
         {
             switch (spec.ExecutableEntity)
             {
@@ -564,7 +563,6 @@ namespace SqlServerStandIn.Engine
                         else if (p.ParameterValue is ColumnReferenceExpression cr && cr.MultiPartIdentifier?.Identifiers.Count == 1)
                         { a.Value = Session.Last(cr.MultiPartIdentifier); a.Type = TsType.VarChar(-1); }   // EXEC p abc  (an unquoted string)
                         else a.Value = Eval(p.ParameterValue, null, out a.Type);
-                        if (p.IsOutput && p.ParameterValue is VariableReference vr) a.Client = null;
                         args.Add(a);
                     }
                     int rc;

@@ -94,10 +94,9 @@ namespace SqlServerStandIn.Engine
             }
             else if (d is UserDataTypeReference ud) name = ud.Name.BaseIdentifier.Value;
             else throw new SqlError(2715, "Column, parameter, or variable: Cannot find data type.");
-            bool sized = Regex(name);
+            bool sized = name.EndsWith("char", StringComparison.OrdinalIgnoreCase) || name.EndsWith("binary", StringComparison.OrdinalIgnoreCase);
             return TsType.Of(name, args.Count > 0 ? args[0] : sized ? defaultLength : null, args.Count > 1 ? args[1] : null);
         }
-        static bool Regex(string n) => n.EndsWith("char", StringComparison.OrdinalIgnoreCase) || n.EndsWith("binary", StringComparison.OrdinalIgnoreCase);
 
         // ================= queries =================
 
@@ -518,15 +517,14 @@ namespace SqlServerStandIn.Engine
                 {
                     var sb = new StringBuilder("(CASE");
                     TsType t = null;
-                    var thens = new List<Expr>();
                     foreach (var w in sc.WhenClauses)
                     {
                         var th = Scalar(w.ThenExpression, scope);
-                        thens.Add(th); t = TsType.Common(t, th.Type);
+                        t = TsType.Common(t, th.Type);
                         sb.Append(" WHEN " + Bool(w.WhenExpression, scope) + " THEN " + th.Sql);
                     }
                     if (sc.ElseExpression != null) { var el = Scalar(sc.ElseExpression, scope); t = TsType.Common(t, el.Type); sb.Append(" ELSE " + el.Sql); }
-                    return new Expr { Sql = sb.Append(" END)").ToString(), Type = CaseType(t, thens) };
+                    return new Expr { Sql = sb.Append(" END)").ToString(), Type = t };
                 }
                 case SimpleCaseExpression sc:
                 {
@@ -572,8 +570,6 @@ namespace SqlServerStandIn.Engine
                 default: throw Unsupported(e);
             }
         }
-
-        static TsType CaseType(TsType t, List<Expr> thens) => t;
 
         Expr Now() => ddl ? new Expr { Sql = "strftime('%Y-%m-%d %H:%M:%f','now','localtime')", Type = TsType.DateTime }
             : new Expr { Sql = Param(s.Now.ToString(Conv.DateFormat, Inv)), Type = TsType.DateTime };
