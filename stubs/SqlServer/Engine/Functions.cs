@@ -160,6 +160,14 @@ namespace SqlServerStandIn.Engine
                 if (a[0] is not string t) return 0L;
                 try { Conv.ParseDate(t, s.DateOrder, false); return 1L; } catch (SqlError) { return 0L; }
             });
+            F("tformat", a =>
+            {
+                if (a[0] == null || a[2] == null) return null;
+                var t = a[1] is string d && d.Length > 0 ? TypeCache(d) : null;
+                string f = Conv.ToText(a[2], null);
+                if (t?.Kind == SqlType.DateTime || t == null && a[0] is string) return Date(a[0], s).ToString(f, Inv);
+                return Conv.ToDecimal(a[0] is string n ? Conv.Convert(n, null, TsType.Float) : a[0]).ToString(f, Inv);
+            });
             F2("tnewid", a => Guid.NewGuid().ToString().ToUpperInvariant());
             F2("trand", a => Random.Shared.NextDouble());
         }

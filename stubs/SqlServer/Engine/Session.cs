@@ -417,7 +417,7 @@ namespace SqlServerStandIn.Engine
                 case DeclareTableVariableStatement dt:
                 {
                     string n = dt.Body.VariableName.Value;
-                    if (frame.Vars.ContainsKey(n)) throw new SqlError(134, "The variable name '" + n + "' has already been declared. Variable names must be unique within a query batch or stored procedure.");
+                    if (frame.Vars.ContainsKey(n)) break;   // declared once, as if at compile time (e.g. inside a WHILE)
                     var t = new TableInfo { Name = n, Temp = true, Raw = TempName(n) };
                     DefineTable(t, dt.Body.Definition);
                     TryExec("DROP TABLE IF EXISTS temp." + Q(t.Raw));

@@ -843,6 +843,21 @@ namespace SqlServerStandIn.Engine
                 case "ERROR_STATE": return Const(s.CaughtError == null ? null : (object)(long)s.CaughtError.State, TsType.Int);
                 case "ERROR_LINE": return Const(s.CaughtError == null ? null : (object)(long)s.CaughtError.Line, TsType.Int);
                 case "ERROR_PROCEDURE": return Const(s.CaughtError?.Procedure, TsType.NVarChar(128));
+                case "SERVERPROPERTY":
+                {
+                    string prop = ConstString(args[0], scope) ?? "";
+                    object v = prop.ToLowerInvariant() switch
+                    {
+                        "productversion" => "15.0.2000.5", "edition" => "Developer Edition (64-bit)", "engineedition" => 3L, "productlevel" => "RTM",
+                        "servername" or "machinename" => Environment.MachineName, "collation" => "SQL_Latin1_General_CP1_CI_AS", _ => null
+                    };
+                    return Const(v, v is long ? TsType.Int : TsType.NVarChar(128));
+                }
+                case "FORMAT":
+                {
+                    var x = A(0);
+                    return new Expr { Sql = "tformat(" + x.Sql + ", " + Literal(x.Type?.Decl() ?? "") + ", " + A(1).Sql + ")", Type = TsType.NVarChar(4000) };
+                }
                 case "XACT_STATE": return Const(s.TranCount > 0 ? 1L : 0L, TsType.Int);
                 default: throw new SqlError(195, "'" + f.FunctionName.Value + "' is not a recognized built-in function name.");
             }
