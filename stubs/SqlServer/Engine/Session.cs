@@ -359,6 +359,7 @@ namespace SqlServerStandIn.Engine
 
         Flow Run(TSqlStatement st, IResultSink sink)
         {
+            Now = DateTime.Now;
             try { return RunStatement(st, sink); }
             catch (SqlError e) when (!e.Data.Contains("placed"))
             {
@@ -509,6 +510,8 @@ namespace SqlServerStandIn.Engine
                 case DropIndexStatement _: Done(sink, StatementKind.Other, null); break;
                 case ProcedureStatementBody pb: Atomic(() => engine.SaveProcedure(this, pb)); Done(sink, StatementKind.Other, null); break;
                 case DropProcedureStatement dp: Atomic(() => engine.DropProcedures(this, dp)); Done(sink, StatementKind.Other, null); break;
+                case TSqlStatement other when other.GetType().Name.StartsWith("Set"):
+                    break;   // other SET options (TEXTSIZE, LANGUAGE, DATEFIRST, LOCK_TIMEOUT, ...) are accepted and ignored
                 default:
                     throw new SqlError(40000, "The SQL Server stand-in does not support the statement " + st.GetType().Name.Replace("Statement", "") + ".");
             }
