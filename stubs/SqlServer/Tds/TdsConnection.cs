@@ -161,7 +161,11 @@ namespace SqlServerStandIn.Tds
                     int nameLength = r.U16();
                     string name = nameLength != 0xFFFF ? r.Ucs2(nameLength) : ProcName(r.U16());
                     r.U16(); // option flags
-                    while (!r.AtEnd && r.Peek() is not (0x80 or 0xFE or 0xFF)) parameters.Add(r.ReadParameter());
+                    while (!r.AtEnd && r.Peek() is not (0x80 or 0xFE or 0xFF))
+                    {
+                        var p = r.ReadParameter();
+                        if (!r.LastWasDefault) parameters.Add(p);
+                    }
                     if (!r.AtEnd) r.U8(); // separator before the next RPC
                     parsed = true;
                     foreach (var p in parameters)

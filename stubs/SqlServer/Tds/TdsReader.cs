@@ -56,11 +56,16 @@ namespace SqlServerStandIn.Tds
             return v;
         }
 
+        /// <summary>Set by ReadParameter when the client marked the parameter "default value" (a null value): it counts as not supplied.</summary>
+        public bool LastWasDefault;
+
         /// <summary>One RPC parameter: B_VARCHAR name, status flags, TYPE_INFO, value.</summary>
         public Parameter ReadParameter()
         {
             var p = new Parameter { Name = BVarChar() };
-            p.Output = (U8() & 0x01) != 0;
+            byte status = U8();
+            p.Output = (status & 0x01) != 0;
+            LastWasDefault = (status & 0x02) != 0;
             byte type = U8();
             switch (type)
             {
