@@ -30,7 +30,7 @@ namespace QuaraVex
             string rrr = string.Empty;
 
             DateTime dtopdate = DateTime.Today;
-            DataTable dt = ObjSqlHelp.U_ExecuteQueryDataTable("select * from asplconfig where cfgvarname='LTD_TOTALTRANSACTION'");
+            DataTable dt = ObjSqlHelp.U_ExecuteQueryDataTable("select * from DrarobexConfig where cfgvarname='LTD_TOTALTRANSACTION'");
             if (dt.Rows.Count > 0)
             {
                 dtopdate = Convert.ToDateTime(dt.Rows[0]["cfgvarvalue"].ToString());
@@ -143,7 +143,7 @@ namespace QuaraVex
                 smtp.Send(mail);
 
                 // update LTD_TOTALTRANSACTION to todays date
-                string strSql1 = "Update Asplconfig set cfgvarvalue='" + DateTime.Today.ToString("yyyy.MM.dd") + "' where cfgvarname='LTD_TOTALTRANSACTION'";
+                string strSql1 = "Update DrarobexConfig set cfgvarvalue='" + DateTime.Today.ToString("yyyy.MM.dd") + "' where cfgvarname='LTD_TOTALTRANSACTION'";
                 int xyz = ObjSqlHelp.U_ExecuteNonQuery(strSql1);
             }
                 

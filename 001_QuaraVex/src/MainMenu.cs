@@ -314,7 +314,7 @@ namespace QuaraVex
             string strMailBody = string.Empty;
             try
             {
-                dtV = objSql.U_ExecuteQueryDataTable("select * from asplconfig where cfgvarname='LTD_TOTALTRANSACTION'");
+                dtV = objSql.U_ExecuteQueryDataTable("select * from DrarobexConfig where cfgvarname='LTD_TOTALTRANSACTION'");
                 if (dtV.Rows.Count > 0)
                 {
                     // lastRunningDate is still today at midnight here. A stored date equal to
@@ -335,7 +335,7 @@ namespace QuaraVex
                 {
                     // On the first run the marker row is created with today's date, and the mail
                     // for today is still sent below.
-                    sqlText = "Insert into Asplconfig values('LTD_TOTALTRANSACTION','" + DateTime.Today.ToString("yyyy.MM.dd") + "')";
+                    sqlText = "Insert into DrarobexConfig values('LTD_TOTALTRANSACTION','" + DateTime.Today.ToString("yyyy.MM.dd") + "')";
                     i = objSql.U_ExecuteNonQuery(sqlText);
                 }
 
@@ -464,7 +464,7 @@ namespace QuaraVex
 
                         // The run date is stored only after Send returns. If sending throws, the
                         // outer catch skips this line, so the next start sends again.
-                        sqlText = "Update Asplconfig set cfgvarvalue='" + DateTime.Today.ToString("yyyy.MM.dd") + "' where cfgvarname='LTD_TOTALTRANSACTION'";
+                        sqlText = "Update DrarobexConfig set cfgvarvalue='" + DateTime.Today.ToString("yyyy.MM.dd") + "' where cfgvarname='LTD_TOTALTRANSACTION'";
                         i = objSql.U_ExecuteNonQuery(sqlText);
                     }
                 }

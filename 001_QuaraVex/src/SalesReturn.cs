@@ -794,7 +794,7 @@ namespace QuaraVex
 
                     if (v_Count > 0 && x_Recno == 0)
                     {
-                        SqlCommand cmd = new SqlCommand("Select Billno from Temppurchaseno",Conn);
+                        SqlCommand cmd = new SqlCommand("Select Billno from TempBillno",Conn);
                         cmd.Transaction = Tran;
                         txtBillno.Text = cmd.ExecuteScalar().ToString();
                     }

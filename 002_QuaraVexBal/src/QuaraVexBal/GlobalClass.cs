@@ -226,6 +226,10 @@ namespace QuaraVexBal
                 { "ItemMaster","IsActive","int","","null","0","0"},
                 { "ItemMaster","UserId","varchar","10","null","0","0"},
                 { "ItemMaster","Lupdate","datetime","","null","0","0"},
+
+                { "Images","ItemCode","varchar","20","not null","0","0"},
+                { "Images","ImageFileName","varchar","200","null","0","0"},
+                { "Images","ImageData","image","","null","0","0"},
                  
                 
                 { "MenuMaster","MenuId","int","","not null","0","0"},
@@ -542,7 +546,7 @@ namespace QuaraVexBal
             { "alter table menumaster add constraint menumaster_menuid_pk primary key(menuid)"},
 
             { "alter table accountgroups add constraint accountgroups_actgroupcode_pk primary key(actgroupcode)"},
-            { "alter table asplconfig add constraint asplconfig_CfgVarName_pk primary key(CfgVarName)"},
+            { "alter table DrarobexConfig add constraint DrarobexConfig_CfgVarName_pk primary key(CfgVarName)"},
             { "alter table usermaster add constraint usermaster_userid_pk primary key(userid)"},
             { "alter table userrights add constraint userrights_userid_menuid_pk primary key (userid,menuid)"},
             { "alter table userrights add constraint userrights_userid_fk foreign key(userid) references usermaster"},

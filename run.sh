@@ -1,0 +1,19 @@
+#!/usr/bin/env bash
+# Starts QuaraVex: builds what is missing, starts the SQL Server stand-in (stubs/SqlServer) on the
+# port of App.config's ConnectionString over a data file beside the program unless it already runs,
+# then runs QuaraVex.exe under Mono with Indian regional settings.
+set -euo pipefail
+cd "$(dirname "$0")"
+bin=001_QuaraVex/bin/Debug/net48
+server=stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll
+dotnet build QuaraVex.sln -nologo -v q
+port=$(grep -o '127\.0\.0\.1,[0-9]*' 001_QuaraVex/App.config | cut -d, -f2)
+if ! (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; then
+  dotnet "$server" "$port" "$bin/QuaraVex.db" > "$bin/SqlServer.log" 2>&1 &
+  until grep -q '^listening' "$bin/SqlServer.log" 2>/dev/null; do
+    kill -0 $! 2>/dev/null || { cat "$bin/SqlServer.log"; exit 1; }
+    sleep 0.2
+  done
+fi
+cd "$bin"
+LANG=en_IN.UTF-8 MONO_IOMAP=all exec mono QuaraVex.exe
