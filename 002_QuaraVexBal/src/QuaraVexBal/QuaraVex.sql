@@ -36,6 +36,32 @@ AS
 SELECT FormName AS FORMNAME FROM MenuMaster WHERE MainMenuId <> 0 AND MenuText = @P_MENUTEXT
 GO
 
+-- Accounts: lookups and AccountMaster (step 4)
+
+-- Items, HSN codes, groups and bill lookups (step 5)
+
+-- Reports through the report viewer (steps 6 and 16)
+
+-- Purchase, Contra and the ledger postings (step 7)
+
+-- Item Groups, HSN Master and Item Master (step 8)
+
+-- Sales (step 9)
+
+-- Sales returns (step 10)
+
+-- Sales receipts (step 11)
+
+-- Purchase returns (step 12)
+
+-- Vouchers: Journal, Payments, Receipts (step 13)
+
+-- Account Ledger and Trial Balance (step 14)
+
+-- GST reports and the Purchase Register (step 15)
+
+-- GSTR-1 and GSTR-2 (step 17)
+
 -- Seed rows: what a new shop needs for the jobs to run.
 IF NOT EXISTS (SELECT * FROM UserMaster WHERE UserID = 'ADMIN')
     INSERT INTO UserMaster (UserID, UserName, startdate, adminyn, ActiveYN) VALUES ('ADMIN', 'ADMINISTRATOR', '20200401', 'Y', 'Y')
