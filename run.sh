@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
-# Starts QuaraVex: builds what is missing, starts the SQL Server stand-in (stubs/SqlServer) on the
-# port of App.config's ConnectionString over a data file beside the program unless it already runs,
-# then runs QuaraVex.exe under Mono with Indian regional settings.
+# Starts QuaraVex: builds what is missing (the printer stand-in of stubs/Printer with it), starts the
+# SQL Server stand-in (stubs/SqlServer) on the port of App.config's ConnectionString over a data file
+# beside the program unless it already runs, then runs QuaraVex.exe under Mono with Indian regional settings.
 set -euo pipefail
 cd "$(dirname "$0")"
 bin=001_QuaraVex/bin/Debug/net48

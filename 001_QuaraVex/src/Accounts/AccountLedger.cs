@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 
-using QuaraVex.Sales;
-
 using QuaraVexBal;
 using QuaraVexPal;
 
@@ -929,7 +927,7 @@ namespace QuaraVex.Accounts
                                     v_TransAmt = Convert.ToDecimal(dataGridView1.CurrentRow.Cells["DEBIT"].Value.ToString().Trim().Length != 0 ? dataGridView1.CurrentRow.Cells["DEBIT"].Value.ToString() : "0");
                                     if (v_passedfrom == "SALE")
                                     {
-                                        Sales.Sales objSales = new Sales.Sales(v_Voucherno);
+                                        Sales objSales = new Sales(v_Voucherno);
                                         objSales.Closing += new System.ComponentModel.CancelEventHandler(objVoucherEntry_Closing);
                                         objSales.ShowDialog();
                                     }

@@ -37,6 +37,117 @@ SELECT FormName AS FORMNAME FROM MenuMaster WHERE MainMenuId <> 0 AND MenuText =
 GO
 
 -- Accounts: lookups and AccountMaster (step 4)
+IF OBJECT_ID('Lov_Accounts', 'P') IS NOT NULL DROP PROCEDURE Lov_Accounts
+GO
+-- The accounts of one group, of several (written as the callers quote them: 100201','100202) or of
+-- all groups when @P_ACTGROUPCODE is NULL, whose code starts with or whose name holds @P_SKEY.
+CREATE PROCEDURE Lov_Accounts @P_ACTGROUPCODE varchar(100) = NULL, @P_SKEY varchar(50) = NULL
+AS
+SELECT a.AccountCode, a.AccountName, a.Address1, a.Address2, d.MOBILENO AS Mobileno, g.ACTGROUPNAME AS ActGroupName
+FROM AccountMaster a
+LEFT JOIN AccountDetails d ON d.ACCOUNTCODE = a.AccountCode
+LEFT JOIN AccountGroups g ON g.ACTGROUPCODE = a.ActGroupCode
+WHERE (@P_ACTGROUPCODE IS NULL OR CHARINDEX('''' + a.ActGroupCode + '''', '''' + @P_ACTGROUPCODE + '''') > 0)
+  AND (ISNULL(@P_SKEY, '') = '' OR a.AccountCode LIKE @P_SKEY + '%' OR a.AccountName LIKE '%' + @P_SKEY + '%')
+ORDER BY a.AccountName, a.AccountCode
+GO
+IF OBJECT_ID('Lov_StateList', 'P') IS NOT NULL DROP PROCEDURE Lov_StateList
+GO
+CREATE PROCEDURE Lov_StateList @P_SKEY varchar(50) = NULL
+AS
+SELECT STATECODE, STATENAME FROM StateMaster
+WHERE ISNULL(@P_SKEY, '') = '' OR STATECODE LIKE @P_SKEY + '%' OR STATENAME LIKE '%' + @P_SKEY + '%'
+ORDER BY STATENAME
+GO
+IF OBJECT_ID('Lov_AccountGroups', 'P') IS NOT NULL DROP PROCEDURE Lov_AccountGroups
+GO
+CREATE PROCEDURE Lov_AccountGroups @P_SKEY varchar(50) = NULL
+AS
+SELECT ACTGROUPCODE, ACTGROUPNAME FROM AccountGroups
+WHERE ISNULL(@P_SKEY, '') = '' OR ACTGROUPCODE LIKE @P_SKEY + '%' OR ACTGROUPNAME LIKE '%' + @P_SKEY + '%'
+ORDER BY ACTGROUPNAME
+GO
+IF OBJECT_ID('Common_AccountDetails', 'P') IS NOT NULL DROP PROCEDURE Common_AccountDetails
+GO
+-- One account with its state, group and AccountDetails row. No table holds a card number: an
+-- account with a credit limit may buy on credit, and its code stands as its card number (CCNO).
+CREATE PROCEDURE Common_AccountDetails @P_FY varchar(2) = NULL, @P_ACCOUNTCODE varchar(10) = NULL
+AS
+SELECT a.AccountCode AS ACCOUNTCODE, a.AccountName AS ACCOUNTNAME, a.Address1 AS ADDRESS1, a.Address2 AS ADDRESS2,
+       a.Address3 AS ADDRESS3, a.StateCode AS STATECODE, s.STATENAME, a.gstin AS GSTIN, a.ActGroupCode AS ACTGROUPCODE,
+       g.ACTGROUPNAME, a.CD1, a.MaxCrdAmt AS MAXCRDAMT, a.StartDate AS STARTDATE, a.AccountStatus AS ACCOUNTSTATUS,
+       CASE WHEN a.MaxCrdAmt > 0 THEN a.AccountCode ELSE '' END AS CCNO,
+       d.MOBILENO AS mobileno, d.mobileno2, d.EMAILID AS emailid
+FROM AccountMaster a
+LEFT JOIN StateMaster s ON s.STATECODE = a.StateCode
+LEFT JOIN AccountGroups g ON g.ACTGROUPCODE = a.ActGroupCode
+LEFT JOIN AccountDetails d ON d.ACCOUNTCODE = a.AccountCode
+WHERE a.AccountCode = @P_ACCOUNTCODE
+GO
+IF OBJECT_ID('Common_MobileDetails', 'P') IS NOT NULL DROP PROCEDURE Common_MobileDetails
+GO
+CREATE PROCEDURE Common_MobileDetails @P_mobileno varchar(20) = NULL
+AS
+SELECT a.AccountCode AS accountcode, a.AccountName AS accountname, a.Address1 AS address1, a.Address2 AS address2, a.Address3 AS address3
+FROM AccountMaster a JOIN AccountDetails d ON d.ACCOUNTCODE = a.AccountCode
+WHERE d.MOBILENO = @P_mobileno OR d.mobileno2 = @P_mobileno
+ORDER BY a.AccountCode
+GO
+IF OBJECT_ID('Lov_AccountLedgerPurchaseList', 'P') IS NOT NULL DROP PROCEDURE Lov_AccountLedgerPurchaseList
+GO
+-- The supplier's purchase bills (and pending bills carried in AccountPendings) up to the voucher
+-- date, less those in @P_BILLNO (written as a','b) and those another payment voucher has taken.
+CREATE PROCEDURE Lov_AccountLedgerPurchaseList @P_FY varchar(2) = NULL, @P_ACCOUNTCODE varchar(10) = NULL, @P_DT1 datetime = NULL,
+    @P_BILLNO varchar(8000) = NULL, @P_VOUCHERNO varchar(20) = NULL
+AS
+SELECT b.Billno, b.FY, b.TransDate, b.Invoiceno, b.InvoiceDate, b.BillAmt
+FROM (SELECT Billno, FY, Transdate AS TransDate, Invoiceno, Invoicedate AS InvoiceDate, Invamt AS BillAmt
+      FROM PurchaseMaster WHERE Accountcode = @P_ACCOUNTCODE
+      UNION ALL
+      SELECT Billno, FY, TransDate, Invoiceno, InvoiceDate, BillAmt
+      FROM AccountPendings WHERE AccountCode = @P_ACCOUNTCODE) b
+WHERE b.TransDate <= @P_DT1
+  AND CHARINDEX('''' + b.Billno + '''', '''' + ISNULL(@P_BILLNO, '') + '''') = 0
+  AND NOT EXISTS (SELECT * FROM AccountLedger l
+                  WHERE l.PassedFrom = 'PAYMENTS' AND l.TType = 'D' AND l.AccountCode = @P_ACCOUNTCODE AND l.TransID = b.Billno
+                    AND NOT (l.FY = @P_FY AND l.VOUCHERNO = ISNULL(@P_VOUCHERNO, '')))
+ORDER BY b.TransDate, b.Billno
+GO
+IF OBJECT_ID('AccountMaster_Insert', 'P') IS NOT NULL DROP PROCEDURE AccountMaster_Insert
+GO
+CREATE PROCEDURE AccountMaster_Insert @P_AccountCode varchar(10), @P_AccountName varchar(50), @P_Address1 varchar(50) = NULL,
+    @P_Address2 varchar(50) = NULL, @P_Address3 varchar(50) = NULL, @P_StateCode varchar(2) = NULL, @P_gstin varchar(50) = NULL,
+    @P_ActGroupCode varchar(10) = NULL, @P_CD1 numeric(6,2) = 0, @P_MaxCrdAmt numeric(12,2) = 0, @P_StartDate datetime = NULL,
+    @P_Mobileno varchar(20) = NULL, @P_Mobileno2 varchar(20) = NULL, @P_Emailid varchar(100) = NULL, @P_UserID varchar(10) = NULL
+AS
+INSERT INTO AccountMaster (AccountCode, AccountName, Address1, Address2, Address3, StateCode, gstin, ActGroupCode, CD1, MaxCrdAmt, StartDate, UserID)
+VALUES (@P_AccountCode, @P_AccountName, @P_Address1, @P_Address2, @P_Address3, @P_StateCode, @P_gstin, @P_ActGroupCode, @P_CD1, @P_MaxCrdAmt, @P_StartDate, @P_UserID)
+INSERT INTO AccountDetails (ACCOUNTCODE, MOBILENO, mobileno2, EMAILID) VALUES (@P_AccountCode, @P_Mobileno, @P_Mobileno2, @P_Emailid)
+GO
+IF OBJECT_ID('AccountMaster_Update', 'P') IS NOT NULL DROP PROCEDURE AccountMaster_Update
+GO
+CREATE PROCEDURE AccountMaster_Update @P_AccountCode varchar(10), @P_AccountName varchar(50), @P_Address1 varchar(50) = NULL,
+    @P_Address2 varchar(50) = NULL, @P_Address3 varchar(50) = NULL, @P_StateCode varchar(2) = NULL, @P_gstin varchar(50) = NULL,
+    @P_ActGroupCode varchar(10) = NULL, @P_CD1 numeric(6,2) = 0, @P_MaxCrdAmt numeric(12,2) = 0, @P_StartDate datetime = NULL,
+    @P_Mobileno varchar(20) = NULL, @P_Mobileno2 varchar(20) = NULL, @P_Emailid varchar(100) = NULL, @P_UserID varchar(10) = NULL
+AS
+UPDATE AccountMaster SET AccountName = @P_AccountName, Address1 = @P_Address1, Address2 = @P_Address2, Address3 = @P_Address3,
+    StateCode = @P_StateCode, gstin = @P_gstin, ActGroupCode = @P_ActGroupCode, CD1 = @P_CD1, MaxCrdAmt = @P_MaxCrdAmt,
+    StartDate = @P_StartDate, UserID = @P_UserID
+WHERE AccountCode = @P_AccountCode
+-- The seeded accounts have no AccountDetails row until their first update.
+IF EXISTS (SELECT * FROM AccountDetails WHERE ACCOUNTCODE = @P_AccountCode)
+    UPDATE AccountDetails SET MOBILENO = @P_Mobileno, mobileno2 = @P_Mobileno2, EMAILID = @P_Emailid WHERE ACCOUNTCODE = @P_AccountCode
+ELSE
+    INSERT INTO AccountDetails (ACCOUNTCODE, MOBILENO, mobileno2, EMAILID) VALUES (@P_AccountCode, @P_Mobileno, @P_Mobileno2, @P_Emailid)
+GO
+IF OBJECT_ID('AccountMaster_Delete', 'P') IS NOT NULL DROP PROCEDURE AccountMaster_Delete
+GO
+CREATE PROCEDURE AccountMaster_Delete @P_AccountCode varchar(10)
+AS
+DELETE FROM AccountDetails WHERE ACCOUNTCODE = @P_AccountCode
+DELETE FROM AccountMaster WHERE AccountCode = @P_AccountCode
+GO
 
 -- Items, HSN codes, groups and bill lookups (step 5)
 

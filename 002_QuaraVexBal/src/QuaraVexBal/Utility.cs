@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Windows.Forms;
 
 namespace QuaraVexBal
 {
@@ -43,6 +44,91 @@ namespace QuaraVexBal
             catch (Exception)
             {
                 return false;
+            }
+        }
+
+        static string[] x_Ones = { "Zero", "One", "Two", "Three", "Four", "Five", "Six", "Seven", "Eight", "Nine", "Ten",
+                                   "Eleven", "Twelve", "Thirteen", "Fourteen", "Fifteen", "Sixteen", "Seventeen", "Eighteen", "Nineteen" };
+        static string[] x_Tens = { "", "", "Twenty", "Thirty", "Forty", "Fifty", "Sixty", "Seventy", "Eighty", "Ninety" };
+
+        /// <summary>
+        /// An amount in words as the sales invoice prints it, in the Indian way (crore, lakh,
+        /// thousand, hundred), each word after a space: 150050.75 gives " One Lakh Fifty Thousand
+        /// Fifty and Seventy Five Paise Only", 0 gives " Zero Only".
+        /// </summary>
+        public static string Number2WordsConverter(decimal p_Amount)
+        {
+            p_Amount = Math.Round(p_Amount, 2);
+            long v_Rupees = (long)Math.Truncate(p_Amount);
+            int v_Paise = (int)((p_Amount - v_Rupees) * 100);
+            string v_Words = v_Rupees > 0 ? Words(v_Rupees) : string.Empty;
+            if (v_Paise > 0)
+            {
+                v_Words = v_Words + (v_Words.Length > 0 ? " and" : string.Empty) + Words(v_Paise) + " Paise";
+            }
+            return (v_Words.Length > 0 ? v_Words : " Zero") + " Only";
+        }
+
+        static string Words(long p_Number)
+        {
+            string v_Words = string.Empty;
+            if (p_Number >= 10000000)
+            {
+                v_Words = Words(p_Number / 10000000) + " Crore";
+                p_Number %= 10000000;
+            }
+            if (p_Number >= 100000)
+            {
+                v_Words += Words(p_Number / 100000) + " Lakh";
+                p_Number %= 100000;
+            }
+            if (p_Number >= 1000)
+            {
+                v_Words += Words(p_Number / 1000) + " Thousand";
+                p_Number %= 1000;
+            }
+            if (p_Number >= 100)
+            {
+                v_Words += " " + x_Ones[p_Number / 100] + " Hundred";
+                p_Number %= 100;
+            }
+            if (p_Number >= 20)
+            {
+                v_Words += " " + x_Tens[p_Number / 10];
+                p_Number %= 10;
+            }
+            if (p_Number > 0)
+            {
+                v_Words += " " + x_Ones[p_Number];
+            }
+            return v_Words;
+        }
+
+        /// <summary>
+        /// The date typed into a picker, kept inside the financial year (a date before G_FYFROM
+        /// becomes G_FYFROM, one after G_FYTO becomes G_FYTO), as the pickers show it: dd/MM/yyyy.
+        /// </summary>
+        public static string DateValidation(string p_Date)
+        {
+            DateTime v_Date = Convert.ToDateTime(p_Date);
+            if (v_Date < Convert.ToDateTime(MyGlobals.G_FYFROM))
+                v_Date = Convert.ToDateTime(MyGlobals.G_FYFROM);
+            else if (v_Date > Convert.ToDateTime(MyGlobals.G_FYTO))
+                v_Date = Convert.ToDateTime(MyGlobals.G_FYTO);
+            return v_Date.ToString("dd/MM/yyyy");
+        }
+
+        /// <summary>
+        /// Empties every text box on the control and on the controls inside it (panels, group
+        /// boxes), as a screen does when it starts a new entry.
+        /// </summary>
+        public static void ClearTexBoxes(Control p_Control)
+        {
+            foreach (Control v_Control in p_Control.Controls)
+            {
+                if (v_Control is TextBox)
+                    ((TextBox)v_Control).Clear();
+                ClearTexBoxes(v_Control);
             }
         }
     }
