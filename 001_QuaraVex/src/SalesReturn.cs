@@ -202,6 +202,9 @@ namespace QuaraVex
 
         private void SalesReturn_Load(object sender, EventArgs e)
         {
+            ddlShopno.DataSource = ObjSml.Lov_Shops(Property);
+            ddlShopno.ValueMember = "shopno";
+            ddlShopno.DisplayMember = "shopname";
             if (!v_CalledRoutine)
             {
                 SendKeys.Send("{tab}{end}");                      
@@ -408,7 +411,7 @@ namespace QuaraVex
                 }
                 else if (e.KeyCode == Keys.F3 && "admin".ToUpper().Contains(MyGlobals.G_USERID.ToUpper()) && (dataGridView1.Columns[dataGridView1.CurrentCell.ColumnIndex].Name == "ITEMCODE" || dataGridView1.Columns[dataGridView1.CurrentCell.ColumnIndex].Name == "SALERATE"))
                 {
-                    ItemMaster ItemMaster = new ItemMaster(dataGridView1.CurrentRow.Cells["ITEMCODE"].EditedFormattedValue.ToString(), Convert.ToDecimal(dataGridView1.CurrentRow.Cells["mrp"].EditedFormattedValue.ToString().Trim().Length > 0 ? dataGridView1.CurrentRow.Cells["mrp"].EditedFormattedValue.ToString() : "0"), Convert.ToDecimal(dataGridView1.CurrentRow.Cells["purchRATE"].EditedFormattedValue.ToString().Trim().Length > 0 ? dataGridView1.CurrentRow.Cells["purchRATE"].EditedFormattedValue.ToString() : "0"));
+                    ItemMaster ItemMaster = new ItemMaster(dataGridView1.CurrentRow.Cells["ITEMCODE"].EditedFormattedValue.ToString(), 0, Convert.ToDecimal(dataGridView1.CurrentRow.Cells["purchRATE"].EditedFormattedValue.ToString().Trim().Length > 0 ? dataGridView1.CurrentRow.Cells["purchRATE"].EditedFormattedValue.ToString() : "0"));
                     ItemMaster.Closing += new System.ComponentModel.CancelEventHandler(ObjItemMaster_Closing);
                     ItemMaster.ShowDialog();
                 }
@@ -1054,6 +1057,7 @@ namespace QuaraVex
                     }
                 }
 
+                RowCalculations();
                 WriteSalesReturn();
             }
 
@@ -1342,7 +1346,7 @@ namespace QuaraVex
                         else
                             x_ExUP = false;
 
-                        x_ItCount = Convert.ToInt32(ds.Tables[0].Rows[0]["REMARKS"].ToString().Trim().Length > 0 ? ds.Tables[0].Rows[0]["REMARKS"].ToString() : "0");
+                        x_ItCount = Convert.ToInt32(ds.Tables[0].Rows[0]["ITCOUNT"].ToString().Trim().Length > 0 ? ds.Tables[0].Rows[0]["ITCOUNT"].ToString() : "0");
 
                         //  DISPLAY OPENING BALANCE        
                         Property.XDT1 = this.dtpTransdate.Value;

@@ -160,6 +160,130 @@ GO
 -- Sales (step 9)
 
 -- Sales returns (step 10)
+IF OBJECT_ID('SalesReturn_NextBillno', 'P') IS NOT NULL DROP PROCEDURE SalesReturn_NextBillno
+GO
+CREATE PROCEDURE SalesReturn_NextBillno @P_FY varchar(2)
+AS
+SELECT CAST(ISNULL(MAX(CAST(Billno AS int)), 0) + 1 AS varchar(20)) AS BILLNO FROM SalesReturn WHERE FY = @P_FY
+GO
+IF OBJECT_ID('SalesReturn_SalesDetails', 'P') IS NOT NULL DROP PROCEDURE SalesReturn_SalesDetails
+GO
+CREATE PROCEDURE SalesReturn_SalesDetails @P_FY varchar(2), @P_Billno varchar(20)
+AS
+-- The header, of shop 1 (the firm, the one shop Lov_Shops gives); then the lines (History rows of Ttype 'R'),
+-- each with the date of the sale it returns from and the quantity of that sale no other return has taken.
+SELECT '1' AS shopno, r.Accountcode AS ACCOUNTCODE, 'N' AS LOCKEDYN, r.Transdate AS TRANSDATE, r.Accountname AS ACCOUNTNAME,
+       a.Address1 AS ADDRESS1, a.Address2 AS ADDRESS2, a.Address3 AS ADDRESS3, a.StateCode AS statecode, s.STATENAME AS statename,
+       r.PymtType AS PYMTTYPE, r.Itcount AS ITCOUNT
+FROM SalesReturn r
+LEFT JOIN AccountMaster a ON a.AccountCode = r.Accountcode
+LEFT JOIN StateMaster s ON s.STATECODE = a.StateCode
+WHERE r.FY = @P_FY AND r.Billno = @P_Billno
+SELECT h.ItemCode AS ITEMCODE, i.ItemName AS ITEMNAME, h.Billno2,
+       (SELECT SUM(b.Qty) FROM History b WHERE b.FY = h.FY AND b.Ttype = 'S' AND b.Billno = h.Billno2 AND b.ItemCode = h.ItemCode
+           AND b.PurchRate = h.PurchRate)
+       - ISNULL((SELECT SUM(o.Qty) FROM History o WHERE o.FY = h.FY AND o.Ttype = 'R' AND o.Billno <> h.Billno AND o.Billno2 = h.Billno2
+           AND o.ItemCode = h.ItemCode AND o.PurchRate = h.PurchRate), 0) AS BilledQty,
+       CONVERT(varchar(10), m.Transdate, 103) AS Transdate, h.PurchRate, h.SaleRate AS SALERATE, h.BasicRate AS BASICRATE, h.Qty AS QTY,
+       h.DiscPerc AS DISCPERC, h.DiscAmt AS DISCAMT, h.gst, h.cgst AS CGST, h.cgstamt AS CGSTAMT, h.sgst AS SGST, h.sgstamt AS SGSTAMT,
+       h.igst AS IGST, h.igstamt AS IGSTAMT, h.Amount AS AMOUNT
+FROM History h
+LEFT JOIN ItemMaster i ON i.ItemCode = h.ItemCode
+LEFT JOIN SalesMaster m ON m.FY = h.FY AND m.Billno = h.Billno2
+WHERE h.FY = @P_FY AND h.Billno = @P_Billno AND h.Ttype = 'R'
+ORDER BY h.Ordinalno
+GO
+IF OBJECT_ID('SalesReturn_ItemPurchased', 'P') IS NOT NULL DROP PROCEDURE SalesReturn_ItemPurchased
+GO
+CREATE PROCEDURE SalesReturn_ItemPurchased @P_FY varchar(2), @P_Billno varchar(20), @P_ACCOUNTCODE varchar(10), @P_ITEMCODE varchar(20),
+    @P_DT1 datetime
+AS
+-- The party's sales of the item up to the return's date, latest first, one row per bill and rate, with the
+-- quantity that other returns have not taken back yet.
+SELECT Billno, Transdate, PymtType, PurchRate, SALERATE, BASICRATE, BilledQty, gst
+FROM (SELECT h.Billno, CONVERT(varchar(10), m.Transdate, 103) AS Transdate, m.Transdate AS SaleDate, m.PymtType, h.PurchRate,
+             h.SaleRate AS SALERATE, h.BasicRate AS BASICRATE, h.gst,
+             SUM(h.Qty) - ISNULL((SELECT SUM(r.Qty) FROM History r WHERE r.FY = @P_FY AND r.Ttype = 'R' AND r.Billno <> @P_Billno
+                 AND r.Billno2 = h.Billno AND r.ItemCode = @P_ITEMCODE AND r.PurchRate = h.PurchRate), 0) AS BilledQty
+      FROM History h JOIN SalesMaster m ON m.FY = h.FY AND m.Billno = h.Billno
+      WHERE h.FY = @P_FY AND h.Ttype = 'S' AND h.AccountCode = @P_ACCOUNTCODE AND h.ItemCode = @P_ITEMCODE AND m.Transdate <= @P_DT1
+      GROUP BY h.Billno, m.Transdate, m.PymtType, h.PurchRate, h.SaleRate, h.BasicRate, h.gst) q
+WHERE BilledQty > 0
+ORDER BY SaleDate DESC, Billno DESC
+GO
+IF OBJECT_ID('SalesReturn_Insert', 'P') IS NOT NULL DROP PROCEDURE SalesReturn_Insert
+GO
+CREATE PROCEDURE SalesReturn_Insert @P_FY varchar(2), @P_SHOPNO int = NULL, @P_Billno varchar(20), @P_Transdate datetime,
+    @P_AccountCode varchar(10), @P_AccountName varchar(100), @P_PymtTYPE varchar(1), @P_SaleAmt numeric(12,2), @P_DiscAmt numeric(9,2),
+    @P_CGSTAMT numeric(9,2), @P_SGSTAMT numeric(9,2), @P_IGSTAMT numeric(9,2), @P_BillAmt numeric(12,2), @P_ItCount int,
+    @P_UserID varchar(10)
+AS
+-- The return takes the next free number of the year, which the screen reads back from TempBillno.
+DECLARE @v_Billno varchar(20)
+SELECT @v_Billno = CAST(ISNULL(MAX(CAST(Billno AS int)), 0) + 1 AS varchar(20)) FROM SalesReturn WHERE FY = @P_FY
+INSERT INTO SalesReturn (FY, Billno, Transdate, PymtType, Accountcode, Accountname, SaleAmt, DiscAmt, cgstamt, sgstamt, igstamt,
+    BillAmt, RndAmt, Itcount, Userid)
+VALUES (@P_FY, @v_Billno, @P_Transdate, @P_PymtTYPE, @P_AccountCode, @P_AccountName, @P_SaleAmt, @P_DiscAmt, @P_CGSTAMT, @P_SGSTAMT,
+    @P_IGSTAMT, @P_BillAmt, ROUND(@P_BillAmt, 0), @P_ItCount, @P_UserID)
+DELETE FROM TempBillno
+INSERT INTO TempBillno (Billno, USERID) VALUES (@v_Billno, @P_UserID)
+GO
+IF OBJECT_ID('SalesReturn_Update', 'P') IS NOT NULL DROP PROCEDURE SalesReturn_Update
+GO
+CREATE PROCEDURE SalesReturn_Update @P_FY varchar(2), @P_SHOPNO int = NULL, @P_Billno varchar(20), @P_Transdate datetime,
+    @P_AccountCode varchar(10), @P_AccountName varchar(100), @P_PymtTYPE varchar(1), @P_SaleAmt numeric(12,2), @P_DiscAmt numeric(9,2),
+    @P_CGSTAMT numeric(9,2), @P_SGSTAMT numeric(9,2), @P_IGSTAMT numeric(9,2), @P_BillAmt numeric(12,2), @P_ItCount int,
+    @P_UserID varchar(10)
+AS
+-- The old lines go; the screen writes the return's lines again (none for a delete, which zeroes the amounts).
+UPDATE SalesReturn SET Transdate = @P_Transdate, PymtType = @P_PymtTYPE, Accountcode = @P_AccountCode, Accountname = @P_AccountName,
+    SaleAmt = @P_SaleAmt, DiscAmt = @P_DiscAmt, cgstamt = @P_CGSTAMT, sgstamt = @P_SGSTAMT, igstamt = @P_IGSTAMT, BillAmt = @P_BillAmt,
+    RndAmt = ROUND(@P_BillAmt, 0), Itcount = @P_ItCount, Userid = @P_UserID
+WHERE FY = @P_FY AND Billno = @P_Billno
+DELETE FROM History WHERE FY = @P_FY AND Billno = @P_Billno AND Ttype = 'R'
+GO
+IF OBJECT_ID('SalesReturn_InsertHistory', 'P') IS NOT NULL DROP PROCEDURE SalesReturn_InsertHistory
+GO
+CREATE PROCEDURE SalesReturn_InsertHistory @P_FY varchar(2), @P_SHOPNO int = NULL, @P_Billno varchar(20), @P_Billno2 varchar(20),
+    @P_Transdate datetime, @P_AccountCode varchar(10), @P_ItemCode varchar(20), @P_PurchRate numeric(12,3), @P_SaleRate numeric(9,2),
+    @P_BasicRate numeric(12,4), @P_Qty numeric(9,3), @P_DiscPerc numeric(7,2), @P_DiscAmt numeric(9,2), @P_GST numeric(6,2),
+    @P_CGST numeric(6,2), @P_CGSTAMT numeric(9,2), @P_SGST numeric(6,2), @P_SGSTAMT numeric(9,2), @P_IGST numeric(6,2),
+    @P_IGSTAMT numeric(9,2), @P_Amount numeric(12,2), @P_UserId varchar(10), @P_Ordinalno int
+AS
+-- A line of the return, Ttype 'R', on the batch (Mrp) of the sale line it returns from.
+DECLARE @v_Mrp numeric(9,2)
+SELECT @v_Mrp = MAX(Mrp) FROM History
+WHERE FY = @P_FY AND Ttype = 'S' AND Billno = @P_Billno2 AND ItemCode = @P_ItemCode AND PurchRate = @P_PurchRate
+INSERT INTO History (FY, Billno, Billno2, Transdate, Ttype, AccountCode, ItemCode, Mrp, PurchRate, SaleRate, BasicRate, Qty, DiscPerc,
+    DiscAmt, gst, cgst, cgstamt, sgst, sgstamt, igst, igstamt, Amount, Ordinalno, UserID)
+VALUES (@P_FY, @P_Billno, @P_Billno2, @P_Transdate, 'R', @P_AccountCode, @P_ItemCode, @v_Mrp, @P_PurchRate, @P_SaleRate, @P_BasicRate,
+    @P_Qty, @P_DiscPerc, @P_DiscAmt, @P_GST, @P_CGST, @P_CGSTAMT, @P_SGST, @P_SGSTAMT, @P_IGST, @P_IGSTAMT, @P_Amount, @P_Ordinalno,
+    @P_UserId)
+GO
+IF OBJECT_ID('SalesReturn_UpdateStock_Forward', 'P') IS NOT NULL DROP PROCEDURE SalesReturn_UpdateStock_Forward
+GO
+CREATE PROCEDURE SalesReturn_UpdateStock_Forward @P_FY varchar(2), @P_Billno varchar(20)
+AS
+-- The return's lines put their quantities back into the stock of their batches.
+UPDATE s SET SRQty = ISNULL(s.SRQty, 0) + h.Qty, BQty = ISNULL(s.BQty, 0) + h.Qty
+FROM Stockmaster s
+JOIN (SELECT ItemCode, Mrp, PurchRate, SUM(Qty) AS Qty FROM History
+      WHERE FY = @P_FY AND Billno = @P_Billno AND Ttype = 'R' GROUP BY ItemCode, Mrp, PurchRate) h
+  ON h.ItemCode = s.Itemcode AND h.Mrp = s.Mrp AND h.PurchRate = s.PurchRate
+WHERE s.fy = @P_FY
+GO
+IF OBJECT_ID('SalesReturn_UpdateStock_Reverse', 'P') IS NOT NULL DROP PROCEDURE SalesReturn_UpdateStock_Reverse
+GO
+CREATE PROCEDURE SalesReturn_UpdateStock_Reverse @P_FY varchar(2), @P_Billno varchar(20)
+AS
+-- The return's saved lines take their quantities out of the stock of their batches again.
+UPDATE s SET SRQty = ISNULL(s.SRQty, 0) - h.Qty, BQty = ISNULL(s.BQty, 0) - h.Qty
+FROM Stockmaster s
+JOIN (SELECT ItemCode, Mrp, PurchRate, SUM(Qty) AS Qty FROM History
+      WHERE FY = @P_FY AND Billno = @P_Billno AND Ttype = 'R' GROUP BY ItemCode, Mrp, PurchRate) h
+  ON h.ItemCode = s.Itemcode AND h.Mrp = s.Mrp AND h.PurchRate = s.PurchRate
+WHERE s.fy = @P_FY
+GO
 
 -- Sales receipts (step 11)
 
