@@ -58,8 +58,9 @@ namespace QuaraVex
                 MyGlobals.G_STATECODE = row["STATECODE"].ToString();
                 MyGlobals.G_PHONENO = row["Phoneno"].ToString();
                 MyGlobals.G_GSTIN = row["GSTIN"].ToString();
-                MyGlobals.G_FYFROM = Convert.ToDateTime(row["YEARFROM"]).ToString("dd-MMM-yyyy");
-                MyGlobals.G_FYTO = Convert.ToDateTime(row["YEARTO"]).ToString("dd-MMM-yyyy");
+                // The screens put these into their date pickers' Text, which takes the pickers' dd/MM/yyyy.
+                MyGlobals.G_FYFROM = Convert.ToDateTime(row["YEARFROM"]).ToString("dd/MM/yyyy");
+                MyGlobals.G_FYTO = Convert.ToDateTime(row["YEARTO"]).ToString("dd/MM/yyyy");
             }
             return true;
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -52,8 +53,8 @@ namespace QuaraVex.Tests
             Assert.Equal("ADMIN", MyGlobals.G_USERID);
             Assert.Equal("Y", MyGlobals.G_ADMINYN);
             Assert.Equal("Northwind Retail Co.", MyGlobals.G_FIRMNAME);
-            Assert.Equal("01-Apr-2020", MyGlobals.G_FYFROM);
-            Assert.Equal("31-Mar-2021", MyGlobals.G_FYTO);
+            Assert.Equal(new DateTime(2020, 4, 1), Convert.ToDateTime(MyGlobals.G_FYFROM));
+            Assert.Equal(new DateTime(2021, 3, 31), Convert.ToDateTime(MyGlobals.G_FYTO));
             // The keys of G_InsertUpdateMasterTable hold: a second menu row with MenuId 1 is refused.
             Assert.Equal(0, connect.ddlOperation("Insert into MenuMaster(MenuID,MainMenuId,MenuOrder,MenuText,FormName,IsActive) Values('1','0','0','X','NULL','1')"));
 
