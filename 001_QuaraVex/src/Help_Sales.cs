@@ -159,7 +159,7 @@ namespace QuaraVex
         {
             try
             {
-                if (dataGridView1.Rows.Count > 0)
+                if (dataGridView1.Rows.Count > 0 && dataGridView1.CurrentRow != null)
                 {
                     // Every selection change updates v_Billno, so after the dialog closes the
                     // caller reads the bill number of the last current row.

@@ -39,6 +39,78 @@ GO
 -- Accounts: lookups and AccountMaster (step 4)
 
 -- Items, HSN codes, groups and bill lookups (step 5)
+IF OBJECT_ID('Lov_Items', 'P') IS NOT NULL DROP PROCEDURE Lov_Items
+GO
+-- Help_Items: one row per item and rate of the year (an item without a rate shows once, with zeros).
+CREATE PROCEDURE Lov_Items @P_FY varchar(2), @P_SKEY varchar(100)
+AS
+SELECT i.ItemCode AS ITEMCODE, i.ItemName AS ITEMNAME, i.hsncode AS HSNCODE,
+       ISNULL(s.Mrp, 0) AS mrp, ISNULL(s.PurchRate, 0) AS PurchRate, ISNULL(s.Salerate, 0) AS SALERATE,
+       ISNULL(s.Basicrate, 0) AS BASICRATE, ISNULL(s.gst, ISNULL(i.gst, 0)) AS gst, ISNULL(s.cess, ISNULL(i.cess, 0)) AS cess
+FROM ItemMaster i LEFT OUTER JOIN Stockmaster s ON s.Itemcode = i.ItemCode AND s.fy = @P_FY
+WHERE i.ItemCode LIKE @P_SKEY + '%' OR i.ItemName LIKE '%' + @P_SKEY + '%'
+ORDER BY i.ItemName, i.ItemCode, s.Mrp, s.PurchRate
+GO
+IF OBJECT_ID('Lov_CommCodes', 'P') IS NOT NULL DROP PROCEDURE Lov_CommCodes
+GO
+CREATE PROCEDURE Lov_CommCodes @P_SKEY varchar(50)
+AS
+SELECT hsncode AS HSNCODE, hsndesc AS HSNDESC FROM CommodityMaster
+WHERE hsncode LIKE @P_SKEY + '%' OR hsndesc LIKE '%' + @P_SKEY + '%'
+ORDER BY hsncode
+GO
+IF OBJECT_ID('Lov_ItemGroups', 'P') IS NOT NULL DROP PROCEDURE Lov_ItemGroups
+GO
+-- Help_ItemGroups and ItemMaster's group list; both send @P_SelectallYN = 'N' (no "all" row).
+CREATE PROCEDURE Lov_ItemGroups @P_SKEY varchar(50), @P_SelectallYN varchar(1)
+AS
+SELECT ItemGroup AS itemgroup, ItemGroupName AS itemgroupname FROM ItemGroups
+WHERE ItemGroup LIKE @P_SKEY + '%' OR ItemGroupName LIKE '%' + @P_SKEY + '%'
+ORDER BY ItemGroupName
+GO
+IF OBJECT_ID('Lov_Sales', 'P') IS NOT NULL DROP PROCEDURE Lov_Sales
+GO
+-- Help_Sales: the latest @P_TOPN bills of the year.
+CREATE PROCEDURE Lov_Sales @P_FY varchar(2), @P_TOPN int, @P_SKEY varchar(100)
+AS
+SELECT TOP (@P_TOPN) Billno, CONVERT(varchar(10), Transdate, 103) AS TransDate, PosBillno AS billno2,
+       Accountcode AS AccountCode, Accountname AS AccountName, PymtType, SaleAmt,
+       ISNULL(cgstamt, 0) + ISNULL(sgstamt, 0) + ISNULL(igstamt, 0) AS GSTAMT, cessamt, cd2, FrtAmt AS frtamt,
+       BillAmt, Itcount AS ITCOUNT
+FROM SalesMaster
+WHERE FY = @P_FY AND (Billno LIKE @P_SKEY + '%' OR Accountname LIKE '%' + @P_SKEY + '%')
+ORDER BY SalesMaster.Transdate DESC, Billno DESC
+GO
+IF OBJECT_ID('Lov_SalesReturn', 'P') IS NOT NULL DROP PROCEDURE Lov_SalesReturn
+GO
+CREATE PROCEDURE Lov_SalesReturn @P_FY varchar(2), @P_SKEY varchar(100)
+AS
+SELECT Billno, CONVERT(varchar(10), Transdate, 103) AS TransDate, Accountcode AS AccountCode, Accountname AS AccountName,
+       PymtType, SaleAmt, ISNULL(cgstamt, 0) + ISNULL(sgstamt, 0) + ISNULL(igstamt, 0) AS GSTAMT, BillAmt, Itcount AS ITCOUNT
+FROM SalesReturn
+WHERE FY = @P_FY AND (Billno LIKE @P_SKEY + '%' OR Accountname LIKE '%' + @P_SKEY + '%')
+ORDER BY SalesReturn.Transdate DESC, Billno DESC
+GO
+IF OBJECT_ID('Lov_SalesReceipts', 'P') IS NOT NULL DROP PROCEDURE Lov_SalesReceipts
+GO
+CREATE PROCEDURE Lov_SalesReceipts @P_FY varchar(2), @P_SKEY varchar(100)
+AS
+SELECT r.Receiptno, CONVERT(varchar(10), r.Transdate, 103) AS TransDate, r.PymtMode, a.AccountName, r.Chequeno,
+       r.ReceiptAmt, r.DiscAmt
+FROM ReceiptMaster r LEFT OUTER JOIN AccountMaster a ON a.AccountCode = r.PymtMode
+WHERE r.FY = @P_FY AND (r.Receiptno LIKE @P_SKEY + '%' OR r.PymtMode LIKE @P_SKEY + '%' OR a.AccountName LIKE '%' + @P_SKEY + '%')
+ORDER BY r.Transdate DESC, r.Receiptno DESC
+GO
+IF OBJECT_ID('Lov_PurchaseReturn', 'P') IS NOT NULL DROP PROCEDURE Lov_PurchaseReturn
+GO
+CREATE PROCEDURE Lov_PurchaseReturn @P_FY varchar(2), @P_SKEY varchar(100)
+AS
+SELECT p.Billno, CONVERT(varchar(10), p.Transdate, 103) AS TransDate, p.Accountcode AS AccountCode, a.AccountName,
+       p.Purchamt, ISNULL(p.cgstamt, 0) + ISNULL(p.sgstamt, 0) + ISNULL(p.igstamt, 0) AS GSTAMT, p.Invamt, p.ItCount
+FROM PurchaseReturn p LEFT OUTER JOIN AccountMaster a ON a.AccountCode = p.Accountcode
+WHERE p.FY = @P_FY AND (p.Billno LIKE @P_SKEY + '%' OR a.AccountName LIKE '%' + @P_SKEY + '%')
+ORDER BY p.Transdate DESC, p.Billno DESC
+GO
 
 -- Reports through the report viewer (steps 6 and 16)
 

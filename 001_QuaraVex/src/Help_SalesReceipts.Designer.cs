@@ -1,0 +1,201 @@
+namespace QuaraVex
+{
+    partial class Help_SalesReceipts
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Help_SalesReceipts));
+            this.txtSearchStr = new System.Windows.Forms.TextBox();
+            this.dataGridView1 = new System.Windows.Forms.DataGridView();
+            this.RECEIPTNO = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.TransDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.PymtMode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.AccountName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Chequeno = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ReceiptAmt = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.DiscAmt = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // txtSearchStr
+            // 
+            this.txtSearchStr.BackColor = System.Drawing.Color.Blue;
+            this.txtSearchStr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtSearchStr.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtSearchStr.ForeColor = System.Drawing.Color.Yellow;
+            this.txtSearchStr.Location = new System.Drawing.Point(-2, 525);
+            this.txtSearchStr.Name = "txtSearchStr";
+            this.txtSearchStr.Size = new System.Drawing.Size(637, 20);
+            this.txtSearchStr.TabIndex = 0;
+            this.txtSearchStr.TextChanged += new System.EventHandler(this.txtSearchStr_TextChanged);
+            this.txtSearchStr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSearchStr_KeyDown);
+            // 
+            // dataGridView1
+            // 
+            this.dataGridView1.AllowUserToAddRows = false;
+            this.dataGridView1.AllowUserToDeleteRows = false;
+            this.dataGridView1.AllowUserToResizeColumns = false;
+            this.dataGridView1.AllowUserToResizeRows = false;
+            this.dataGridView1.BackgroundColor = System.Drawing.Color.White;
+            dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.dataGridView1.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.dataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.RECEIPTNO,
+            this.TransDate,
+            this.PymtMode,
+            this.AccountName,
+            this.Chequeno,
+            this.ReceiptAmt,
+            this.DiscAmt});
+            this.dataGridView1.Location = new System.Drawing.Point(0, 0);
+            this.dataGridView1.MultiSelect = false;
+            this.dataGridView1.Name = "dataGridView1";
+            this.dataGridView1.ReadOnly = true;
+            this.dataGridView1.RowHeadersVisible = false;
+            this.dataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dataGridView1.Size = new System.Drawing.Size(635, 525);
+            this.dataGridView1.TabIndex = 2;
+            this.dataGridView1.SelectionChanged += new System.EventHandler(this.dataGridView1_SelectionChanged);
+            this.dataGridView1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dataGridView1_KeyDown);
+            this.dataGridView1.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.dataGridView1_MouseDoubleClick);
+            // 
+            // RECEIPTNO
+            // 
+            this.RECEIPTNO.DataPropertyName = "Receiptno";
+            this.RECEIPTNO.HeaderText = "ReceiptNo";
+            this.RECEIPTNO.Name = "RECEIPTNO";
+            this.RECEIPTNO.ReadOnly = true;
+            this.RECEIPTNO.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.RECEIPTNO.Width = 75;
+            // 
+            // TransDate
+            // 
+            this.TransDate.DataPropertyName = "TransDate";
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            this.TransDate.DefaultCellStyle = dataGridViewCellStyle2;
+            this.TransDate.HeaderText = "Date";
+            this.TransDate.Name = "TransDate";
+            this.TransDate.ReadOnly = true;
+            this.TransDate.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.TransDate.Width = 75;
+            // 
+            // PymtMode
+            // 
+            this.PymtMode.DataPropertyName = "PymtMode";
+            this.PymtMode.HeaderText = "PymtMode";
+            this.PymtMode.Name = "PymtMode";
+            this.PymtMode.ReadOnly = true;
+            this.PymtMode.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.PymtMode.Width = 70;
+            // 
+            // AccountName
+            // 
+            this.AccountName.DataPropertyName = "AccountName";
+            this.AccountName.HeaderText = "Cash/Bank";
+            this.AccountName.Name = "AccountName";
+            this.AccountName.ReadOnly = true;
+            this.AccountName.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.AccountName.Width = 185;
+            // 
+            // Chequeno
+            // 
+            this.Chequeno.DataPropertyName = "Chequeno";
+            this.Chequeno.HeaderText = "ChequeNo";
+            this.Chequeno.Name = "Chequeno";
+            this.Chequeno.ReadOnly = true;
+            this.Chequeno.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.Chequeno.Width = 80;
+            // 
+            // ReceiptAmt
+            // 
+            this.ReceiptAmt.DataPropertyName = "ReceiptAmt";
+            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.ReceiptAmt.DefaultCellStyle = dataGridViewCellStyle3;
+            this.ReceiptAmt.HeaderText = "Amount";
+            this.ReceiptAmt.Name = "ReceiptAmt";
+            this.ReceiptAmt.ReadOnly = true;
+            this.ReceiptAmt.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.ReceiptAmt.Width = 70;
+            // 
+            // DiscAmt
+            // 
+            this.DiscAmt.DataPropertyName = "DiscAmt";
+            dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.DiscAmt.DefaultCellStyle = dataGridViewCellStyle4;
+            this.DiscAmt.HeaderText = "Discount";
+            this.DiscAmt.Name = "DiscAmt";
+            this.DiscAmt.ReadOnly = true;
+            this.DiscAmt.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.DiscAmt.Width = 60;
+            // 
+            // Help_SalesReceipts
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoSize = true;
+            this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.ClientSize = new System.Drawing.Size(635, 543);
+            this.Controls.Add(this.dataGridView1);
+            this.Controls.Add(this.txtSearchStr);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "Help_SalesReceipts";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Select";
+            this.Load += new System.EventHandler(this.Help_SalesReceipts_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.TextBox txtSearchStr;
+        private System.Windows.Forms.DataGridView dataGridView1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RECEIPTNO;
+        private System.Windows.Forms.DataGridViewTextBoxColumn TransDate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PymtMode;
+        private System.Windows.Forms.DataGridViewTextBoxColumn AccountName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Chequeno;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ReceiptAmt;
+        private System.Windows.Forms.DataGridViewTextBoxColumn DiscAmt;
+    }
+}
