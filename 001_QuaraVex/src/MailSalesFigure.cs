@@ -137,7 +137,8 @@ namespace QuaraVex
                 mail.From = new MailAddress("sender@store.example");
                 mail.Body = mail.Body + Body + rrr;
 
-                SmtpClient smtp = new SmtpClient("mail.store.example");
+                // The mail server and its port come from App.config's system.net/mailSettings.
+                SmtpClient smtp = new SmtpClient();
                 smtp.Credentials = new System.Net.NetworkCredential
                     ("sender@store.example", "<SMTP_PASSWORD>");
                 smtp.Send(mail);

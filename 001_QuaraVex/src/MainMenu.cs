@@ -458,7 +458,8 @@ namespace QuaraVex
                         objMsg.Subject = strMailSubject;
                         objMsg.From = new System.Net.Mail.MailAddress("reports@retail.example");
                         objMsg.Body += strMailBody;
-                        System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient("mail.retail.example");
+                        // The mail server and its port come from App.config's system.net/mailSettings.
+                        System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient();
                         smtp.Credentials = new System.Net.NetworkCredential("support@retail.example", "<SMTP_PASSWORD>");
                         smtp.Send(objMsg);
 

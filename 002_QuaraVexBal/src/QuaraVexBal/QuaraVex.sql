@@ -41,6 +41,104 @@ GO
 -- Items, HSN codes, groups and bill lookups (step 5)
 
 -- Reports through the report viewer (steps 6 and 16)
+IF OBJECT_ID('Report_TotalTransactions', 'P') IS NOT NULL DROP PROCEDURE Report_TotalTransactions
+GO
+CREATE PROCEDURE Report_TotalTransactions @P_FY varchar(2), @P_DT1 datetime, @P_DT2 datetime
+AS
+-- Purchases by bill type (bt: Y from a supplier with a GSTIN, N without), then their Total row.
+SELECT * FROM (
+    SELECT CASE WHEN ISNULL(A.gstin, '') = '' THEN 'N' ELSE 'Y' END bt, SUM(ISNULL(P.Purchamt, 0)) purchamt, SUM(ISNULL(P.Discamt, 0)) discamt,
+           SUM(ISNULL(P.cgstamt, 0)) CGSTAMT, SUM(ISNULL(P.sgstamt, 0)) SGSTAMT, SUM(ISNULL(P.igstamt, 0)) IGSTAMT,
+           SUM(ISNULL(P.Frtamt, 0)) Frtamt, SUM(ISNULL(P.Othamt, 0)) Othamt, SUM(ISNULL(P.Invamt, 0)) Invamt
+    FROM PurchaseMaster P JOIN AccountMaster A ON A.AccountCode = P.Accountcode
+    WHERE P.FY = @P_FY AND P.Transdate BETWEEN @P_DT1 AND @P_DT2
+    GROUP BY CASE WHEN ISNULL(A.gstin, '') = '' THEN 'N' ELSE 'Y' END
+    UNION ALL
+    SELECT 'Total', SUM(ISNULL(Purchamt, 0)), SUM(ISNULL(Discamt, 0)), SUM(ISNULL(cgstamt, 0)), SUM(ISNULL(sgstamt, 0)), SUM(ISNULL(igstamt, 0)),
+           SUM(ISNULL(Frtamt, 0)), SUM(ISNULL(Othamt, 0)), SUM(ISNULL(Invamt, 0))
+    FROM PurchaseMaster
+    WHERE FY = @P_FY AND Transdate BETWEEN @P_DT1 AND @P_DT2
+    HAVING COUNT(*) > 0
+) T
+ORDER BY CASE bt WHEN 'Y' THEN 1 WHEN 'N' THEN 2 ELSE 3 END
+-- Sales by transaction type (the payment type: P cash, C credit, S card).
+SELECT CASE PymtType WHEN 'P' THEN 'Cash' WHEN 'C' THEN 'Credit' ELSE 'Card' END transtype,
+       SUM(ISNULL(SaleAmt, 0)) saleamt, SUM(ISNULL(cgstamt, 0)) cGSTAMT, SUM(ISNULL(sgstamt, 0)) sGSTAMT, SUM(ISNULL(igstamt, 0)) iGSTAMT,
+       SUM(ISNULL(BillAmt, 0)) billamt, SUM(ISNULL(RndAmt, 0) - ISNULL(BillAmt, 0)) roundoff, SUM(ISNULL(RndAmt, 0)) rndamt
+FROM SalesMaster
+WHERE FY = @P_FY AND Transdate BETWEEN @P_DT1 AND @P_DT2
+GROUP BY PymtType
+ORDER BY transtype
+GO
+IF OBJECT_ID('Report_TotalTransactions2', 'P') IS NOT NULL DROP PROCEDURE Report_TotalTransactions2
+GO
+CREATE PROCEDURE Report_TotalTransactions2 @P_FY varchar(2), @P_DT1 datetime, @P_DT2 datetime
+AS
+-- Purchases by bill type, as in Report_TotalTransactions, without the Total row.
+SELECT 'Purchase' transtype, CASE WHEN ISNULL(A.gstin, '') = '' THEN 'N' ELSE 'Y' END bt, SUM(ISNULL(P.Purchamt, 0)) purchamt, SUM(ISNULL(P.Discamt, 0)) discamt,
+       SUM(ISNULL(P.cgstamt, 0)) CGSTAMT, SUM(ISNULL(P.sgstamt, 0)) SGSTAMT, SUM(ISNULL(P.igstamt, 0)) IGSTAMT,
+       SUM(ISNULL(P.Frtamt, 0)) Frtamt, SUM(ISNULL(P.Othamt, 0)) Othamt, SUM(ISNULL(P.Invamt, 0)) Invamt
+FROM PurchaseMaster P JOIN AccountMaster A ON A.AccountCode = P.Accountcode
+WHERE P.FY = @P_FY AND P.Transdate BETWEEN @P_DT1 AND @P_DT2
+GROUP BY CASE WHEN ISNULL(A.gstin, '') = '' THEN 'N' ELSE 'Y' END
+ORDER BY bt DESC
+GO
+IF OBJECT_ID('Report_TotalTransactions3', 'P') IS NOT NULL DROP PROCEDURE Report_TotalTransactions3
+GO
+CREATE PROCEDURE Report_TotalTransactions3 @P_FY varchar(2), @P_DT1 datetime, @P_DT2 datetime
+AS
+-- Sales by transaction type, as in Report_TotalTransactions.
+SELECT CASE PymtType WHEN 'P' THEN 'Cash' WHEN 'C' THEN 'Credit' ELSE 'Card' END transtype,
+       SUM(ISNULL(SaleAmt, 0)) saleamt, SUM(ISNULL(cgstamt, 0)) cGSTAMT, SUM(ISNULL(sgstamt, 0)) sGSTAMT, SUM(ISNULL(igstamt, 0)) iGSTAMT,
+       SUM(ISNULL(BillAmt, 0)) billamt, SUM(ISNULL(RndAmt, 0) - ISNULL(BillAmt, 0)) roundoff, SUM(ISNULL(RndAmt, 0)) rndamt
+FROM SalesMaster
+WHERE FY = @P_FY AND Transdate BETWEEN @P_DT1 AND @P_DT2
+GROUP BY PymtType
+ORDER BY transtype
+GO
+IF OBJECT_ID('Report_TotalTransactions4', 'P') IS NOT NULL DROP PROCEDURE Report_TotalTransactions4
+GO
+CREATE PROCEDURE Report_TotalTransactions4 @P_FY varchar(2), @P_DT1 datetime, @P_DT2 datetime
+AS
+-- Sales returns by transaction type.
+SELECT CASE PymtType WHEN 'P' THEN 'Cash' WHEN 'C' THEN 'Credit' ELSE 'Card' END transtype,
+       SUM(ISNULL(SaleAmt, 0)) saleamt, SUM(ISNULL(cgstamt, 0)) cGSTAMT, SUM(ISNULL(sgstamt, 0)) sGSTAMT, SUM(ISNULL(igstamt, 0)) iGSTAMT,
+       SUM(ISNULL(BillAmt, 0)) billamt, SUM(ISNULL(RndAmt, 0) - ISNULL(BillAmt, 0)) roundoff, SUM(ISNULL(RndAmt, 0)) rndamt
+FROM SalesReturn
+WHERE FY = @P_FY AND Transdate BETWEEN @P_DT1 AND @P_DT2
+GROUP BY PymtType
+ORDER BY transtype
+GO
+IF OBJECT_ID('Report_TotalTransactions5', 'P') IS NOT NULL DROP PROCEDURE Report_TotalTransactions5
+GO
+CREATE PROCEDURE Report_TotalTransactions5 @P_FY varchar(2), @P_DT1 datetime, @P_DT2 datetime
+AS
+-- Purchase returns by bill type.
+SELECT 'Purchase Return' transtype, CASE WHEN ISNULL(A.gstin, '') = '' THEN 'N' ELSE 'Y' END bt, SUM(ISNULL(P.Purchamt, 0)) purchamt, SUM(ISNULL(P.Discamt, 0)) discamt,
+       SUM(ISNULL(P.cgstamt, 0)) CGSTAMT, SUM(ISNULL(P.sgstamt, 0)) SGSTAMT, SUM(ISNULL(P.igstamt, 0)) IGSTAMT,
+       SUM(ISNULL(P.Frtamt, 0)) Frtamt, SUM(ISNULL(P.Othamt, 0)) Othamt, SUM(ISNULL(P.Invamt, 0)) Invamt
+FROM PurchaseReturn P JOIN AccountMaster A ON A.AccountCode = P.Accountcode
+WHERE P.FY = @P_FY AND P.Transdate BETWEEN @P_DT1 AND @P_DT2
+GROUP BY CASE WHEN ISNULL(A.gstin, '') = '' THEN 'N' ELSE 'Y' END
+ORDER BY bt DESC
+GO
+IF OBJECT_ID('Report_ItemWiseProfitSummary', 'P') IS NOT NULL DROP PROCEDURE Report_ItemWiseProfitSummary
+GO
+CREATE PROCEDURE Report_ItemWiseProfitSummary @P_FY varchar(2), @P_SHOPNO varchar(10) = NULL, @P_DT1 datetime, @P_DT2 datetime
+AS
+-- Day by day, the purchase value of the goods sold, their sale value before tax (less discount), the
+-- profit and the profit as a percentage of the purchase value. No table holds a shop, so the shop
+-- (sent by the report screens, not by the daily mail) narrows nothing.
+SELECT transdate, purchamt, SaleAmt, SaleAmt - purchamt ProfitAmt,
+       CASE WHEN purchamt = 0 THEN 0 ELSE CAST((SaleAmt - purchamt) * 100 / purchamt AS decimal(9, 2)) END Profitperc
+FROM (
+    SELECT Transdate transdate, CAST(SUM(PurchRate * Qty) AS decimal(12, 2)) purchamt, CAST(SUM(BasicRate * Qty - ISNULL(DiscAmt, 0)) AS decimal(12, 2)) SaleAmt
+    FROM History
+    WHERE FY = @P_FY AND Ttype = 'S' AND Transdate BETWEEN @P_DT1 AND @P_DT2
+    GROUP BY Transdate
+) T
+ORDER BY transdate
+GO
 
 -- Purchase, Contra and the ledger postings (step 7)
 

@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Windows.Forms;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace QuaraVexBal
 {
@@ -44,6 +46,66 @@ namespace QuaraVexBal
             {
                 return false;
             }
+        }
+    
+        /// <summary>
+        /// Writes the grid to a new workbook through Excel and saves it under the file name given: the
+        /// headings one to a row, a blank row, the column headings, then the rows; the sheet is named
+        /// after the title. The progress bar moves with the rows.
+        /// </summary>
+        public static void Export2Excel(DataGridView p_Grid, string[] p_Headings, string p_FileName, string p_Title, ToolStripProgressBar p_ProgressBar)
+        {
+            Excel.Application xlApp = new Excel.Application();
+            Excel.Workbook xlBook = xlApp.Workbooks.Add();
+            Excel.Worksheet xlSheet = (Excel.Worksheet)xlBook.Worksheets.get_Item(1);
+            xlSheet.Name = p_Title;
+            WriteGrid(xlSheet, p_Grid, p_Headings, p_ProgressBar);
+            xlBook.SaveAs(p_FileName);
+            xlBook.Close(false);
+            xlApp.Quit();
+            MessageBox.Show("Excel file created as " + p_FileName, "message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>
+        /// Writes the grid with its three headings to a new workbook and, when p_Visible, shows Excel
+        /// with it for the user to look at and save.
+        /// </summary>
+        public static void Export2Excel1(DataGridView p_Grid, bool p_Visible, string p_Heading1, string p_Heading2, string p_Heading3, ToolStripProgressBar p_ProgressBar)
+        {
+            Excel.Application xlApp = new Excel.Application();
+            Excel.Workbook xlBook = xlApp.Workbooks.Add();
+            WriteGrid((Excel.Worksheet)xlBook.Worksheets.get_Item(1), p_Grid, new string[] { p_Heading1, p_Heading2, p_Heading3 }, p_ProgressBar);
+            xlApp.Visible = p_Visible;
+        }
+
+        /// <summary>The visible columns of the grid, as the user sees them.</summary>
+        private static void WriteGrid(Excel.Worksheet p_Sheet, DataGridView p_Grid, string[] p_Headings, ToolStripProgressBar p_ProgressBar)
+        {
+            int x_Row = 1, x_Col;
+            foreach (string x_Heading in p_Headings)
+                p_Sheet.Cells[x_Row++, 1] = x_Heading;
+            x_Row++;
+
+            x_Col = 1;
+            foreach (DataGridViewColumn x_Column in p_Grid.Columns)
+                if (x_Column.Visible)
+                    p_Sheet.Cells[x_Row, x_Col++] = x_Column.HeaderText;
+
+            p_ProgressBar.Minimum = 0;
+            p_ProgressBar.Maximum = p_Grid.Rows.Count;
+            p_ProgressBar.Value = 0;
+            foreach (DataGridViewRow x_GridRow in p_Grid.Rows)
+            {
+                if (x_GridRow.IsNewRow)
+                    continue;
+                x_Row++;
+                x_Col = 1;
+                foreach (DataGridViewColumn x_Column in p_Grid.Columns)
+                    if (x_Column.Visible)
+                        p_Sheet.Cells[x_Row, x_Col++] = x_GridRow.Cells[x_Column.Index].Value;
+                p_ProgressBar.Value++;
+            }
+            p_ProgressBar.Value = 0;
         }
     }
 }
