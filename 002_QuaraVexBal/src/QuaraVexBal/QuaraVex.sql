@@ -43,6 +43,183 @@ GO
 -- Reports through the report viewer (steps 6 and 16)
 
 -- Purchase, Contra and the ledger postings (step 7)
+IF OBJECT_ID('LedgerInsert_Forward', 'P') IS NOT NULL DROP PROCEDURE LedgerInsert_Forward
+GO
+CREATE PROCEDURE LedgerInsert_Forward @P_FY varchar(2), @P_TRANSDATE datetime, @P_VOUCHERNO varchar(20), @P_PACCOUNTCODE varchar(10) = NULL,
+    @P_ACCOUNTCODE varchar(10), @P_TTYPE varchar(1), @P_AMOUNT numeric(14, 2), @P_TRANSID varchar(10) = NULL, @P_ACCOUNTCODE2 varchar(10) = NULL,
+    @P_NARRATION varchar(254) = NULL, @P_POSTEDYN varchar(1) = NULL, @P_POSTEDON datetime = NULL, @P_PASSEDFROM varchar(50),
+    @P_Ordinalno int = NULL, @P_USERID varchar(10)
+AS
+INSERT INTO AccountLedger (FY, TRANSDATE, VOUCHERNO, PAccountCode, AccountCode, TType, Amount, Narration, PassedFrom, TransID, AccountCode2, PostedYN, PostedOn, Ordinalno, UserID)
+VALUES (@P_FY, @P_TRANSDATE, @P_VOUCHERNO, @P_PACCOUNTCODE, @P_ACCOUNTCODE, @P_TTYPE, @P_AMOUNT, @P_NARRATION, @P_PASSEDFROM, @P_TRANSID, @P_ACCOUNTCODE2, @P_POSTEDYN, @P_POSTEDON, @P_Ordinalno, @P_USERID)
+GO
+IF OBJECT_ID('LedgerInsert_Reverse', 'P') IS NOT NULL DROP PROCEDURE LedgerInsert_Reverse
+GO
+CREATE PROCEDURE LedgerInsert_Reverse @P_FY varchar(2), @P_VOUCHERNO varchar(20), @P_PASSEDFROM varchar(50)
+AS
+DELETE FROM AccountLedger WHERE FY = @P_FY AND VOUCHERNO = @P_VOUCHERNO AND PassedFrom = @P_PASSEDFROM
+GO
+IF OBJECT_ID('Accounts_OpeningBalance', 'P') IS NOT NULL DROP PROCEDURE Accounts_OpeningBalance
+GO
+CREATE PROCEDURE Accounts_OpeningBalance @P_FY varchar(2), @P_ACCOUNTCODE varchar(10), @P_DT1 datetime
+AS
+SELECT ISNULL((SELECT BAL1 FROM AccountBalances WHERE FY = @P_FY AND ACCOUNTCODE = @P_ACCOUNTCODE), 0)
+     + ISNULL((SELECT SUM(CASE WHEN TType = 'D' THEN Amount ELSE -Amount END) FROM AccountLedger
+               WHERE FY = @P_FY AND AccountCode = @P_ACCOUNTCODE AND TRANSDATE < @P_DT1), 0) AS OPBALAMT
+GO
+IF OBJECT_ID('Accounts_MaxVoucherNo', 'P') IS NOT NULL DROP PROCEDURE Accounts_MaxVoucherNo
+GO
+CREATE PROCEDURE Accounts_MaxVoucherNo @P_FY varchar(2), @P_PASSEDFROM varchar(50)
+AS
+SELECT ISNULL(MAX(CAST(VOUCHERNO AS int)), 0) + 1 AS VOUCHERNO FROM AccountLedger WHERE FY = @P_FY AND PassedFrom = @P_PASSEDFROM
+GO
+IF OBJECT_ID('Accounts_VoucherDetails2', 'P') IS NOT NULL DROP PROCEDURE Accounts_VoucherDetails2
+GO
+CREATE PROCEDURE Accounts_VoucherDetails2 @P_FY varchar(2), @P_TRANSDATE datetime, @P_VOUCHERNO varchar(20), @P_PASSEDFROM varchar(50)
+AS
+SELECT TOP 1 TRANSDATE FROM AccountLedger WHERE FY = @P_FY AND VOUCHERNO = @P_VOUCHERNO AND PassedFrom = @P_PASSEDFROM
+SELECT l.AccountCode AS ACCOUNTCODE, a.AccountName AS ACCOUNTNAME, l.TType AS TTYPE,
+       CASE WHEN l.TType = 'D' THEN l.Amount END AS AMOUNTDEBIT, CASE WHEN l.TType = 'C' THEN l.Amount END AS AMOUNTCREDIT, l.Narration AS NARRATION
+FROM AccountLedger l JOIN AccountMaster a ON a.AccountCode = l.AccountCode
+WHERE l.FY = @P_FY AND l.VOUCHERNO = @P_VOUCHERNO AND l.PassedFrom = @P_PASSEDFROM
+ORDER BY l.Ordinalno, l.TType DESC
+GO
+IF OBJECT_ID('Accounts_VoucherList', 'P') IS NOT NULL DROP PROCEDURE Accounts_VoucherList
+GO
+CREATE PROCEDURE Accounts_VoucherList @P_FY varchar(2), @P_PASSEDFROM varchar(50), @P_SEARCHCOLUMN varchar(20) = NULL, @P_SKEY varchar(100) = NULL
+AS
+SELECT l.VOUCHERNO, l.FY, l.TRANSDATE, CASE WHEN l.PostedYN = 'Y' THEN 'Posted' ELSE 'Pending' END AS PostedYN, l.PostedOn,
+       l.AccountCode AS ACCOUNTCODE, a.AccountName AS ACCOUNTNAME, l.TType AS TTYPE, l.Amount AS AMOUNT, l.Narration AS NARRATION
+FROM AccountLedger l JOIN AccountMaster a ON a.AccountCode = l.AccountCode
+WHERE l.FY = @P_FY AND l.PassedFrom = @P_PASSEDFROM AND l.TType = 'D'
+  AND CASE @P_SEARCHCOLUMN WHEN 'TRANSDATE' THEN CONVERT(varchar(10), l.TRANSDATE, 103) WHEN 'ACCOUNTCODE' THEN l.AccountCode
+           WHEN 'ACCOUNTNAME' THEN a.AccountName WHEN 'AMOUNT' THEN CAST(l.Amount AS varchar(20)) WHEN 'NARRATION' THEN l.Narration
+           ELSE l.VOUCHERNO END LIKE ISNULL(@P_SKEY, '') + '%'
+ORDER BY l.TRANSDATE DESC, l.VOUCHERNO DESC, l.Ordinalno
+GO
+IF OBJECT_ID('Common_ItemDetails', 'P') IS NOT NULL DROP PROCEDURE Common_ItemDetails
+GO
+CREATE PROCEDURE Common_ItemDetails @P_ITEMCODE varchar(20)
+AS
+SELECT i.ItemCode AS ITEMCODE, i.ItemName AS ITEMNAME, i.ItemGroup AS ITEMGROUP, i.hsncode AS HSNCODE, c.hsndesc AS HSNDESC, i.Uom AS UOM,
+       i.gst AS GST, i.cess AS CESS, i.mrg AS MRG, i.MinQty AS MINQTY, 1 AS SHOPNO, m.ImageData AS IMAGEDATA, m.ImageFileName AS IMAGEFILENAME
+FROM ItemMaster i LEFT JOIN CommodityMaster c ON c.hsncode = i.hsncode LEFT JOIN Images m ON m.ItemCode = i.ItemCode
+WHERE i.ItemCode = @P_ITEMCODE
+GO
+IF OBJECT_ID('Purchase_NextBillno', 'P') IS NOT NULL DROP PROCEDURE Purchase_NextBillno
+GO
+CREATE PROCEDURE Purchase_NextBillno @P_FY varchar(2)
+AS
+SELECT 'PUR' + @P_FY + '-' + RIGHT('0000' + CAST(ISNULL(MAX(CAST(RIGHT(Billno, 4) AS int)), 0) + 1 AS varchar(10)), 4) AS BILLNO
+FROM PurchaseMaster WHERE FY = @P_FY
+GO
+IF OBJECT_ID('Purchase_PurchDetails', 'P') IS NOT NULL DROP PROCEDURE Purchase_PurchDetails
+GO
+CREATE PROCEDURE Purchase_PurchDetails @P_FY varchar(2), @P_Billno varchar(20)
+AS
+SELECT p.Billno AS BILLNO, p.Transdate AS TRANSDATE, p.Accountcode AS ACCOUNTCODE, a.AccountName AS ACCOUNTNAME, a.Address1 AS ADDRESS1,
+       a.Address2 AS ADDRESS2, a.Address3 AS ADDRESS3, a.StateCode AS STATECODE, s.STATENAME, p.gstin AS GSTIN, p.Invoiceno AS INVOICENO,
+       p.Invoicedate AS INVOICEDATE, p.Purchamt AS PURCHAMT, p.Discamt AS DISCAMT, p.cgstamt AS CGSTAMT, p.sgstamt AS SGSTAMT,
+       p.igstamt AS IGSTAMT, p.Othamt AS OTHAMT, p.Invamt AS INVAMT, p.ItCount AS ITCOUNT
+FROM PurchaseMaster p JOIN AccountMaster a ON a.AccountCode = p.Accountcode LEFT JOIN StateMaster s ON s.STATECODE = a.StateCode
+WHERE p.FY = @P_FY AND p.Billno = @P_Billno
+SELECT h.ItemCode AS ITEMCODE, i.ItemName AS ITEMNAME, h.Mrp AS MRP, h.PurchRate AS PURCHRATE, h.SaleRate AS SALERATE, h.Qty AS QTY,
+       h.DiscPerc AS DISCPERC, h.DiscAmt AS DISCAMT, h.gst AS GST, h.cgst AS CGST, h.cgstamt AS CGSTAMT, h.sgst AS SGST,
+       h.sgstamt AS SGSTAMT, h.igst AS IGST, h.igstamt AS IGSTAMT, h.Amount AS AMOUNT, h.mrg AS MRG
+FROM History h JOIN ItemMaster i ON i.ItemCode = h.ItemCode
+WHERE h.FY = @P_FY AND h.Billno = @P_Billno AND h.Ttype = 'P'
+ORDER BY h.Ordinalno
+GO
+IF OBJECT_ID('Purchase_LastPurchDetails', 'P') IS NOT NULL DROP PROCEDURE Purchase_LastPurchDetails
+GO
+CREATE PROCEDURE Purchase_LastPurchDetails @P_FY varchar(2), @P_ITEMCODE varchar(20), @P_Transdate datetime
+AS
+SELECT TOP 1 Billno AS BILLNO, Transdate AS TRANSDATE, Mrp AS MRP, PurchRate AS PURCHRATE, SaleRate AS SALERATE, gst AS GST
+FROM History
+WHERE FY = @P_FY AND ItemCode = @P_ITEMCODE AND Ttype = 'P' AND Transdate <= @P_Transdate
+ORDER BY Transdate DESC, Billno DESC
+GO
+IF OBJECT_ID('Purchase_StockinHand', 'P') IS NOT NULL DROP PROCEDURE Purchase_StockinHand
+GO
+CREATE PROCEDURE Purchase_StockinHand @P_FY varchar(2), @P_Billno varchar(20) = NULL, @P_ITEMCODE varchar(20), @P_Transdate datetime = NULL
+AS
+SELECT ISNULL(SUM(BQty), 0) AS BQTY FROM Stockmaster WHERE fy = @P_FY AND Itemcode = @P_ITEMCODE
+GO
+IF OBJECT_ID('Purchase_StockPurchased', 'P') IS NOT NULL DROP PROCEDURE Purchase_StockPurchased
+GO
+CREATE PROCEDURE Purchase_StockPurchased @P_FY varchar(2), @P_Billno varchar(20), @P_ItemCode varchar(20), @P_Transdate datetime
+AS
+SELECT ISNULL(SUM(Qty), 0) AS PQTY FROM History
+WHERE FY = @P_FY AND ItemCode = @P_ItemCode AND Ttype = 'P' AND Billno <> @P_Billno AND Transdate <= @P_Transdate
+GO
+IF OBJECT_ID('Lov_Purchase', 'P') IS NOT NULL DROP PROCEDURE Lov_Purchase
+GO
+CREATE PROCEDURE Lov_Purchase @P_FY varchar(2), @P_ACCOUNTCODE varchar(10) = NULL, @P_SKEY varchar(100) = NULL
+AS
+SELECT p.Billno AS BILLNO, p.Transdate AS TRANSDATE, p.Invoiceno AS INVOICENO, p.Invoicedate AS INVOICEDATE, p.Accountcode AS ACCOUNTCODE,
+       a.AccountName AS ACCOUNTNAME, p.Purchamt AS PURCHAMT, p.cgstamt + p.sgstamt + p.igstamt AS GSTAMT, p.Invamt AS INVAMT, p.ItCount AS ITCOUNT
+FROM PurchaseMaster p JOIN AccountMaster a ON a.AccountCode = p.Accountcode
+WHERE p.FY = @P_FY AND (@P_ACCOUNTCODE IS NULL OR p.Accountcode = @P_ACCOUNTCODE)
+  AND p.Billno + ' ' + p.Accountcode + ' ' + a.AccountName + ' ' + ISNULL(p.Invoiceno, '') LIKE '%' + ISNULL(@P_SKEY, '') + '%'
+ORDER BY p.Billno DESC
+GO
+IF OBJECT_ID('Purchase_Insert', 'P') IS NOT NULL DROP PROCEDURE Purchase_Insert
+GO
+CREATE PROCEDURE Purchase_Insert @P_FY varchar(2), @P_Billno varchar(20), @P_Transdate datetime, @P_AccountCode varchar(10), @P_gstno varchar(15) = NULL,
+    @P_Invoiceno varchar(15), @P_Invoicedate datetime, @P_PurchAmt numeric(12, 2), @P_DiscAmt numeric(9, 2), @P_CGSTAMT numeric(9, 2),
+    @P_SGSTAMT numeric(9, 2), @P_IGSTAMT numeric(9, 2), @P_OthAmt numeric(9, 2), @P_InvAmt numeric(12, 2), @P_ItCount int, @P_UserID varchar(10)
+AS
+INSERT INTO PurchaseMaster (FY, Billno, Transdate, Accountcode, gstin, Invoiceno, Invoicedate, Purchamt, Discamt, cgstamt, sgstamt, igstamt, Othamt, Invamt, ItCount, Userid)
+VALUES (@P_FY, @P_Billno, @P_Transdate, @P_AccountCode, @P_gstno, @P_Invoiceno, @P_Invoicedate, @P_PurchAmt, @P_DiscAmt, @P_CGSTAMT, @P_SGSTAMT, @P_IGSTAMT, @P_OthAmt, @P_InvAmt, @P_ItCount, @P_UserID)
+GO
+IF OBJECT_ID('Purchase_Update', 'P') IS NOT NULL DROP PROCEDURE Purchase_Update
+GO
+CREATE PROCEDURE Purchase_Update @P_FY varchar(2), @P_Billno varchar(20), @P_Transdate datetime, @P_AccountCode varchar(10), @P_gstno varchar(15) = NULL,
+    @P_Invoiceno varchar(15), @P_Invoicedate datetime, @P_PurchAmt numeric(12, 2), @P_DiscAmt numeric(9, 2), @P_CGSTAMT numeric(9, 2),
+    @P_SGSTAMT numeric(9, 2), @P_IGSTAMT numeric(9, 2), @P_OthAmt numeric(9, 2), @P_InvAmt numeric(12, 2), @P_ItCount int, @P_UserID varchar(10)
+AS
+UPDATE PurchaseMaster SET Transdate = @P_Transdate, Accountcode = @P_AccountCode, gstin = @P_gstno, Invoiceno = @P_Invoiceno, Invoicedate = @P_Invoicedate,
+    Purchamt = @P_PurchAmt, Discamt = @P_DiscAmt, cgstamt = @P_CGSTAMT, sgstamt = @P_SGSTAMT, igstamt = @P_IGSTAMT, Othamt = @P_OthAmt, Invamt = @P_InvAmt,
+    ItCount = @P_ItCount, Userid = @P_UserID
+WHERE FY = @P_FY AND Billno = @P_Billno
+GO
+IF OBJECT_ID('Purchase_InsertHistory', 'P') IS NOT NULL DROP PROCEDURE Purchase_InsertHistory
+GO
+CREATE PROCEDURE Purchase_InsertHistory @P_FY varchar(2), @P_Billno varchar(20), @P_Transdate datetime, @P_AccountCode varchar(10), @P_ItemCode varchar(20),
+    @P_Mrp numeric(9, 2), @P_PurchRate numeric(12, 3), @P_SaleRate numeric(9, 2), @P_Qty numeric(9, 3), @P_DiscPerc numeric(7, 2), @P_DiscAmt numeric(9, 2),
+    @P_GST numeric(6, 2), @P_CGST numeric(6, 2), @P_CGSTAMT numeric(9, 2), @P_SGST numeric(6, 2), @P_SGSTAMT numeric(9, 2), @P_IGST numeric(6, 2),
+    @P_IGSTAMT numeric(9, 2), @P_Amount numeric(12, 2), @P_UserId varchar(10), @P_Ordinalno int
+AS
+IF NOT EXISTS (SELECT * FROM Stockmaster WHERE fy = @P_FY AND Itemcode = @P_ItemCode AND Mrp = @P_Mrp AND PurchRate = @P_PurchRate)
+    INSERT INTO Stockmaster (fy, Itemcode, Mrp, PurchRate, mrg, cess, AM, BQty, OQty, PQty, PRQty, SQty, SRQty, HQty, DQty, EQty, EffDate, IsActive, Userid)
+    SELECT @P_FY, ItemCode, @P_Mrp, @P_PurchRate, mrg, cess, 'M', 0, 0, 0, 0, 0, 0, 0, 0, 0, @P_Transdate, 1, @P_UserId FROM ItemMaster WHERE ItemCode = @P_ItemCode
+UPDATE Stockmaster SET gst = @P_GST, Salerate = @P_SaleRate, Basicrate = @P_SaleRate * 100 / (100 + @P_GST + ISNULL(cess, 0)), Lupdate = GETDATE()
+WHERE fy = @P_FY AND Itemcode = @P_ItemCode AND Mrp = @P_Mrp AND PurchRate = @P_PurchRate
+INSERT INTO History (FY, Billno, Transdate, Ttype, AccountCode, ItemCode, Mrp, PurchRate, SaleRate, BasicRate, mrg, Qty, DiscPerc, DiscAmt,
+    gst, cgst, cgstamt, sgst, sgstamt, igst, igstamt, cess, cessamt, Amount, Ordinalno, UserID)
+SELECT @P_FY, @P_Billno, @P_Transdate, 'P', @P_AccountCode, @P_ItemCode, @P_Mrp, @P_PurchRate, Salerate, Basicrate, mrg, @P_Qty, @P_DiscPerc, @P_DiscAmt,
+    @P_GST, @P_CGST, @P_CGSTAMT, @P_SGST, @P_SGSTAMT, @P_IGST, @P_IGSTAMT, cess, 0, @P_Amount, @P_Ordinalno, @P_UserId
+FROM Stockmaster WHERE fy = @P_FY AND Itemcode = @P_ItemCode AND Mrp = @P_Mrp AND PurchRate = @P_PurchRate
+GO
+IF OBJECT_ID('Purchase_UpdateStock_Forward', 'P') IS NOT NULL DROP PROCEDURE Purchase_UpdateStock_Forward
+GO
+CREATE PROCEDURE Purchase_UpdateStock_Forward @P_FY varchar(2), @P_Billno varchar(20)
+AS
+UPDATE s SET PQty = ISNULL(s.PQty, 0) + h.Qty, BQty = ISNULL(s.BQty, 0) + h.Qty
+FROM Stockmaster s JOIN (SELECT ItemCode, Mrp, PurchRate, SUM(Qty) AS Qty FROM History WHERE FY = @P_FY AND Billno = @P_Billno AND Ttype = 'P'
+                         GROUP BY ItemCode, Mrp, PurchRate) h ON h.ItemCode = s.Itemcode AND h.Mrp = s.Mrp AND h.PurchRate = s.PurchRate
+WHERE s.fy = @P_FY
+GO
+IF OBJECT_ID('Purchase_UpdateStock_Reverse', 'P') IS NOT NULL DROP PROCEDURE Purchase_UpdateStock_Reverse
+GO
+CREATE PROCEDURE Purchase_UpdateStock_Reverse @P_FY varchar(2), @P_Billno varchar(20)
+AS
+UPDATE s SET PQty = ISNULL(s.PQty, 0) - h.Qty, BQty = ISNULL(s.BQty, 0) - h.Qty
+FROM Stockmaster s JOIN (SELECT ItemCode, Mrp, PurchRate, SUM(Qty) AS Qty FROM History WHERE FY = @P_FY AND Billno = @P_Billno AND Ttype = 'P'
+                         GROUP BY ItemCode, Mrp, PurchRate) h ON h.ItemCode = s.Itemcode AND h.Mrp = s.Mrp AND h.PurchRate = s.PurchRate
+WHERE s.fy = @P_FY
+DELETE FROM History WHERE FY = @P_FY AND Billno = @P_Billno AND Ttype = 'P'
+GO
 
 -- Item Groups, HSN Master and Item Master (step 8)
 
