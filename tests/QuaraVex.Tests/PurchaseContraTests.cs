@@ -11,13 +11,14 @@ namespace QuaraVex.Tests
     /// <summary>
     /// The Purchase and Contra screens, driven as a user would from the menu: a purchase bill
     /// brings in stock and credits its supplier, a contra voucher moves money between cash and bank.
-    /// Each test has its own items, so the stock it counts is its own.
+    /// Each test starts on a new shop's database, whose bill and voucher numbers the screens give.
     /// </summary>
     [Collection("database")]
     public class PurchaseContraTests
     {
-        public PurchaseContraTests()
+        public PurchaseContraTests(SqlServerFixture server)
         {
+            server.StartFresh();
             Assert.True(Program.Start("ADMIN"));
             Dialogs.Reset();
             connect.ddlOperation("IF NOT EXISTS (SELECT * FROM AccountMaster WHERE AccountCode = 'S7SUP') INSERT INTO AccountMaster (AccountCode, AccountName, Address1, StateCode, ActGroupCode) VALUES ('S7SUP', 'SUPPLY HOUSE', 'MILL ROAD', '09', '500102')");
