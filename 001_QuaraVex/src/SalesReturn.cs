@@ -337,7 +337,7 @@ namespace QuaraVex
                 {
                     if (dataGridView1.CurrentCell.ColumnIndex < 12)
                     {
-                        O_ItemCode = dataGridView1.CurrentRow.Cells["ITEMCODE"].Value.ToString().ToUpper();       // HOLDS THE PREVIOUS CONTENTS OF ITEMCODE - FOR EDITING
+                        O_ItemCode = dataGridView1.CurrentRow.Cells["ITEMCODE"].EditedFormattedValue.ToString().ToUpper();       // HOLDS THE PREVIOUS CONTENTS OF ITEMCODE - FOR EDITING
                     }
 
                     if (_DataGridActive)
