@@ -257,12 +257,12 @@ namespace QuaraVex
                             SqlCommand updCmdItems = new SqlCommand("ItemGroups_UpdateItems", Conn);
                             updCmdItems.CommandType = CommandType.StoredProcedure;
                             updCmdItems.Parameters.Add("@P_ItemCode", SqlDbType.VarChar).Value = dataGridView1.Rows[iRow].Cells["itemcode"].EditedFormattedValue.ToString();
-                            // An untagged edited row sends a null group, which detaches the item
-                            // from this group; a tagged row is set to the group in the code box.
+                            // An untagged edited row sends a null group, so the item keeps its own
+                            // group; a tagged row is set to the group in the code box.
                             updCmdItems.Parameters.Add("@P_ItemGroup", SqlDbType.VarChar).Value = dataGridView1.Rows[iRow].Cells["tag"].EditedFormattedValue.Equals(true)?txtItemGroup.Text:null;
                             updCmdItems.Parameters.Add("@P_sr", SqlDbType.Int).Value = dataGridView1.Rows[iRow].Cells["sr"].EditedFormattedValue.Equals(true) ? 1 : 0;
-                            updCmdItems.Parameters.Add("@p_mrp", SqlDbType.Decimal).Value = Convert.ToDecimal(dataGridView1.Rows[iRow].Cells["mrp"].EditedFormattedValue.ToString());
-                            updCmdItems.Parameters.Add("@P_PurchRate", SqlDbType.Decimal).Value = Convert.ToDecimal(dataGridView1.Rows[iRow].Cells["PurchRate"].EditedFormattedValue.ToString());
+                            updCmdItems.Parameters.Add("@p_mrp", SqlDbType.Decimal).Value = Convert.ToDecimal(dataGridView1.Rows[iRow].Cells["mrp"].EditedFormattedValue.ToString().Trim().Length > 0 ? dataGridView1.Rows[iRow].Cells["mrp"].EditedFormattedValue.ToString() : "0");
+                            updCmdItems.Parameters.Add("@P_PurchRate", SqlDbType.Decimal).Value = Convert.ToDecimal(dataGridView1.Rows[iRow].Cells["PurchRate"].EditedFormattedValue.ToString().Trim().Length > 0 ? dataGridView1.Rows[iRow].Cells["PurchRate"].EditedFormattedValue.ToString() : "0");
                             // Blank margin, tax and rate cells are sent as zero rather than
                             // failing the decimal conversion.
                             updCmdItems.Parameters.Add("@p_mrg", SqlDbType.Decimal).Value = Convert.ToDecimal(dataGridView1.Rows[iRow].Cells["mrg"].EditedFormattedValue.ToString().Trim().Length > 0 ? dataGridView1.Rows[iRow].Cells["mrg"].EditedFormattedValue.ToString() : "0");

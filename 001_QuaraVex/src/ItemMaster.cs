@@ -173,7 +173,9 @@ namespace QuaraVex
             txtGST.Text = string.Empty;
             txtmrg.Text = string.Empty;
             txtMinQty.Text = string.Empty;
+            txtcess.Text = string.Empty;
             PictureBox1.Image = null;
+            b = null; imageFilename = null;
             btnSave.Enabled = true;
             btnDelete.Enabled = false;
             btnSave.Text = "&Save";
@@ -254,7 +256,7 @@ namespace QuaraVex
                         if (!string.IsNullOrEmpty(tblItemDetails.Rows[0]["imagedata"].ToString()))
                         {
                             imageFilename = tblItemDetails.Rows[0]["imagefilename"].ToString();
-                            MemoryStream ms = new MemoryStream((byte[])tblItemDetails.Rows[0]["imagedata"]);
+                            MemoryStream ms = new MemoryStream(b = (byte[])tblItemDetails.Rows[0]["imagedata"]);
                             PictureBox1.Image = new Bitmap(ms);
                         }
                         // Pads the loaded rows to 25 so there is room to add batches. With 25 or
@@ -387,8 +389,8 @@ namespace QuaraVex
                     objCmd.Parameters.Add("@p_minqty", SqlDbType.Decimal).Value = Convert.ToDecimal(txtMinQty.Text.Trim().Length > 0 ? txtMinQty.Text.Trim() : "0");
                     
                     objCmd.Parameters.Add("@P_imagefilename", SqlDbType.VarChar).Value = imageFilename != null ? imageFilename : null;
-                    // Null when no image was picked in this session or after Remove Image. The
-                    // bytes come from btnImage_Click.
+                    // Null when the item has no image or after Remove Image. The bytes come from
+                    // the loaded item or btnImage_Click.
                     objCmd.Parameters.Add("@P_imagedata", SqlDbType.Binary).Value = b != null ? b : null;
 
                     objCmd.Parameters.Add("@P_USERID", SqlDbType.VarChar).Value = MyGlobals.G_USERID;
