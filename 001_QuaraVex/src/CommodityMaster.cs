@@ -286,6 +286,9 @@ namespace QuaraVex
                          "left outer join ItemGroups itg on i.itemgroup=itg.ItemGroup " +
                          "order by itemcode,itemgroup";
             DataTable dt = ObjSqlHelp.U_ExecuteQueryDataTable(Qry);
+            // Mono's check box cells read 1 and 0 as they are, not as ticks, so the tag column is
+            // made Boolean.
+            dt.Columns.Remove("Tag"); dt.Columns.Add(new DataColumn("Tag", typeof(bool)) { DefaultValue = false });
             // With no items the grid keeps its empty table from Reset.
             if (dt.Rows.Count > 0)
             {
@@ -322,7 +325,7 @@ namespace QuaraVex
                         // search text is skipped and does not throw.
                         if (cellText.Trim().Length >= this.v_Itemname.Length && cellText.Substring(0, this.v_Itemname.Length).ToUpper() == this.v_Itemname.ToUpper())
                         {
-                            this.dataGridView1.CurrentCell = this.dataGridView1[colName, r];
+                            this.dataGridView1.CurrentCell = this.dataGridView1.Rows[r].Cells[colName];
                             found = true;
                             break;
                         }

@@ -128,7 +128,9 @@ namespace QuaraVex
                     Str = Str + " left outer join ItemGroups itg on i.itemgroup=itg.ItemGroup";
                     Str = Str + " left outer join stockmaster s on s.itemcode=i.itemcode";
                     Str = Str + " order by itemgroup,itemname";
-                    DataTable dt = ObjSqlHelp.U_ExecuteQueryDataTable(Str);
+                    // Loaded into the grid's own table, whose tag, sr and isedited columns are
+                    // Boolean, since Mono's check box cells read 1 and 0 as they are, not as ticks.
+                    DataTable dt = InitDataGridView1(); dt.Load(ObjSqlHelp.U_ExecuteQueryDataTable(Str).CreateDataReader());
                     if (dt.Rows.Count > 0)
                     {
                         for (int iRow = 0; iRow < dt.Rows.Count; iRow++)
@@ -445,6 +447,21 @@ namespace QuaraVex
                 dataGridView1.CurrentRow.Cells["isedited"].Value = true;
                 dataGridView1.CommitEdit(DataGridViewDataErrorContexts.Commit);
             }
+        }
+
+        private void dataGridView1_ControlRemoved(object sender, ControlEventArgs e)
+        {
+            // Ending a cell edit removes the cell's editing box. When that box has the focus, Mono
+            // passes the focus to the form's first field (whose Enter handler resets the screen);
+            // the grid keeps it instead, as on Windows.
+            if (this.ActiveControl == e.Control) dataGridView1.Focus();
+        }
+
+        private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            // Mono never raises CurrentCellDirtyStateChanged, so a value typed or ticked into a
+            // cell flags its row as edited here, when the edit is committed.
+            if (dataGridView1.IsCurrentCellInEditMode && dataGridView1.Columns[e.ColumnIndex].Name != "isedited") dataGridView1.Rows[e.RowIndex].Cells["isedited"].Value = true;
         }
 
         private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)

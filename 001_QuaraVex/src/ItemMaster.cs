@@ -929,6 +929,39 @@ namespace QuaraVex
             {
                 System.Windows.Forms.SendKeys.Send("+{TAB}");
             }
+            else if (e.KeyCode == Keys.Delete && dataGridView1.SelectedRows.Count > 0)
+            {
+                // Del on a selected row. Mono removes rows without raising UserDeletingRow, so the
+                // grid's own removal is off and the check, the delete and the removal run here.
+                DataGridViewRowCancelEventArgs x_Args = new DataGridViewRowCancelEventArgs(dataGridView1.SelectedRows[0]);
+                dataGridView1_UserDeletingRow(dataGridView1, x_Args);
+                if (!x_Args.Cancel) dataGridView1.Rows.Remove(x_Args.Row);
+            }
+        }
+
+        /// <summary>
+        /// Ending a cell edit removes the cell's editing box. When that box has the focus, Mono
+        /// passes the focus to the form's first field (whose Enter handler resets the screen); the
+        /// grid keeps it instead, as on Windows.
+        /// </summary>
+        private void dataGridView1_ControlRemoved(object sender, ControlEventArgs e)
+        {
+            if (this.ActiveControl == e.Control)
+            {
+                dataGridView1.Focus();
+            }
+        }
+
+        /// <summary>
+        /// Mono never raises CurrentCellDirtyStateChanged, so a value typed into a cell flags its
+        /// row as edited here, when the edit is committed.
+        /// </summary>
+        private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (dataGridView1.IsCurrentCellInEditMode && dataGridView1.Columns[e.ColumnIndex].Name != "isedited")
+            {
+                dataGridView1.Rows[e.RowIndex].Cells["isedited"].Value = true;
+            }
         }
 
         private void ItemMaster_Load(object sender, EventArgs e)
@@ -1339,6 +1372,7 @@ namespace QuaraVex
             // 
             // dataGridView1
             // 
+            this.dataGridView1.AllowUserToDeleteRows = false;
             this.dataGridView1.AllowUserToOrderColumns = true;
             this.dataGridView1.BackgroundColor = System.Drawing.SystemColors.Window;
             this.dataGridView1.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
@@ -1384,6 +1418,8 @@ namespace QuaraVex
             this.dataGridView1.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dataGridView1_RowPostPaint);
             this.dataGridView1.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.dataGridView1_UserDeletingRow);
             this.dataGridView1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dataGridView1_KeyDown);
+            this.dataGridView1.ControlRemoved += new System.Windows.Forms.ControlEventHandler(this.dataGridView1_ControlRemoved);
+            this.dataGridView1.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellValueChanged);
             // 
             // txtmrg
             // 
