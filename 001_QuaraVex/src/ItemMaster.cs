@@ -935,7 +935,7 @@ namespace QuaraVex
                 // grid's own removal is off and the check, the delete and the removal run here.
                 DataGridViewRowCancelEventArgs x_Args = new DataGridViewRowCancelEventArgs(dataGridView1.SelectedRows[0]);
                 dataGridView1_UserDeletingRow(dataGridView1, x_Args);
-                if (!x_Args.Cancel) dataGridView1.Rows.Remove(x_Args.Row);
+                if (!x_Args.Cancel) ((CurrencyManager)BindingContext[dataGridView1.DataSource]).RemoveAt(x_Args.Row.Index);
             }
         }
 

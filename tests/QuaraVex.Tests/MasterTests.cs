@@ -317,6 +317,7 @@ namespace QuaraVex.Tests
             Dialogs.Answers.Enqueue(DialogResult.Yes);
             DeleteRow(form, grid, 1);
             Assert.Equal("Rate Deleted Successfully", Dialogs.Messages.Last());
+            Assert.Equal(DBNull.Value, grid["mrp", 1].Value);
             Assert.Equal(1, Scalar("SELECT COUNT(*) FROM Stockmaster WHERE Itemcode = 'MTI1'"));
 
             Dialogs.Answers.Enqueue(DialogResult.Yes);
