@@ -173,7 +173,9 @@ namespace QuaraVex
             txtGST.Text = string.Empty;
             txtmrg.Text = string.Empty;
             txtMinQty.Text = string.Empty;
+            txtcess.Text = string.Empty;
             PictureBox1.Image = null;
+            b = null; imageFilename = null;
             btnSave.Enabled = true;
             btnDelete.Enabled = false;
             btnSave.Text = "&Save";
@@ -254,7 +256,7 @@ namespace QuaraVex
                         if (!string.IsNullOrEmpty(tblItemDetails.Rows[0]["imagedata"].ToString()))
                         {
                             imageFilename = tblItemDetails.Rows[0]["imagefilename"].ToString();
-                            MemoryStream ms = new MemoryStream((byte[])tblItemDetails.Rows[0]["imagedata"]);
+                            MemoryStream ms = new MemoryStream(b = (byte[])tblItemDetails.Rows[0]["imagedata"]);
                             PictureBox1.Image = new Bitmap(ms);
                         }
                         // Pads the loaded rows to 25 so there is room to add batches. With 25 or
@@ -387,8 +389,8 @@ namespace QuaraVex
                     objCmd.Parameters.Add("@p_minqty", SqlDbType.Decimal).Value = Convert.ToDecimal(txtMinQty.Text.Trim().Length > 0 ? txtMinQty.Text.Trim() : "0");
                     
                     objCmd.Parameters.Add("@P_imagefilename", SqlDbType.VarChar).Value = imageFilename != null ? imageFilename : null;
-                    // Null when no image was picked in this session or after Remove Image. The
-                    // bytes come from btnImage_Click.
+                    // Null when the item has no image or after Remove Image. The bytes come from
+                    // the loaded item or btnImage_Click.
                     objCmd.Parameters.Add("@P_imagedata", SqlDbType.Binary).Value = b != null ? b : null;
 
                     objCmd.Parameters.Add("@P_USERID", SqlDbType.VarChar).Value = MyGlobals.G_USERID;
@@ -927,6 +929,39 @@ namespace QuaraVex
             {
                 System.Windows.Forms.SendKeys.Send("+{TAB}");
             }
+            else if (e.KeyCode == Keys.Delete && dataGridView1.SelectedRows.Count > 0)
+            {
+                // Del on a selected row. Mono removes rows without raising UserDeletingRow, so the
+                // grid's own removal is off and the check, the delete and the removal run here.
+                DataGridViewRowCancelEventArgs x_Args = new DataGridViewRowCancelEventArgs(dataGridView1.SelectedRows[0]);
+                dataGridView1_UserDeletingRow(dataGridView1, x_Args);
+                if (!x_Args.Cancel) ((CurrencyManager)BindingContext[dataGridView1.DataSource]).RemoveAt(x_Args.Row.Index);
+            }
+        }
+
+        /// <summary>
+        /// Ending a cell edit removes the cell's editing box. When that box has the focus, Mono
+        /// passes the focus to the form's first field (whose Enter handler resets the screen); the
+        /// grid keeps it instead, as on Windows.
+        /// </summary>
+        private void dataGridView1_ControlRemoved(object sender, ControlEventArgs e)
+        {
+            if (this.ActiveControl == e.Control)
+            {
+                dataGridView1.Focus();
+            }
+        }
+
+        /// <summary>
+        /// Mono never raises CurrentCellDirtyStateChanged, so a value typed into a cell flags its
+        /// row as edited here, when the edit is committed.
+        /// </summary>
+        private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (dataGridView1.IsCurrentCellInEditMode && dataGridView1.Columns[e.ColumnIndex].Name != "isedited")
+            {
+                dataGridView1.Rows[e.RowIndex].Cells["isedited"].Value = true;
+            }
         }
 
         private void ItemMaster_Load(object sender, EventArgs e)
@@ -1337,6 +1372,7 @@ namespace QuaraVex
             // 
             // dataGridView1
             // 
+            this.dataGridView1.AllowUserToDeleteRows = false;
             this.dataGridView1.AllowUserToOrderColumns = true;
             this.dataGridView1.BackgroundColor = System.Drawing.SystemColors.Window;
             this.dataGridView1.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
@@ -1382,6 +1418,8 @@ namespace QuaraVex
             this.dataGridView1.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dataGridView1_RowPostPaint);
             this.dataGridView1.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.dataGridView1_UserDeletingRow);
             this.dataGridView1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dataGridView1_KeyDown);
+            this.dataGridView1.ControlRemoved += new System.Windows.Forms.ControlEventHandler(this.dataGridView1_ControlRemoved);
+            this.dataGridView1.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellValueChanged);
             // 
             // txtmrg
             // 
