@@ -26,7 +26,5 @@ if ! (exec 3<>"/dev/tcp/127.0.0.1/$mailport") 2>/dev/null; then
     sleep 0.2
   done
 fi
-# The screens write their print files and exports under C:\ASPLREPORTS, which Mono (MONO_IOMAP) maps here.
-mkdir -p "$bin/C:/ASPLREPORTS/GST_Reports"
 cd "$bin"
-LANG=en_IN.UTF-8 MONO_IOMAP=all exec mono QuaraVex.exe
+LANG=en_IN.UTF-8 exec mono QuaraVex.exe
