@@ -310,8 +310,7 @@ namespace QuaraVex
                 else if (e.KeyCode == Keys.F3 && "admin".ToUpper().Contains(MyGlobals.G_USERID.ToUpper()) && (dataGridView1.Columns[dataGridView1.CurrentCell.ColumnIndex].Name == "ITEMCODE" || dataGridView1.Columns[dataGridView1.CurrentCell.ColumnIndex].Name == "SALERATE"))
                 {
                     ItemMaster dialog = new ItemMaster(dataGridView1.CurrentRow.Cells["ITEMCODE"].EditedFormattedValue.ToString(),
-                        Convert.ToDecimal(dataGridView1.CurrentRow.Cells["mrp"].EditedFormattedValue.ToString().Trim().Length > 0 ?
-                            dataGridView1.CurrentRow.Cells["mrp"].EditedFormattedValue.ToString() : "0"),
+                        0,
                         Convert.ToDecimal(dataGridView1.CurrentRow.Cells["purchRATE"].EditedFormattedValue.ToString().Trim().Length > 0 ?
                             dataGridView1.CurrentRow.Cells["purchRATE"].EditedFormattedValue.ToString() : "0"));
                     dialog.Closing += new CancelEventHandler(ObjItemMaster_Closing);
@@ -436,6 +435,7 @@ namespace QuaraVex
                 StockPurchaseReturn dialog = (StockPurchaseReturn)sender;
                 if (dialog.v_KeyPressed == "ENTER" || dialog.v_KeyPressed == "DOUBLECLICK")
                 {
+                    v_BQty = dialog.d_BQty;
                     if (dialog.d_PurchRate != 0 && Convert.ToDecimal(dataGridView1.CurrentRow.Cells["PurchRate"].Value.ToString().Trim().Length > 0 ?
                         dataGridView1.CurrentRow.Cells["PurchRate"].Value.ToString() : "0") != dialog.d_PurchRate)
                     {
@@ -446,7 +446,6 @@ namespace QuaraVex
                         dataGridView1.CurrentRow.Cells["SALERATE"].Value = dialog.d_SaleRate;
                         dataGridView1.CurrentRow.Cells["BASICRATE"].Value = dialog.d_BasicRate;
                         dataGridView1.CurrentRow.Cells["PURCHQTY"].Value = dialog.d_PurchQty;
-                        v_BQty = dialog.d_BQty;
                         if (Convert.ToDecimal(dataGridView1.CurrentRow.Cells["QTY"].EditedFormattedValue.ToString().Trim().Length > 0 ?
                             dataGridView1.CurrentRow.Cells["QTY"].EditedFormattedValue.ToString() : "0") == 0)
                         {
@@ -537,7 +536,7 @@ namespace QuaraVex
                 txtIGSTAMT.Text = x_IGSTAMT.ToString("0.00");
                 x_InvAmt = x_PurchAmt - x_DiscAmt + x_CGSTAMT + x_SGSTAMT + x_IGSTAMT;
                 x_RndAmt = Math.Round(x_InvAmt, 0);
-                txtOthAmt.Text = (x_RndAmt - x_InvAmt).ToString("0.00");
+                txtOthAmt.Text = (x_Otheramt = x_RndAmt - x_InvAmt).ToString("0.00");
                 txtInvAmt.Text = x_RndAmt.ToString("0.00");
             }
             catch (Exception err)
@@ -641,7 +640,7 @@ namespace QuaraVex
                     Cmd.Parameters.Add("@P_SGSTAMT", SqlDbType.Decimal).Value = x_SGSTAMT;
                     Cmd.Parameters.Add("@P_IGSTAMT", SqlDbType.Decimal).Value = x_IGSTAMT;
                     Cmd.Parameters.Add("@P_OthAmt", SqlDbType.Decimal).Value = x_Otheramt;
-                    Cmd.Parameters.Add("@P_InvAmt", SqlDbType.Decimal).Value = x_InvAmt;
+                    Cmd.Parameters.Add("@P_InvAmt", SqlDbType.Decimal).Value = x_RndAmt;
                     Cmd.Parameters.Add("@P_ItCount", SqlDbType.Int).Value = x_ItCount;
                     Cmd.Parameters.Add("@P_UserID", SqlDbType.VarChar).Value = MyGlobals.G_USERID;
                     Cmd.Transaction = Tran;
@@ -668,6 +667,7 @@ namespace QuaraVex
 
                     Tran.Commit();
                 }
+                else _Success = false;
             }
             catch (Exception err)
             {
@@ -853,6 +853,7 @@ namespace QuaraVex
                         dataGridView1.Rows[i].Cells["QTY"].Value = System.DBNull.Value;
                     }
                 }
+                this.RowCalculations();
                 this.WritePurchaseReturn();
             }
             this.txtBillno.Focus();
@@ -1048,6 +1049,8 @@ namespace QuaraVex
                     txtAddress1.Text = ds.Tables[0].Rows[0]["ADDRESS1"].ToString();
                     txtAddress2.Text = ds.Tables[0].Rows[0]["ADDRESS2"].ToString();
                     txtAddress3.Text = ds.Tables[0].Rows[0]["ADDRESS3"].ToString();
+                    txtgstin.Text = ds.Tables[0].Rows[0]["GSTIN"].ToString();
+                    x_ExUP = ds.Tables[0].Rows[0]["STATECODE"].ToString().ToUpper() != MyGlobals.G_STATECODE.ToUpper();
                     x_ItCount = Convert.ToInt32(ds.Tables[0].Rows[0]["ITCOUNT"].ToString().Trim().Length > 0 ? ds.Tables[0].Rows[0]["ITCOUNT"].ToString() : "0");
                     //Opening Balance
                     Property.XDT1 = dtpTransdate.Value; Property.ACCOUNTCODE = ds.Tables[0].Rows[0]["ACCOUNTCODE"].ToString();

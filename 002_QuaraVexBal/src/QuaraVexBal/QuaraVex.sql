@@ -53,6 +53,126 @@ GO
 -- Sales receipts (step 11)
 
 -- Purchase returns (step 12)
+IF OBJECT_ID('PurchaseReturn_NextBillno', 'P') IS NOT NULL DROP PROCEDURE PurchaseReturn_NextBillno
+GO
+CREATE PROCEDURE PurchaseReturn_NextBillno @P_FY varchar(2)
+AS
+SELECT ISNULL(MAX(CAST(Billno AS int)), 0) + 1 AS BILLNO FROM PurchaseReturn WHERE FY = @P_FY
+GO
+IF OBJECT_ID('PurchaseReturn_Details', 'P') IS NOT NULL DROP PROCEDURE PurchaseReturn_Details
+GO
+-- The header, LOCKEDYN 'Y' when LTD_PURCHASERTN is later than the return's date; then its lines (History
+-- rows of Ttype 'T'), each with the invoice and the quantity of the purchase it returns from.
+CREATE PROCEDURE PurchaseReturn_Details @P_FY varchar(2), @P_Billno varchar(20)
+AS
+SELECT p.Accountcode AS ACCOUNTCODE,
+       CASE WHEN EXISTS (SELECT * FROM DrarobexConfig c WHERE c.CFGVARNAME = 'LTD_PURCHASERTN' AND CONVERT(datetime, c.CFGVARVALUE) > p.Transdate)
+            THEN 'Y' ELSE 'N' END AS LOCKEDYN,
+       p.Transdate AS TRANSDATE, a.AccountName AS ACCOUNTNAME, a.Address1 AS ADDRESS1, a.Address2 AS ADDRESS2, a.Address3 AS ADDRESS3,
+       a.StateCode AS STATECODE, p.gstin AS GSTIN, p.ItCount AS ITCOUNT
+FROM PurchaseReturn p JOIN AccountMaster a ON a.AccountCode = p.Accountcode
+WHERE p.FY = @P_FY AND p.Billno = @P_Billno
+SELECT h.ItemCode AS ITEMCODE, i.ItemName AS ITEMNAME, h.Billno2 AS Billno2, m.Invoiceno AS invoiceno,
+       (SELECT SUM(b.Qty) FROM History b WHERE b.FY = h.FY AND b.Ttype = 'P' AND b.Billno = h.Billno2 AND b.ItemCode = h.ItemCode
+           AND b.Mrp = h.Mrp AND b.PurchRate = h.PurchRate) AS PurchQty,
+       m.Transdate AS Transdate, h.PurchRate AS PurchRate, h.SaleRate AS SALERATE, h.BasicRate AS BASICRATE, h.Qty AS QTY,
+       h.DiscPerc AS DISCperc, h.DiscAmt AS DISCAMT, h.gst AS gst, h.cgst AS CGST, h.cgstamt AS CGSTAMT, h.sgst AS SGST,
+       h.sgstamt AS SGSTAMT, h.igst AS IGST, h.igstamt AS IGSTAMT, h.Amount AS AMOUNT
+FROM History h JOIN ItemMaster i ON i.ItemCode = h.ItemCode
+LEFT JOIN PurchaseMaster m ON m.FY = h.FY AND m.Billno = h.Billno2
+WHERE h.FY = @P_FY AND h.Billno = @P_Billno AND h.Ttype = 'T'
+ORDER BY h.Ordinalno
+GO
+IF OBJECT_ID('PurchaseReturn_ItemPurchased', 'P') IS NOT NULL DROP PROCEDURE PurchaseReturn_ItemPurchased
+GO
+-- The purchases of an item from a party up to the return's date, one row a bill and batch. BQTY, what can
+-- still go back: what was bought less what other returns took back from that bill, and no more than the
+-- batch holds now with this return's own quantity of it put back.
+CREATE PROCEDURE PurchaseReturn_ItemPurchased @P_FY varchar(2), @P_Billno varchar(20), @P_ACCOUNTCODE varchar(10),
+    @P_ITEMCODE varchar(20), @P_DT1 datetime
+AS
+SELECT q.BILLNO, q.INVOICENO, q.TRANSDATE, q.MRP, q.PURCHRATE, q.SALERATE, q.BASICRATE, q.GST, q.PURCHQTY,
+       CASE WHEN q.PURCHQTY - q.RTNQTY < q.STKQTY THEN q.PURCHQTY - q.RTNQTY ELSE q.STKQTY END AS BQTY
+FROM (SELECT p.BILLNO, p.INVOICENO, p.TRANSDATE, p.MRP, p.PURCHRATE, p.SALERATE, p.BASICRATE, p.GST, p.PURCHQTY,
+             ISNULL((SELECT SUM(r.Qty) FROM History r WHERE r.FY = @P_FY AND r.Ttype = 'T' AND r.Billno <> @P_Billno AND r.Billno2 = p.BILLNO
+                        AND r.ItemCode = @P_ITEMCODE AND r.Mrp = p.MRP AND r.PurchRate = p.PURCHRATE), 0) AS RTNQTY,
+             ISNULL(s.BQty, 0) + ISNULL((SELECT SUM(r.Qty) FROM History r WHERE r.FY = @P_FY AND r.Ttype = 'T' AND r.Billno = @P_Billno
+                        AND r.ItemCode = @P_ITEMCODE AND r.Mrp = p.MRP AND r.PurchRate = p.PURCHRATE), 0) AS STKQTY
+      FROM (SELECT h.Billno AS BILLNO, m.Invoiceno AS INVOICENO, m.Transdate AS TRANSDATE, h.Mrp AS MRP, h.PurchRate AS PURCHRATE,
+                   MAX(h.SaleRate) AS SALERATE, MAX(h.BasicRate) AS BASICRATE, MAX(h.gst) AS GST, SUM(h.Qty) AS PURCHQTY
+            FROM History h JOIN PurchaseMaster m ON m.FY = h.FY AND m.Billno = h.Billno
+            WHERE h.FY = @P_FY AND h.Ttype = 'P' AND h.AccountCode = @P_ACCOUNTCODE AND h.ItemCode = @P_ITEMCODE
+              AND m.Transdate < DATEADD(day, 1, @P_DT1)
+            GROUP BY h.Billno, m.Invoiceno, m.Transdate, h.Mrp, h.PurchRate) p
+      LEFT JOIN Stockmaster s ON s.fy = @P_FY AND s.Itemcode = @P_ITEMCODE AND s.Mrp = p.MRP AND s.PurchRate = p.PURCHRATE) q
+ORDER BY q.TRANSDATE, q.BILLNO
+GO
+IF OBJECT_ID('PurchaseReturn_Insert', 'P') IS NOT NULL DROP PROCEDURE PurchaseReturn_Insert
+GO
+CREATE PROCEDURE PurchaseReturn_Insert @P_FY varchar(2), @P_Billno varchar(20), @P_Transdate datetime, @P_AccountCode varchar(10),
+    @P_gstno varchar(15) = NULL, @P_PurchAmt numeric(12,2), @P_DiscAmt numeric(9,2), @P_CGSTAMT numeric(9,2), @P_SGSTAMT numeric(9,2),
+    @P_IGSTAMT numeric(9,2), @P_OthAmt numeric(9,2), @P_InvAmt numeric(12,2), @P_ItCount int, @P_UserID varchar(10)
+AS
+INSERT INTO PurchaseReturn (FY, Billno, Transdate, Accountcode, gstin, Purchamt, Discamt, cgstamt, sgstamt, igstamt, Othamt, Invamt, ItCount, Userid)
+VALUES (@P_FY, @P_Billno, @P_Transdate, @P_AccountCode, @P_gstno, @P_PurchAmt, @P_DiscAmt, @P_CGSTAMT, @P_SGSTAMT, @P_IGSTAMT, @P_OthAmt,
+        @P_InvAmt, @P_ItCount, @P_UserID)
+GO
+IF OBJECT_ID('PurchaseReturn_Update', 'P') IS NOT NULL DROP PROCEDURE PurchaseReturn_Update
+GO
+CREATE PROCEDURE PurchaseReturn_Update @P_FY varchar(2), @P_Billno varchar(20), @P_Transdate datetime, @P_AccountCode varchar(10),
+    @P_gstno varchar(15) = NULL, @P_PurchAmt numeric(12,2), @P_DiscAmt numeric(9,2), @P_CGSTAMT numeric(9,2), @P_SGSTAMT numeric(9,2),
+    @P_IGSTAMT numeric(9,2), @P_OthAmt numeric(9,2), @P_InvAmt numeric(12,2), @P_ItCount int, @P_UserID varchar(10)
+AS
+UPDATE PurchaseReturn SET Transdate = @P_Transdate, Accountcode = @P_AccountCode, gstin = @P_gstno, Purchamt = @P_PurchAmt,
+    Discamt = @P_DiscAmt, cgstamt = @P_CGSTAMT, sgstamt = @P_SGSTAMT, igstamt = @P_IGSTAMT, Othamt = @P_OthAmt, Invamt = @P_InvAmt,
+    ItCount = @P_ItCount, Userid = @P_UserID
+WHERE FY = @P_FY AND Billno = @P_Billno
+GO
+IF OBJECT_ID('PurchaseReturn_InsertHistory', 'P') IS NOT NULL DROP PROCEDURE PurchaseReturn_InsertHistory
+GO
+-- A line of the return, Ttype 'T', on the batch (Mrp) of the purchase line it returns from.
+CREATE PROCEDURE PurchaseReturn_InsertHistory @P_FY varchar(2), @P_Billno varchar(20), @P_Billno2 varchar(20), @P_Transdate datetime,
+    @P_AccountCode varchar(10), @P_ItemCode varchar(20), @P_PurchRate numeric(12,3), @P_SaleRate numeric(9,2), @P_BasicRate numeric(12,4),
+    @P_Qty numeric(9,3), @P_DiscPerc numeric(7,2), @P_DiscAmt numeric(9,2), @P_GST numeric(6,2), @P_CGST numeric(6,2),
+    @P_CGSTAMT numeric(9,2), @P_SGST numeric(6,2), @P_SGSTAMT numeric(9,2), @P_IGST numeric(6,2), @P_IGSTAMT numeric(9,2),
+    @P_Amount numeric(12,2), @P_UserId varchar(10), @P_Ordinalno int
+AS
+DECLARE @v_Mrp numeric(9,2)
+SELECT @v_Mrp = MAX(Mrp) FROM History
+WHERE FY = @P_FY AND Ttype = 'P' AND Billno = @P_Billno2 AND ItemCode = @P_ItemCode AND PurchRate = @P_PurchRate
+INSERT INTO History (FY, Billno, Billno2, Transdate, Ttype, AccountCode, ItemCode, Mrp, PurchRate, SaleRate, BasicRate, Qty, DiscPerc,
+    DiscAmt, gst, cgst, cgstamt, sgst, sgstamt, igst, igstamt, Amount, Ordinalno, UserID)
+VALUES (@P_FY, @P_Billno, @P_Billno2, @P_Transdate, 'T', @P_AccountCode, @P_ItemCode, @v_Mrp, @P_PurchRate, @P_SaleRate, @P_BasicRate,
+    @P_Qty, @P_DiscPerc, @P_DiscAmt, @P_GST, @P_CGST, @P_CGSTAMT, @P_SGST, @P_SGSTAMT, @P_IGST, @P_IGSTAMT, @P_Amount, @P_Ordinalno,
+    @P_UserId)
+GO
+IF OBJECT_ID('PurchaseReturn_UpdateStock_Forward', 'P') IS NOT NULL DROP PROCEDURE PurchaseReturn_UpdateStock_Forward
+GO
+-- Takes the return's lines out of their batches.
+CREATE PROCEDURE PurchaseReturn_UpdateStock_Forward @P_FY varchar(2), @P_Billno varchar(20)
+AS
+UPDATE Stockmaster
+SET PRQty = ISNULL(PRQty, 0) + (SELECT SUM(h.Qty) FROM History h WHERE h.FY = @P_FY AND h.Billno = @P_Billno AND h.Ttype = 'T'
+                                    AND h.ItemCode = Stockmaster.Itemcode AND h.Mrp = Stockmaster.Mrp AND h.PurchRate = Stockmaster.PurchRate),
+    BQty = ISNULL(BQty, 0) - (SELECT SUM(h.Qty) FROM History h WHERE h.FY = @P_FY AND h.Billno = @P_Billno AND h.Ttype = 'T'
+                                  AND h.ItemCode = Stockmaster.Itemcode AND h.Mrp = Stockmaster.Mrp AND h.PurchRate = Stockmaster.PurchRate)
+WHERE fy = @P_FY AND EXISTS (SELECT * FROM History h WHERE h.FY = @P_FY AND h.Billno = @P_Billno AND h.Ttype = 'T'
+                                 AND h.ItemCode = Stockmaster.Itemcode AND h.Mrp = Stockmaster.Mrp AND h.PurchRate = Stockmaster.PurchRate)
+GO
+IF OBJECT_ID('PurchaseReturn_UpdateStock_Reverse', 'P') IS NOT NULL DROP PROCEDURE PurchaseReturn_UpdateStock_Reverse
+GO
+-- Puts the return's lines back into their batches and removes the lines, before an update writes them again or a delete.
+CREATE PROCEDURE PurchaseReturn_UpdateStock_Reverse @P_FY varchar(2), @P_Billno varchar(20)
+AS
+UPDATE Stockmaster
+SET PRQty = ISNULL(PRQty, 0) - (SELECT SUM(h.Qty) FROM History h WHERE h.FY = @P_FY AND h.Billno = @P_Billno AND h.Ttype = 'T'
+                                    AND h.ItemCode = Stockmaster.Itemcode AND h.Mrp = Stockmaster.Mrp AND h.PurchRate = Stockmaster.PurchRate),
+    BQty = ISNULL(BQty, 0) + (SELECT SUM(h.Qty) FROM History h WHERE h.FY = @P_FY AND h.Billno = @P_Billno AND h.Ttype = 'T'
+                                  AND h.ItemCode = Stockmaster.Itemcode AND h.Mrp = Stockmaster.Mrp AND h.PurchRate = Stockmaster.PurchRate)
+WHERE fy = @P_FY AND EXISTS (SELECT * FROM History h WHERE h.FY = @P_FY AND h.Billno = @P_Billno AND h.Ttype = 'T'
+                                 AND h.ItemCode = Stockmaster.Itemcode AND h.Mrp = Stockmaster.Mrp AND h.PurchRate = Stockmaster.PurchRate)
+DELETE FROM History WHERE FY = @P_FY AND Billno = @P_Billno AND Ttype = 'T'
+GO
 
 -- Vouchers: Journal, Payments, Receipts (step 13)
 
