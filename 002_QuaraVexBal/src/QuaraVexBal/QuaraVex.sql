@@ -75,7 +75,7 @@ WHERE p.FY = @P_FY AND p.Billno = @P_Billno
 SELECT h.ItemCode AS ITEMCODE, i.ItemName AS ITEMNAME, h.Billno2 AS Billno2, m.Invoiceno AS invoiceno,
        (SELECT SUM(b.Qty) FROM History b WHERE b.FY = h.FY AND b.Ttype = 'P' AND b.Billno = h.Billno2 AND b.ItemCode = h.ItemCode
            AND b.Mrp = h.Mrp AND b.PurchRate = h.PurchRate) AS PurchQty,
-       m.Transdate AS Transdate, h.PurchRate AS PurchRate, h.SaleRate AS SALERATE, h.BasicRate AS BASICRATE, h.Qty AS QTY,
+       CONVERT(varchar(10), m.Transdate, 103) AS Transdate, h.PurchRate AS PurchRate, h.SaleRate AS SALERATE, h.BasicRate AS BASICRATE, h.Qty AS QTY,
        h.DiscPerc AS DISCperc, h.DiscAmt AS DISCAMT, h.gst AS gst, h.cgst AS CGST, h.cgstamt AS CGSTAMT, h.sgst AS SGST,
        h.sgstamt AS SGSTAMT, h.igst AS IGST, h.igstamt AS IGSTAMT, h.Amount AS AMOUNT
 FROM History h JOIN ItemMaster i ON i.ItemCode = h.ItemCode
@@ -91,19 +91,19 @@ GO
 CREATE PROCEDURE PurchaseReturn_ItemPurchased @P_FY varchar(2), @P_Billno varchar(20), @P_ACCOUNTCODE varchar(10),
     @P_ITEMCODE varchar(20), @P_DT1 datetime
 AS
-SELECT q.BILLNO, q.INVOICENO, q.TRANSDATE, q.MRP, q.PURCHRATE, q.SALERATE, q.BASICRATE, q.GST, q.PURCHQTY,
-       CASE WHEN q.PURCHQTY - q.RTNQTY < q.STKQTY THEN q.PURCHQTY - q.RTNQTY ELSE q.STKQTY END AS BQTY
-FROM (SELECT p.BILLNO, p.INVOICENO, p.TRANSDATE, p.MRP, p.PURCHRATE, p.SALERATE, p.BASICRATE, p.GST, p.PURCHQTY,
+SELECT q.BILLNO AS Billno, CONVERT(varchar(10), q.TRANSDATE, 103) AS Transdate, q.PURCHRATE AS PurchRate, q.SALERATE, q.BASICRATE,
+       q.PURCHQTY AS PurchQty, CASE WHEN q.PURCHQTY - q.RTNQTY < q.STKQTY THEN q.PURCHQTY - q.RTNQTY ELSE q.STKQTY END AS BQTY, q.GST AS gst
+FROM (SELECT p.BILLNO, p.TRANSDATE, p.MRP, p.PURCHRATE, p.SALERATE, p.BASICRATE, p.GST, p.PURCHQTY,
              ISNULL((SELECT SUM(r.Qty) FROM History r WHERE r.FY = @P_FY AND r.Ttype = 'T' AND r.Billno <> @P_Billno AND r.Billno2 = p.BILLNO
                         AND r.ItemCode = @P_ITEMCODE AND r.Mrp = p.MRP AND r.PurchRate = p.PURCHRATE), 0) AS RTNQTY,
              ISNULL(s.BQty, 0) + ISNULL((SELECT SUM(r.Qty) FROM History r WHERE r.FY = @P_FY AND r.Ttype = 'T' AND r.Billno = @P_Billno
                         AND r.ItemCode = @P_ITEMCODE AND r.Mrp = p.MRP AND r.PurchRate = p.PURCHRATE), 0) AS STKQTY
-      FROM (SELECT h.Billno AS BILLNO, m.Invoiceno AS INVOICENO, m.Transdate AS TRANSDATE, h.Mrp AS MRP, h.PurchRate AS PURCHRATE,
+      FROM (SELECT h.Billno AS BILLNO, m.Transdate AS TRANSDATE, h.Mrp AS MRP, h.PurchRate AS PURCHRATE,
                    MAX(h.SaleRate) AS SALERATE, MAX(h.BasicRate) AS BASICRATE, MAX(h.gst) AS GST, SUM(h.Qty) AS PURCHQTY
             FROM History h JOIN PurchaseMaster m ON m.FY = h.FY AND m.Billno = h.Billno
             WHERE h.FY = @P_FY AND h.Ttype = 'P' AND h.AccountCode = @P_ACCOUNTCODE AND h.ItemCode = @P_ITEMCODE
               AND m.Transdate < DATEADD(day, 1, @P_DT1)
-            GROUP BY h.Billno, m.Invoiceno, m.Transdate, h.Mrp, h.PurchRate) p
+            GROUP BY h.Billno, m.Transdate, h.Mrp, h.PurchRate) p
       LEFT JOIN Stockmaster s ON s.fy = @P_FY AND s.Itemcode = @P_ITEMCODE AND s.Mrp = p.MRP AND s.PurchRate = p.PURCHRATE) q
 ORDER BY q.TRANSDATE, q.BILLNO
 GO
