@@ -235,7 +235,7 @@ namespace QuaraVex
                 {
                     if (dataGridView1.CurrentCell.ColumnIndex < 12)
                     {
-                        O_ItemCode = dataGridView1.CurrentRow.Cells["ITEMCODE"].Value.ToString().ToUpper();
+                        O_ItemCode = Convert.ToString(dataGridView1.CurrentRow.Cells["ITEMCODE"].Value).ToUpper(); // null, not DBNull, while Mono rebinds the grid
                     }
                     if (_DataGridActive == true)
                     {

@@ -631,6 +631,21 @@ WHERE fy = @P_FY AND EXISTS (SELECT * FROM History h WHERE h.FY = @P_FY AND h.Bi
                                  AND h.ItemCode = Stockmaster.Itemcode AND h.Mrp = Stockmaster.Mrp AND h.PurchRate = Stockmaster.PurchRate)
 DELETE FROM History WHERE FY = @P_FY AND Billno = @P_Billno AND Ttype = 'T'
 GO
+-- The LTD_PURCHASERTN lock's two procedures are step 9's (Sales); the same text stands here until that step lands.
+IF OBJECT_ID('DrarobexConfig_VariableDetails', 'P') IS NOT NULL DROP PROCEDURE DrarobexConfig_VariableDetails
+GO
+CREATE PROCEDURE DrarobexConfig_VariableDetails @P_CFGVARNAME varchar(255)
+AS
+SELECT CFGVARNAME AS cfgvarname, CFGVARVALUE AS cfgvarvalue FROM DrarobexConfig WHERE CFGVARNAME = @P_CFGVARNAME
+GO
+IF OBJECT_ID('DrarobexConfig_VairableUpdate', 'P') IS NOT NULL DROP PROCEDURE DrarobexConfig_VairableUpdate
+GO
+CREATE PROCEDURE DrarobexConfig_VairableUpdate @P_CFGVARNAME varchar(255), @P_CFGVARVALUE varchar(255)
+AS
+UPDATE DrarobexConfig SET CFGVARVALUE = @P_CFGVARVALUE WHERE CFGVARNAME = @P_CFGVARNAME
+IF @@ROWCOUNT = 0
+    INSERT INTO DrarobexConfig (CFGVARNAME, CFGVARVALUE) VALUES (@P_CFGVARNAME, @P_CFGVARVALUE)
+GO
 
 -- Vouchers: Journal, Payments, Receipts (step 13)
 
