@@ -315,6 +315,9 @@ namespace QuaraVexBal
                 { "ReceiptDetails","Billno","varchar","20","not null","0","0"},
                 { "ReceiptDetails","ReceiptAmt","numeric","9,2","null","0","0"},
                 { "ReceiptDetails","DiscAmt","numeric","9,2","null","0","0"},
+                { "ReceiptDetails","cgstamt","numeric","9,2","null","0","0"},
+                { "ReceiptDetails","sgstamt","numeric","9,2","null","0","0"},
+                { "ReceiptDetails","igstamt","numeric","9,2","null","0","0"},
                 { "ReceiptDetails","Ordinalno","int","","null","0","0"},
                    
                 { "ReceiptMaster","FY","varchar","2","not null","0","0"},

@@ -162,6 +162,137 @@ GO
 -- Sales returns (step 10)
 
 -- Sales receipts (step 11)
+-- A receipt settles credit bills: a Sales bill of the year paid on credit (PymtType C, for its rounded
+-- amount) or a bill carried in AccountPendings (less what it had received). What a bill has
+-- received is that and the receipt, discount and tax of the year's ReceiptDetails rows on it.
+IF OBJECT_ID('SalesReceipts_NextReceiptno', 'P') IS NOT NULL DROP PROCEDURE SalesReceipts_NextReceiptno
+GO
+CREATE PROCEDURE SalesReceipts_NextReceiptno @P_FY varchar(2)
+AS
+SELECT CAST(ISNULL(MAX(CAST(Receiptno AS int)), 0) + 1 AS varchar(10)) AS RECEIPTNO FROM ReceiptMaster WHERE FY = @P_FY
+GO
+IF OBJECT_ID('SalesReceipts_ReceiptDetails', 'P') IS NOT NULL DROP PROCEDURE SalesReceipts_ReceiptDetails
+GO
+-- The dates come as dd/mm/yyyy, the text the screen's date pickers take.
+CREATE PROCEDURE SalesReceipts_ReceiptDetails @P_FY varchar(2), @p_Receiptno varchar(10)
+AS
+SELECT ISNULL((SELECT MAX(PostedYN) FROM AccountLedger WHERE FY = @P_FY AND VOUCHERNO = @p_Receiptno AND PassedFrom = 'SALESRECEIPT'), 'N') AS postedyn,
+       CONVERT(varchar(10), Transdate, 103) AS postedon, CONVERT(varchar(10), Transdate, 103) AS transdate, PymtMode AS pymtmode,
+       MultiBillAmt AS multibillamt, Chequeno AS chequeno, CONVERT(varchar(10), ChequeRcptDate, 103) AS ChequeRcptDate
+FROM ReceiptMaster WHERE FY = @P_FY AND Receiptno = @p_Receiptno
+SELECT AccountCode, AccountName, billno, transdate, billamt, PayedAmt, Receiptamt, cgstamt, sgstamt, IGSTAmt, DiscAmt,
+       billamt - PayedAmt - Receiptamt - cgstamt - sgstamt - IGSTAmt - DiscAmt AS Balanceamt
+FROM (SELECT d.Accountcode AS AccountCode, a.AccountName, d.Billno AS billno, b.TransDate AS transdate, ISNULL(b.BillAmt, 0) AS billamt,
+             ISNULL(b.PrevAmt, 0) + ISNULL((SELECT SUM(ISNULL(o.ReceiptAmt, 0) + ISNULL(o.DiscAmt, 0) + ISNULL(o.cgstamt, 0) + ISNULL(o.sgstamt, 0) + ISNULL(o.igstamt, 0))
+                                            FROM ReceiptDetails o
+                                            WHERE o.FY = @P_FY AND o.Accountcode = d.Accountcode AND o.Billno = d.Billno AND o.Receiptno <> @p_Receiptno), 0) AS PayedAmt,
+             ISNULL(d.ReceiptAmt, 0) AS Receiptamt, ISNULL(d.cgstamt, 0) AS cgstamt, ISNULL(d.sgstamt, 0) AS sgstamt,
+             ISNULL(d.igstamt, 0) AS IGSTAmt, ISNULL(d.DiscAmt, 0) AS DiscAmt, d.Ordinalno
+      FROM ReceiptDetails d
+      LEFT JOIN AccountMaster a ON a.AccountCode = d.Accountcode
+      LEFT JOIN (SELECT Billno, Accountcode AS AccountCode, Transdate AS TransDate, RndAmt AS BillAmt, 0 AS PrevAmt
+                 FROM SalesMaster WHERE FY = @P_FY AND PymtType = 'C'
+                 UNION ALL
+                 SELECT Billno, AccountCode, TransDate, BillAmt, ISNULL(ReceiptAmt, 0) FROM AccountPendings) b
+             ON b.AccountCode = d.Accountcode AND b.Billno = d.Billno
+      WHERE d.FY = @P_FY AND d.Receiptno = @p_Receiptno) r
+ORDER BY Ordinalno
+GO
+IF OBJECT_ID('SalesReceipts_PendingBills', 'P') IS NOT NULL DROP PROCEDURE SalesReceipts_PendingBills
+GO
+-- The customer's bills up to the date with something still to receive, less those in @P_Billno
+-- (written as a','b).
+CREATE PROCEDURE SalesReceipts_PendingBills @P_FY varchar(2), @P_Billno varchar(8000) = NULL, @P_ACCOUNTCODE varchar(10), @P_DT1 datetime
+AS
+SELECT Billno, TransDate, BillAmt, PayedAmt, BillAmt - PayedAmt AS BalanceAmt
+FROM (SELECT b.Billno, b.TransDate, b.BillAmt,
+             b.PrevAmt + ISNULL((SELECT SUM(ISNULL(o.ReceiptAmt, 0) + ISNULL(o.DiscAmt, 0) + ISNULL(o.cgstamt, 0) + ISNULL(o.sgstamt, 0) + ISNULL(o.igstamt, 0))
+                                 FROM ReceiptDetails o
+                                 WHERE o.FY = @P_FY AND o.Accountcode = b.AccountCode AND o.Billno = b.Billno), 0) AS PayedAmt
+      FROM (SELECT Billno, Accountcode AS AccountCode, Transdate AS TransDate, RndAmt AS BillAmt, 0 AS PrevAmt
+            FROM SalesMaster WHERE FY = @P_FY AND PymtType = 'C'
+            UNION ALL
+            SELECT Billno, AccountCode, TransDate, BillAmt, ISNULL(ReceiptAmt, 0) FROM AccountPendings) b
+      WHERE b.AccountCode = @P_ACCOUNTCODE AND b.TransDate <= @P_DT1
+        AND CHARINDEX('''' + b.Billno + '''', '''' + ISNULL(@P_Billno, '') + '''') = 0) p
+WHERE BillAmt - PayedAmt > 0
+ORDER BY TransDate, Billno
+GO
+IF OBJECT_ID('SalesReceipts_BillDetails', 'P') IS NOT NULL DROP PROCEDURE SalesReceipts_BillDetails
+GO
+-- One bill up to the date, in the year of the date (the caller sends no year): what other receipts
+-- took from it (payedamt) and what this receipt takes (receiptamt, discamt).
+CREATE PROCEDURE SalesReceipts_BillDetails @P_Billno varchar(20), @p_Receiptno varchar(10) = NULL, @P_DT1 datetime
+AS
+DECLARE @v_FY varchar(2)
+SELECT @v_FY = FY FROM Setup WHERE @P_DT1 BETWEEN YEARFROM AND YEARTO
+SELECT TOP 1 accountcode, accountname, billamt, transdate, payedamt, receiptamt, discamt,
+       billamt - payedamt - receiptamt - discamt - taxamt AS balanceamt
+FROM (SELECT b.AccountCode AS accountcode, a.AccountName AS accountname, b.BillAmt AS billamt, b.TransDate AS transdate,
+             b.PrevAmt + ISNULL((SELECT SUM(ISNULL(o.ReceiptAmt, 0) + ISNULL(o.DiscAmt, 0) + ISNULL(o.cgstamt, 0) + ISNULL(o.sgstamt, 0) + ISNULL(o.igstamt, 0))
+                                 FROM ReceiptDetails o
+                                 WHERE o.FY = @v_FY AND o.Accountcode = b.AccountCode AND o.Billno = b.Billno AND o.Receiptno <> ISNULL(@p_Receiptno, '')), 0) AS payedamt,
+             ISNULL((SELECT SUM(ISNULL(o.ReceiptAmt, 0)) FROM ReceiptDetails o
+                     WHERE o.FY = @v_FY AND o.Accountcode = b.AccountCode AND o.Billno = b.Billno AND o.Receiptno = @p_Receiptno), 0) AS receiptamt,
+             ISNULL((SELECT SUM(ISNULL(o.DiscAmt, 0)) FROM ReceiptDetails o
+                     WHERE o.FY = @v_FY AND o.Accountcode = b.AccountCode AND o.Billno = b.Billno AND o.Receiptno = @p_Receiptno), 0) AS discamt,
+             ISNULL((SELECT SUM(ISNULL(o.cgstamt, 0) + ISNULL(o.sgstamt, 0) + ISNULL(o.igstamt, 0)) FROM ReceiptDetails o
+                     WHERE o.FY = @v_FY AND o.Accountcode = b.AccountCode AND o.Billno = b.Billno AND o.Receiptno = @p_Receiptno), 0) AS taxamt
+      FROM (SELECT Billno, Accountcode AS AccountCode, Transdate AS TransDate, RndAmt AS BillAmt, 0 AS PrevAmt
+            FROM SalesMaster WHERE FY = @v_FY AND PymtType = 'C'
+            UNION ALL
+            SELECT Billno, AccountCode, TransDate, BillAmt, ISNULL(ReceiptAmt, 0) FROM AccountPendings) b
+      LEFT JOIN AccountMaster a ON a.AccountCode = b.AccountCode
+      WHERE b.Billno = @P_Billno AND b.TransDate <= @P_DT1) d
+ORDER BY transdate DESC
+GO
+IF OBJECT_ID('SalesReceipts_InsertMaster', 'P') IS NOT NULL DROP PROCEDURE SalesReceipts_InsertMaster
+GO
+-- The taxes of a receipt are kept on its rows (ReceiptDetails).
+CREATE PROCEDURE SalesReceipts_InsertMaster @P_FY varchar(2), @P_Receiptno varchar(10), @P_Transdate datetime, @P_PymtMode varchar(10),
+    @P_MultiBillAmt numeric(9,2), @P_Chequeno varchar(50) = NULL, @P_ChequeRcptDate datetime, @P_ReceiptAmt numeric(9,2),
+    @P_cgstAmt numeric(9,2), @P_sgstAmt numeric(9,2), @P_igstAmt numeric(9,2), @P_DiscAmt numeric(9,2), @P_UserID varchar(10)
+AS
+INSERT INTO ReceiptMaster (FY, Receiptno, Transdate, PymtMode, MultiBillAmt, Chequeno, ChequeRcptDate, ReceiptAmt, DiscAmt, Userid)
+VALUES (@P_FY, @P_Receiptno, @P_Transdate, @P_PymtMode, @P_MultiBillAmt, @P_Chequeno, @P_ChequeRcptDate, @P_ReceiptAmt, @P_DiscAmt, @P_UserID)
+GO
+IF OBJECT_ID('SalesReceipts_UpdateMaster', 'P') IS NOT NULL DROP PROCEDURE SalesReceipts_UpdateMaster
+GO
+-- The old rows go; the screen writes the receipt's rows again (none for a delete, which zeroes the amounts).
+CREATE PROCEDURE SalesReceipts_UpdateMaster @P_FY varchar(2), @P_Receiptno varchar(10), @P_Transdate datetime, @P_PymtMode varchar(10),
+    @P_MultiBillAmt numeric(9,2), @P_Chequeno varchar(50) = NULL, @P_ChequeRcptDate datetime, @P_ReceiptAmt numeric(9,2),
+    @P_cgstAmt numeric(9,2), @P_sgstAmt numeric(9,2), @P_igstAmt numeric(9,2), @P_DiscAmt numeric(9,2), @P_UserID varchar(10)
+AS
+DELETE FROM ReceiptDetails WHERE FY = @P_FY AND Receiptno = @P_Receiptno
+UPDATE ReceiptMaster SET Transdate = @P_Transdate, PymtMode = @P_PymtMode, MultiBillAmt = @P_MultiBillAmt, Chequeno = @P_Chequeno,
+    ChequeRcptDate = @P_ChequeRcptDate, ReceiptAmt = @P_ReceiptAmt, DiscAmt = @P_DiscAmt, Userid = @P_UserID
+WHERE FY = @P_FY AND Receiptno = @P_Receiptno
+GO
+IF OBJECT_ID('SalesReceipts_InsertDetails', 'P') IS NOT NULL DROP PROCEDURE SalesReceipts_InsertDetails
+GO
+-- A row takes no more than its bill has pending; more is refused, and the screen rolls the receipt back.
+CREATE PROCEDURE SalesReceipts_InsertDetails @P_FY varchar(2), @P_Receiptno varchar(10), @P_AccountCode varchar(10), @P_Billno varchar(20),
+    @P_ReceiptAmt numeric(9,2), @P_cgstAmt numeric(9,2), @P_sgstAmt numeric(9,2), @P_igstAmt numeric(9,2), @P_DiscAmt numeric(9,2),
+    @P_Ordinalno int
+AS
+DECLARE @v_Pending numeric(12,2)
+SELECT @v_Pending = ISNULL(SUM(b.BillAmt - b.PrevAmt), 0)
+FROM (SELECT Billno, Accountcode AS AccountCode, RndAmt AS BillAmt, 0 AS PrevAmt FROM SalesMaster WHERE FY = @P_FY AND PymtType = 'C'
+      UNION ALL
+      SELECT Billno, AccountCode, BillAmt, ISNULL(ReceiptAmt, 0) FROM AccountPendings) b
+WHERE b.AccountCode = @P_AccountCode AND b.Billno = @P_Billno
+SELECT @v_Pending = @v_Pending - ISNULL(SUM(ISNULL(ReceiptAmt, 0) + ISNULL(DiscAmt, 0) + ISNULL(cgstamt, 0) + ISNULL(sgstamt, 0) + ISNULL(igstamt, 0)), 0)
+FROM ReceiptDetails WHERE FY = @P_FY AND Accountcode = @P_AccountCode AND Billno = @P_Billno
+IF @P_ReceiptAmt + @P_DiscAmt + @P_cgstAmt + @P_sgstAmt + @P_igstAmt > @v_Pending
+BEGIN
+    DECLARE @v_Text varchar(20)
+    SET @v_Text = CONVERT(varchar(20), @v_Pending)
+    RAISERROR('Bill %s of %s has only %s pending.', 16, 1, @P_Billno, @P_AccountCode, @v_Text)
+    RETURN
+END
+INSERT INTO ReceiptDetails (FY, Receiptno, Accountcode, Billno, ReceiptAmt, DiscAmt, cgstamt, sgstamt, igstamt, Ordinalno)
+VALUES (@P_FY, @P_Receiptno, @P_AccountCode, @P_Billno, @P_ReceiptAmt, @P_DiscAmt, @P_cgstAmt, @P_sgstAmt, @P_igstAmt, @P_Ordinalno)
+GO
 
 -- Purchase returns (step 12)
 
