@@ -51,7 +51,7 @@ namespace QuaraVex.Tests
         }
 
         /// <summary>The rows the viewer shows under a data set: the lines after its name and its fields, up to a blank line.</summary>
-        private static string[][] Rows(string shown, string dataSet)
+        internal static string[][] Rows(string shown, string dataSet)
         {
             string[] lines = shown.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
             return lines.SkipWhile(l => l != dataSet).Skip(2).TakeWhile(l => l.Length > 0)

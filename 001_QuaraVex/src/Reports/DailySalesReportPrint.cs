@@ -11,9 +11,14 @@ namespace QuaraVex.Reports
         string v_userid;
         DateTime v_dt1;
         DateTime v_dt2;
+        /// <summary>
+        /// From the menu: today's bills of every account and user, or the last day's once the
+        /// financial year has ended.
+        /// </summary>
         public DailySalesReportPrint()
         {
             InitializeComponent();
+            v_dt1 = v_dt2 = DateTime.Today > Convert.ToDateTime(MyGlobals.G_FYTO) ? Convert.ToDateTime(MyGlobals.G_FYTO) : DateTime.Today;
         }
 
         public DailySalesReportPrint(string p_accountcode, DateTime p_dt1, DateTime p_dt2, 

@@ -106,12 +106,13 @@ namespace QuaraVex.Reports
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
-        /// With this constructor the type stays null and both dates stay DateTime.MinValue when
-        /// Load fills the table.
+        /// From the menu: today's bills of every type, or the last day's once the financial year
+        /// has ended.
         /// </summary>
         public DailySalesReportSummaryRDLC()
         {
             InitializeComponent();
+            v_dt1 = v_dt2 = DateTime.Today > Convert.ToDateTime(MyGlobals.G_FYTO) ? Convert.ToDateTime(MyGlobals.G_FYTO) : DateTime.Today;
         }
 
         public DailySalesReportSummaryRDLC(string p_reporttype, DateTime p_dt1, DateTime p_dt2)

@@ -26,9 +26,14 @@ namespace QuaraVex.Reports
 
         #endregion Fields
 
+        /// <summary>
+        /// From the menu: today's stock of every item, group and shop, or the last day's once the
+        /// financial year has ended.
+        /// </summary>
         public StockPositionRDLC()
         {
             InitializeComponent();
+            v_dt1 = v_dt2 = DateTime.Today > Convert.ToDateTime(MyGlobals.G_FYTO) ? Convert.ToDateTime(MyGlobals.G_FYTO) : DateTime.Today;
         }
 
         /// <summary>
@@ -127,8 +132,7 @@ namespace QuaraVex.Reports
         private void StockPositionRDLC_Load(object sender, System.EventArgs e)
         {
             // Filtering happens on Load, so the fields must be set first. With the parameterless
-            // constructor the codes stay null, the dates stay DateTime.MinValue and computeon
-            // stays 0.
+            // constructor the codes stay null and computeon stays 0.
             this.report_StockPositionTableAdapter.Fill(dataSet_StockPosition.Report_StockPosition,
                                                         MyGlobals.G_FY,v_itemcode, v_dt1, v_dt2,v_shopno, v_itemgroup, v_computeon);
 

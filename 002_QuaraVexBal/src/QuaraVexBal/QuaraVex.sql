@@ -244,10 +244,11 @@ SELECT * FROM (
     HAVING COUNT(*) > 0
 ) T
 ORDER BY CASE bt WHEN 'Y' THEN 1 WHEN 'N' THEN 2 ELSE 3 END
--- Sales by transaction type (the payment type: P cash, C credit, S card).
+-- Sales by transaction type (the payment type: P cash, C credit, S card). A bill's round-off is its
+-- rounded amount less what it rounds: the bill amount less the CD2 discount plus freight.
 SELECT CASE PymtType WHEN 'P' THEN 'Cash' WHEN 'C' THEN 'Credit' ELSE 'Card' END transtype,
        SUM(ISNULL(SaleAmt, 0)) saleamt, SUM(ISNULL(cgstamt, 0)) cGSTAMT, SUM(ISNULL(sgstamt, 0)) sGSTAMT, SUM(ISNULL(igstamt, 0)) iGSTAMT,
-       SUM(ISNULL(BillAmt, 0)) billamt, SUM(ISNULL(RndAmt, 0) - ISNULL(BillAmt, 0)) roundoff, SUM(ISNULL(RndAmt, 0)) rndamt
+       SUM(ISNULL(BillAmt, 0)) billamt, SUM(ISNULL(RndAmt, 0) - ISNULL(BillAmt, 0) + ISNULL(cd2amt, 0) - ISNULL(FrtAmt, 0)) roundoff, SUM(ISNULL(RndAmt, 0)) rndamt
 FROM SalesMaster
 WHERE FY = @P_FY AND Transdate BETWEEN @P_DT1 AND @P_DT2
 GROUP BY PymtType
@@ -273,7 +274,7 @@ AS
 -- Sales by transaction type, as in Report_TotalTransactions.
 SELECT CASE PymtType WHEN 'P' THEN 'Cash' WHEN 'C' THEN 'Credit' ELSE 'Card' END transtype,
        SUM(ISNULL(SaleAmt, 0)) saleamt, SUM(ISNULL(cgstamt, 0)) cGSTAMT, SUM(ISNULL(sgstamt, 0)) sGSTAMT, SUM(ISNULL(igstamt, 0)) iGSTAMT,
-       SUM(ISNULL(BillAmt, 0)) billamt, SUM(ISNULL(RndAmt, 0) - ISNULL(BillAmt, 0)) roundoff, SUM(ISNULL(RndAmt, 0)) rndamt
+       SUM(ISNULL(BillAmt, 0)) billamt, SUM(ISNULL(RndAmt, 0) - ISNULL(BillAmt, 0) + ISNULL(cd2amt, 0) - ISNULL(FrtAmt, 0)) roundoff, SUM(ISNULL(RndAmt, 0)) rndamt
 FROM SalesMaster
 WHERE FY = @P_FY AND Transdate BETWEEN @P_DT1 AND @P_DT2
 GROUP BY PymtType
@@ -309,18 +310,119 @@ IF OBJECT_ID('Report_ItemWiseProfitSummary', 'P') IS NOT NULL DROP PROCEDURE Rep
 GO
 CREATE PROCEDURE Report_ItemWiseProfitSummary @P_FY varchar(2), @P_SHOPNO varchar(10) = NULL, @P_DT1 datetime, @P_DT2 datetime
 AS
--- Day by day, the purchase value of the goods sold, their sale value before tax (less discount), the
--- profit and the profit as a percentage of the purchase value. No table holds a shop, so the shop
--- (sent by the report screens, not by the daily mail) narrows nothing.
+-- Day by day, the purchase value of the goods sold, their sale value before tax (less the line's
+-- discount and CD1, as the bill taxes it), the profit and the profit as a percentage of the purchase
+-- value. The shop has number 1 (Lov_Shops): a blank shop or 1 takes every bill, another shop none.
+-- The daily mail sends no shop.
 SELECT transdate, purchamt, SaleAmt, SaleAmt - purchamt ProfitAmt,
        CASE WHEN purchamt = 0 THEN 0 ELSE CAST((SaleAmt - purchamt) * 100 / purchamt AS decimal(9, 2)) END Profitperc
 FROM (
-    SELECT Transdate transdate, CAST(SUM(PurchRate * Qty) AS decimal(12, 2)) purchamt, CAST(SUM(BasicRate * Qty - ISNULL(DiscAmt, 0)) AS decimal(12, 2)) SaleAmt
+    SELECT Transdate transdate, CAST(SUM(PurchRate * Qty) AS decimal(12, 2)) purchamt,
+           CAST(SUM(BasicRate * Qty - ISNULL(DiscAmt, 0) - ISNULL(CD1Amt, 0)) AS decimal(12, 2)) SaleAmt
     FROM History
-    WHERE FY = @P_FY AND Ttype = 'S' AND Transdate BETWEEN @P_DT1 AND @P_DT2
+    WHERE FY = @P_FY AND Ttype = 'S' AND Transdate BETWEEN @P_DT1 AND @P_DT2 AND ISNULL(@P_SHOPNO, '') IN ('', '1')
     GROUP BY Transdate
 ) T
 ORDER BY transdate
+GO
+IF OBJECT_ID('Report_ItemWiseProfit', 'P') IS NOT NULL DROP PROCEDURE Report_ItemWiseProfit
+GO
+CREATE PROCEDURE Report_ItemWiseProfit @P_FY varchar(2), @P_SHOPNO varchar(10) = NULL, @P_DT1 datetime, @P_DT2 datetime,
+    @P_MAINITEMGROUP varchar(20) = NULL, @P_ITEMGROUP varchar(20) = NULL
+AS
+-- Item by item, the quantity sold, its purchase value, its sale value before tax, the profit and the
+-- profit as a percentage of the purchase value, as Report_ItemWiseProfitSummary gives them by day. The
+-- shop as there; a blank item group takes every group. No table holds a main item group, so
+-- @P_MAINITEMGROUP narrows nothing.
+SELECT itemcode, itemname, qty, purchamt, SaleAmt, SaleAmt - purchamt ProfitAmt,
+       CASE WHEN purchamt = 0 THEN 0 ELSE CAST((SaleAmt - purchamt) * 100 / purchamt AS decimal(9, 2)) END Profitperc
+FROM (
+    SELECT H.ItemCode itemcode, I.ItemName itemname, SUM(H.Qty) qty, CAST(SUM(H.PurchRate * H.Qty) AS decimal(12, 2)) purchamt,
+           CAST(SUM(H.BasicRate * H.Qty - ISNULL(H.DiscAmt, 0) - ISNULL(H.CD1Amt, 0)) AS decimal(12, 2)) SaleAmt
+    FROM History H JOIN ItemMaster I ON I.ItemCode = H.ItemCode
+    WHERE H.FY = @P_FY AND H.Ttype = 'S' AND H.Transdate BETWEEN @P_DT1 AND @P_DT2 AND ISNULL(@P_SHOPNO, '') IN ('', '1')
+      AND (ISNULL(@P_ITEMGROUP, '') = '' OR I.ItemGroup = @P_ITEMGROUP)
+    GROUP BY H.ItemCode, I.ItemName
+) T
+ORDER BY itemname, itemcode
+GO
+IF OBJECT_ID('Report_DailySalesReport', 'P') IS NOT NULL DROP PROCEDURE Report_DailySalesReport
+GO
+CREATE PROCEDURE Report_DailySalesReport @P_FY varchar(2), @P_ACCOUNTCODE varchar(10) = NULL, @P_DT1 datetime, @P_DT2 datetime,
+    @P_USERID varchar(10) = NULL
+AS
+-- The period's sales bills, of one customer and one user when given (blank takes all). The discount
+-- is the lines' discount and CD1, which the bill amount has taken off.
+SELECT Billno billno, Transdate transdate, Accountname accountname,
+       CASE PymtType WHEN 'P' THEN 'Cash' WHEN 'C' THEN 'Credit' ELSE 'Card' END pymttype, ISNULL(SaleAmt, 0) saleamt,
+       ISNULL(DiscAmt, 0) + ISNULL(cd1amt, 0) discamt, ISNULL(cgstamt, 0) cgstamt, ISNULL(sgstamt, 0) sgstamt, ISNULL(igstamt, 0) igstamt,
+       ISNULL(BillAmt, 0) billamt, ISNULL(RndAmt, 0) rndamt, Userid userid
+FROM SalesMaster
+WHERE FY = @P_FY AND Transdate BETWEEN @P_DT1 AND @P_DT2
+  AND (ISNULL(@P_ACCOUNTCODE, '') = '' OR Accountcode = @P_ACCOUNTCODE) AND (ISNULL(@P_USERID, '') = '' OR Userid = @P_USERID)
+ORDER BY Transdate, LEN(Billno), Billno
+GO
+IF OBJECT_ID('Report_VatBreakupSales', 'P') IS NOT NULL DROP PROCEDURE Report_VatBreakupSales
+GO
+CREATE PROCEDURE Report_VatBreakupSales @P_FY varchar(2), @P_ACCOUNTCODE varchar(10) = NULL, @P_DT1 datetime, @P_DT2 datetime,
+    @P_USERID varchar(10) = NULL
+AS
+-- The tax summary of the bills Report_DailySalesReport gives: the taxable value and the taxes of their
+-- lines at each GST rate, as Sales_GSTBreakup gives them for one bill.
+SELECT H.gst, CAST(SUM(H.Qty * H.BasicRate - ISNULL(H.DiscAmt, 0) - ISNULL(H.CD1Amt, 0)) AS numeric(12, 2)) amount,
+       SUM(H.cgstamt) cgstamt, SUM(H.sgstamt) sgstamt, SUM(H.igstamt) igstamt
+FROM History H JOIN SalesMaster M ON M.FY = H.FY AND M.Billno = H.Billno
+WHERE H.FY = @P_FY AND H.Ttype = 'S' AND M.Transdate BETWEEN @P_DT1 AND @P_DT2
+  AND (ISNULL(@P_ACCOUNTCODE, '') = '' OR M.Accountcode = @P_ACCOUNTCODE) AND (ISNULL(@P_USERID, '') = '' OR M.Userid = @P_USERID)
+GROUP BY H.gst
+ORDER BY H.gst
+GO
+IF OBJECT_ID('Report_DailySalesReportSummary', 'P') IS NOT NULL DROP PROCEDURE Report_DailySalesReportSummary
+GO
+CREATE PROCEDURE Report_DailySalesReportSummary @P_FY varchar(2), @P_REPORTTYPE varchar(10) = NULL, @P_DT1 datetime, @P_DT2 datetime
+AS
+-- Day by day, the totals of the period's sales bills, of one payment type (P cash, C credit, S card)
+-- when the report type names one (blank takes all). The discount as in Report_DailySalesReport.
+SELECT Transdate transdate, SUM(ISNULL(SaleAmt, 0)) saleamt, SUM(ISNULL(DiscAmt, 0) + ISNULL(cd1amt, 0)) discamt,
+       SUM(ISNULL(cgstamt, 0)) cgstamt, SUM(ISNULL(sgstamt, 0)) sgstamt, SUM(ISNULL(igstamt, 0)) igstamt,
+       SUM(ISNULL(BillAmt, 0)) billamt, SUM(ISNULL(RndAmt, 0)) rndamt
+FROM SalesMaster
+WHERE FY = @P_FY AND Transdate BETWEEN @P_DT1 AND @P_DT2 AND (ISNULL(@P_REPORTTYPE, '') = '' OR PymtType = @P_REPORTTYPE)
+GROUP BY Transdate
+ORDER BY Transdate
+GO
+IF OBJECT_ID('Report_StockPosition', 'P') IS NOT NULL DROP PROCEDURE Report_StockPosition
+GO
+CREATE PROCEDURE Report_StockPosition @P_FY varchar(2), @P_ITEMCODE varchar(20) = NULL, @P_DT1 datetime, @P_DT2 datetime,
+    @P_SHOPNO varchar(10) = NULL, @P_ITEMGROUP varchar(20) = NULL, @P_CalculateOn numeric(2, 0) = NULL
+AS
+-- Item by item, the stock at the start of @P_DT1 (the year's opening of its batches and the lines
+-- before that day), the period's purchases (History P), purchase returns (T), sales (S) and sales
+-- returns (R), and the stock at the end of @P_DT2. A blank item or group takes all; the shop as in
+-- Report_ItemWiseProfit. @P_CalculateOn 1 values the quantities at the batch's purchase rate, 2 at
+-- its MRP; otherwise they stay quantities.
+SELECT itemcode, itemname, oqty, pqty, prqty, sqty, srqty, oqty + pqty - prqty - sqty + srqty bqty
+FROM (
+    SELECT I.ItemCode itemcode, I.ItemName itemname, CAST(SUM(M.oqty) AS numeric(14, 3)) oqty, CAST(SUM(M.pqty) AS numeric(14, 3)) pqty,
+           CAST(SUM(M.prqty) AS numeric(14, 3)) prqty, CAST(SUM(M.sqty) AS numeric(14, 3)) sqty, CAST(SUM(M.srqty) AS numeric(14, 3)) srqty
+    FROM (
+        SELECT Itemcode ItemCode, ISNULL(OQty, 0) * CASE @P_CalculateOn WHEN 1 THEN PurchRate WHEN 2 THEN Mrp ELSE 1 END oqty,
+               0 pqty, 0 prqty, 0 sqty, 0 srqty
+        FROM Stockmaster WHERE fy = @P_FY
+        UNION ALL
+        SELECT ItemCode, CASE WHEN Transdate < @P_DT1 THEN CASE WHEN Ttype IN ('P', 'R') THEN Qty ELSE -Qty END ELSE 0 END * CASE @P_CalculateOn WHEN 1 THEN PurchRate WHEN 2 THEN Mrp ELSE 1 END,
+               CASE WHEN Transdate >= @P_DT1 AND Ttype = 'P' THEN Qty ELSE 0 END * CASE @P_CalculateOn WHEN 1 THEN PurchRate WHEN 2 THEN Mrp ELSE 1 END,
+               CASE WHEN Transdate >= @P_DT1 AND Ttype = 'T' THEN Qty ELSE 0 END * CASE @P_CalculateOn WHEN 1 THEN PurchRate WHEN 2 THEN Mrp ELSE 1 END,
+               CASE WHEN Transdate >= @P_DT1 AND Ttype = 'S' THEN Qty ELSE 0 END * CASE @P_CalculateOn WHEN 1 THEN PurchRate WHEN 2 THEN Mrp ELSE 1 END,
+               CASE WHEN Transdate >= @P_DT1 AND Ttype = 'R' THEN Qty ELSE 0 END * CASE @P_CalculateOn WHEN 1 THEN PurchRate WHEN 2 THEN Mrp ELSE 1 END
+        FROM History WHERE FY = @P_FY AND Ttype IN ('P', 'T', 'S', 'R') AND Transdate <= @P_DT2
+    ) M JOIN ItemMaster I ON I.ItemCode = M.ItemCode
+    WHERE (ISNULL(@P_ITEMCODE, '') = '' OR I.ItemCode = @P_ITEMCODE) AND (ISNULL(@P_ITEMGROUP, '') = '' OR I.ItemGroup = @P_ITEMGROUP)
+      AND ISNULL(@P_SHOPNO, '') IN ('', '1')
+    GROUP BY I.ItemCode, I.ItemName
+) T
+WHERE oqty <> 0 OR pqty <> 0 OR prqty <> 0 OR sqty <> 0 OR srqty <> 0
+ORDER BY itemname, itemcode
 GO
 
 -- Purchase, Contra and the ledger postings (step 7)
@@ -589,4 +691,9 @@ IF NOT EXISTS (SELECT * FROM AccountMaster WHERE AccountCode = 'ROUNDOFF') INSER
 IF NOT EXISTS (SELECT * FROM DrarobexConfig WHERE CFGVARNAME = 'LTD_SALES') INSERT INTO DrarobexConfig (CFGVARNAME, CFGVARVALUE) VALUES ('LTD_SALES', '01-Apr-2020')
 IF NOT EXISTS (SELECT * FROM DrarobexConfig WHERE CFGVARNAME = 'LTD_SALESRTN') INSERT INTO DrarobexConfig (CFGVARNAME, CFGVARVALUE) VALUES ('LTD_SALESRTN', '01-Apr-2020')
 IF NOT EXISTS (SELECT * FROM DrarobexConfig WHERE CFGVARNAME = 'LTD_PURCHASERTN') INSERT INTO DrarobexConfig (CFGVARNAME, CFGVARVALUE) VALUES ('LTD_PURCHASERTN', '01-Apr-2020')
+-- A database made before the daily sales and stock reports had their classes keeps its menu rows (once
+-- UserRights refers to them): point them at the report screens.
+IF EXISTS (SELECT * FROM MenuMaster WHERE MenuId = 63 AND FormName = 'QuaraVex.Reports.DailySalesReport') UPDATE MenuMaster SET FormName = 'QuaraVex.Reports.DailySalesReportPrint' WHERE MenuId = 63
+IF EXISTS (SELECT * FROM MenuMaster WHERE MenuId = 64 AND FormName = 'QuaraVex.Reports.DailySalesReportSummary') UPDATE MenuMaster SET FormName = 'QuaraVex.Reports.DailySalesReportSummaryRDLC' WHERE MenuId = 64
+IF EXISTS (SELECT * FROM MenuMaster WHERE MenuId = 73 AND FormName = 'QuaraVex.Reports.StockPosition') UPDATE MenuMaster SET FormName = 'QuaraVex.Reports.StockPositionRDLC' WHERE MenuId = 73
 GO
