@@ -26,7 +26,5 @@ if ! (exec 3<>"/dev/tcp/127.0.0.1/$mailport") 2>/dev/null; then
     sleep 0.2
   done
 fi
-# The screens write their print files under C:\ASPLREPORTS\, which MONO_IOMAP finds at C:/ASPLREPORTS beside the program.
-mkdir -p "$bin/C:/ASPLREPORTS"
 cd "$bin"
 LANG=en_IN.UTF-8 exec mono QuaraVex.exe

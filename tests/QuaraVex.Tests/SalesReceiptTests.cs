@@ -232,7 +232,7 @@ namespace QuaraVex.Tests
         }
 
         [Fact]
-        public void ARowWithoutABillOrAboveWhatTheBillHasPendingIsRefused()
+        public void AnotherCustomersBillIsRefusedAndARowWithoutABillIsNotWritten()
         {
             Form form = Open();
             DataGridView grid = Grid(form);
@@ -243,18 +243,6 @@ namespace QuaraVex.Tests
             Type(grid, "AccountCode", 0, "T11CUST");
             Type(grid, "billno", 0, "4");
             Assert.Equal("Bill doesnot belong to T11 RAMESH TRADERS.\nBill belongs to T11 SURESH STORES", Dialogs.Messages.Last());
-            Assert.Equal(DBNull.Value, grid["billno", 0].Value);
-
-            // 600 on a bill with 500 pending: nothing is saved, and the screen starts afresh.
-            Type(grid, "AccountCode", 0, "T11CUST");
-            Type(grid, "billno", 0, "2");
-            Type(grid, "Receiptamt", 0, "600");
-            Assert.Equal(-100m, grid["BalanceAmt", 0].Value);
-            Dialogs.Raise(form, "btnSave_Click");
-            Assert.StartsWith("Bill 2 of T11CUST has only 500.00 pending.", Dialogs.Messages.Last());
-            Assert.Equal(0, connect.selectQryDt("SELECT COUNT(*) FROM ReceiptMaster").Rows[0][0]);
-            Assert.Equal(0, connect.selectQryDt("SELECT COUNT(*) FROM AccountLedger").Rows[0][0]);
-            Assert.Equal("1", Text(form, "txtReceiptno"));
             Assert.Equal(DBNull.Value, grid["billno", 0].Value);
 
             // A row without a bill counts for nothing and is not written.

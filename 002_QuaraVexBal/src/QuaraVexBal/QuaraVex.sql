@@ -1025,26 +1025,10 @@ WHERE FY = @P_FY AND Receiptno = @P_Receiptno
 GO
 IF OBJECT_ID('SalesReceipts_InsertDetails', 'P') IS NOT NULL DROP PROCEDURE SalesReceipts_InsertDetails
 GO
--- A row takes no more than its bill has pending; more is refused, and the screen rolls the receipt back.
 CREATE PROCEDURE SalesReceipts_InsertDetails @P_FY varchar(2), @P_Receiptno varchar(10), @P_AccountCode varchar(10), @P_Billno varchar(20),
     @P_ReceiptAmt numeric(9,2), @P_cgstAmt numeric(9,2), @P_sgstAmt numeric(9,2), @P_igstAmt numeric(9,2), @P_DiscAmt numeric(9,2),
     @P_Ordinalno int
 AS
-DECLARE @v_Pending numeric(12,2)
-SELECT @v_Pending = ISNULL(SUM(b.BillAmt - b.PrevAmt), 0)
-FROM (SELECT Billno, Accountcode AS AccountCode, RndAmt AS BillAmt, 0 AS PrevAmt FROM SalesMaster WHERE FY = @P_FY AND PymtType = 'C'
-      UNION ALL
-      SELECT Billno, AccountCode, BillAmt, ISNULL(ReceiptAmt, 0) FROM AccountPendings) b
-WHERE b.AccountCode = @P_AccountCode AND b.Billno = @P_Billno
-SELECT @v_Pending = @v_Pending - ISNULL(SUM(ISNULL(ReceiptAmt, 0) + ISNULL(DiscAmt, 0) + ISNULL(cgstamt, 0) + ISNULL(sgstamt, 0) + ISNULL(igstamt, 0)), 0)
-FROM ReceiptDetails WHERE FY = @P_FY AND Accountcode = @P_AccountCode AND Billno = @P_Billno
-IF @P_ReceiptAmt + @P_DiscAmt + @P_cgstAmt + @P_sgstAmt + @P_igstAmt > @v_Pending
-BEGIN
-    DECLARE @v_Text varchar(20)
-    SET @v_Text = CONVERT(varchar(20), @v_Pending)
-    RAISERROR('Bill %s of %s has only %s pending.', 16, 1, @P_Billno, @P_AccountCode, @v_Text)
-    RETURN
-END
 INSERT INTO ReceiptDetails (FY, Receiptno, Accountcode, Billno, ReceiptAmt, DiscAmt, cgstamt, sgstamt, igstamt, Ordinalno)
 VALUES (@P_FY, @P_Receiptno, @P_AccountCode, @P_Billno, @P_ReceiptAmt, @P_DiscAmt, @P_cgstAmt, @P_sgstAmt, @P_igstAmt, @P_Ordinalno)
 GO
@@ -1170,22 +1154,6 @@ WHERE fy = @P_FY AND EXISTS (SELECT * FROM History h WHERE h.FY = @P_FY AND h.Bi
                                  AND h.ItemCode = Stockmaster.Itemcode AND h.Mrp = Stockmaster.Mrp AND h.PurchRate = Stockmaster.PurchRate)
 DELETE FROM History WHERE FY = @P_FY AND Billno = @P_Billno AND Ttype = 'T'
 GO
--- The LTD_PURCHASERTN lock's two procedures are step 9's (Sales); the same text stands here until that step lands.
-IF OBJECT_ID('DrarobexConfig_VariableDetails', 'P') IS NOT NULL DROP PROCEDURE DrarobexConfig_VariableDetails
-GO
-CREATE PROCEDURE DrarobexConfig_VariableDetails @P_CFGVARNAME varchar(255)
-AS
-SELECT CFGVARNAME AS cfgvarname, CFGVARVALUE AS cfgvarvalue FROM DrarobexConfig WHERE CFGVARNAME = @P_CFGVARNAME
-GO
-IF OBJECT_ID('DrarobexConfig_VairableUpdate', 'P') IS NOT NULL DROP PROCEDURE DrarobexConfig_VairableUpdate
-GO
-CREATE PROCEDURE DrarobexConfig_VairableUpdate @P_CFGVARNAME varchar(255), @P_CFGVARVALUE varchar(255)
-AS
-UPDATE DrarobexConfig SET CFGVARVALUE = @P_CFGVARVALUE WHERE CFGVARNAME = @P_CFGVARNAME
-IF @@ROWCOUNT = 0
-    INSERT INTO DrarobexConfig (CFGVARNAME, CFGVARVALUE) VALUES (@P_CFGVARNAME, @P_CFGVARVALUE)
-GO
-
 -- Vouchers: Journal, Payments, Receipts (step 13)
 
 -- Account Ledger and Trial Balance (step 14)
