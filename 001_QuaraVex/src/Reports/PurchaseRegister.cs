@@ -647,6 +647,7 @@ namespace QuaraVex.Reports
             {
                 DataTable dt = new DataTable();
 
+                Property.FY = MyGlobals.G_FY;
                 Property.ACCOUNTCODE = txtAccountCode.Text;
                 // The account is looked up as of the start of the financial year.
                 Property.XDT1 = Convert.ToDateTime(MyGlobals.G_FYFROM);
@@ -1005,7 +1006,7 @@ namespace QuaraVex.Reports
             // Single quotes in the bill number are doubled so the string literal stays closed.
             DataTable dbreak = ObjSqlHelp.U_ExecuteQueryDataTable("SELECT BILLNO,SUM(AMOUNT)AMOUNT,SUM(DiscAmt)DISCAMT,GST,SUM(cgstamt)CGSTAMT,"+
                 "SUM(SGSTAMT)SGSTAMT,SUM(IGSTAMT)IGSTAMT FROM History WHERE BILLNO='" + dt.Rows[0]["billno"].ToString().Replace("'", "''") + "'  "+
-                " and fy='"+MyGlobals.G_FY+"' GROUP BY BILLNO,gst");
+                " and fy='"+MyGlobals.G_FY+"' and TTYPE='P' GROUP BY BILLNO,gst");
 
 
             for (int i = 0; i < dbreak.Rows.Count; i++)

@@ -39,7 +39,7 @@ namespace QuaraVex.Reports
 
         private void btnShow_Click(object sender, EventArgs e)
         {
-            ShowReport(v_StartRownum);
+            ShowReport(0);
         }
         private void ShowReport(int p_StartingRownum)
         {
@@ -75,7 +75,6 @@ namespace QuaraVex.Reports
                     v_SqlQuery += "      ,cast(ISNULL(H.cgst, 0) + ISNULL(H.sgst, 0) + ISNULL(H.igst, 0) as decimal(6,2)) AS gst";
                     v_SqlQuery += "      ,cast(SUM((h.PurchRate * qty )-isnull(h.DiscAmt,0)) as decimal(9,2))AMOUNT";
                     v_SqlQuery += "      ,SUM(ISNULL(H.cgstamt, 0) + ISNULL(H.sgstamt, 0)+ ISNULL(H.igstamt, 0)) AS GSTAmt";
-                    v_SqlQuery += "      ,P.INVAMT";
                     v_SqlQuery += " FROM HISTORY H JOIN ITEMMASTER I ON H.ITEMCODE=I.ITEMCODE ";
                     v_SqlQuery += " JOIN PurchaseMaster P ON H.BILLNO=P.BILLNO  and h.fy=p.fy";
                     v_SqlQuery += " JOIN ACCOUNTMASTER A ON P.ACCOUNTCODE=A.ACCOUNTCODE ";
@@ -85,11 +84,7 @@ namespace QuaraVex.Reports
                     if (ddlbilltype.SelectedIndex == 1) v_SqlQuery += " AND a.GSTIN is not null";
                     else if (ddlbilltype.SelectedIndex == 2) v_SqlQuery += " AND a.GSTIN is null";
                     v_SqlQuery += " GROUP BY H.TRANSDATE";
-                    // The GROUP BY also includes P.INVAMT, so bills with different invoice amounts
-                    // on the same date and rate return as separate rows. Only the last of those is
-                    // written into the grid cell; all of them are added to the row and column
-                    // totals.
-                    v_SqlQuery += "         ,ISNULL(H.cgst, 0) + ISNULL(H.sgst, 0)+ ISNULL(H.igst, 0),P.INVAMT";
+                    v_SqlQuery += "         ,ISNULL(H.cgst, 0) + ISNULL(H.sgst, 0)+ ISNULL(H.igst, 0)";
                     v_SqlQuery += " ORDER BY H.TRANSDATE,ISNULL(H.cgst, 0) + ISNULL(H.sgst, 0)+ ISNULL(H.igst, 0)";
                 }
                 else

@@ -58,7 +58,7 @@ namespace QuaraVex.Reports
         #region "Events"
         private void btnShow_Click(object sender, EventArgs e)
         {
-            ShowReport(v_StartRownum);            
+            ShowReport(0);            
         }
 
         private void ShowReport(int p_StartingRownum)

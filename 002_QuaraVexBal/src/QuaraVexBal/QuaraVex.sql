@@ -340,6 +340,19 @@ GO
 -- Account Ledger and Trial Balance (step 14)
 
 -- GST reports and the Purchase Register (step 15)
+IF OBJECT_ID('Report_PurchRegister', 'P') IS NOT NULL DROP PROCEDURE Report_PurchRegister
+GO
+-- The year's purchase bills (SRVs) between the dates, of one supplier or of all when @P_ACCOUNTCODE
+-- is NULL; GSTAMT is the bill's CGST, SGST and IGST together.
+CREATE PROCEDURE Report_PurchRegister @P_FY varchar(2), @P_ACCOUNTCODE varchar(10) = NULL, @P_DT1 datetime, @P_DT2 datetime
+AS
+SELECT P.Billno AS billno, P.PostedYN, P.Transdate, P.Accountcode, A.AccountName, A.Address1 AS address1, P.Invoiceno,
+       P.Invoicedate AS InvoiceDate, P.Purchamt, P.Discamt AS DiscAmt,
+       ISNULL(P.cgstamt, 0) + ISNULL(P.sgstamt, 0) + ISNULL(P.igstamt, 0) AS GSTAMT, P.Othamt AS OthAmt, P.Invamt AS InvAmt, P.ItCount
+FROM PurchaseMaster P JOIN AccountMaster A ON A.AccountCode = P.Accountcode
+WHERE P.FY = @P_FY AND (@P_ACCOUNTCODE IS NULL OR P.Accountcode = @P_ACCOUNTCODE) AND P.Transdate BETWEEN @P_DT1 AND @P_DT2
+ORDER BY P.Transdate, P.Billno
+GO
 
 -- GSTR-1 and GSTR-2 (step 17)
 
