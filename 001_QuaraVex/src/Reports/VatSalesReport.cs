@@ -294,8 +294,7 @@ namespace QuaraVex.Reports
                     }
                     //for total row
                     dttable.Rows.Add();
-                    // "Total" is not 10 characters long, so OpenSaleBill2Edit refuses to open this
-                    // row.
+                    // OpenSaleBill2Edit refuses to open this row.
                     dttable.Rows[dttable.Rows.Count - 1]["BILLNO"] = "Total";
                     // Starts at 4 because BILLNO, TRANSDATE, ACCOUNTNAME and GSTIN are text and
                     // have no totals.
@@ -604,8 +603,8 @@ namespace QuaraVex.Reports
         private void OpenSaleBill2Edit()
         {
             string strBillno = dataGridView1.CurrentRow.Cells["BILLNO"].Value.ToString();
-            // Only 10-character bill numbers are opened. This rejects the "Total" row.
-            if (strBillno.Length == 10)
+            // Every row but the "Total" row opens its bill.
+            if (strBillno != "Total")
             {
                 // The row is remembered so ShowReport can select it again after the edit.
                 v_StartRownum = dataGridView1.CurrentRow.Index;
