@@ -556,9 +556,9 @@ namespace QuaraVex.Reports
         private void OpenSaleBill2Edit()
         {
             var _SuppInvno = dataGridView1.CurrentRow.Cells["BILLNO"].Value.ToString();
-            // Every row but the totals row ("Total") opens its bill; that row shows a message
-            // instead of opening the editor.
-            if (_SuppInvno != "Total")
+            // A BILLNO of 10 characters counts as a bill. The totals row ("Total") and blank cells
+            // fail this check and show a message instead of opening the editor.
+            if (_SuppInvno.Length == 10)
             {
                 // Remembers the row so the rebuild in ObjPurch_Closing can select it again.
                 v_StartRownum = dataGridView1.CurrentRow.Index;
