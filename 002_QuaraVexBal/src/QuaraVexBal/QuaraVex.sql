@@ -120,8 +120,9 @@ CREATE PROCEDURE AccountMaster_Insert @P_AccountCode varchar(10), @P_AccountName
     @P_ActGroupCode varchar(10) = NULL, @P_CD1 numeric(6,2) = 0, @P_MaxCrdAmt numeric(12,2) = 0, @P_StartDate datetime = NULL,
     @P_Mobileno varchar(20) = NULL, @P_Mobileno2 varchar(20) = NULL, @P_Emailid varchar(100) = NULL, @P_UserID varchar(10) = NULL
 AS
+-- A blank GSTIN is kept as NULL, as the GST reports tell an account without one.
 INSERT INTO AccountMaster (AccountCode, AccountName, Address1, Address2, Address3, StateCode, gstin, ActGroupCode, CD1, MaxCrdAmt, StartDate, UserID)
-VALUES (@P_AccountCode, @P_AccountName, @P_Address1, @P_Address2, @P_Address3, @P_StateCode, @P_gstin, @P_ActGroupCode, @P_CD1, @P_MaxCrdAmt, @P_StartDate, @P_UserID)
+VALUES (@P_AccountCode, @P_AccountName, @P_Address1, @P_Address2, @P_Address3, @P_StateCode, NULLIF(@P_gstin, ''), @P_ActGroupCode, @P_CD1, @P_MaxCrdAmt, @P_StartDate, @P_UserID)
 INSERT INTO AccountDetails (ACCOUNTCODE, MOBILENO, mobileno2, EMAILID) VALUES (@P_AccountCode, @P_Mobileno, @P_Mobileno2, @P_Emailid)
 GO
 IF OBJECT_ID('AccountMaster_Update', 'P') IS NOT NULL DROP PROCEDURE AccountMaster_Update
@@ -132,7 +133,7 @@ CREATE PROCEDURE AccountMaster_Update @P_AccountCode varchar(10), @P_AccountName
     @P_Mobileno varchar(20) = NULL, @P_Mobileno2 varchar(20) = NULL, @P_Emailid varchar(100) = NULL, @P_UserID varchar(10) = NULL
 AS
 UPDATE AccountMaster SET AccountName = @P_AccountName, Address1 = @P_Address1, Address2 = @P_Address2, Address3 = @P_Address3,
-    StateCode = @P_StateCode, gstin = @P_gstin, ActGroupCode = @P_ActGroupCode, CD1 = @P_CD1, MaxCrdAmt = @P_MaxCrdAmt,
+    StateCode = @P_StateCode, gstin = NULLIF(@P_gstin, ''), ActGroupCode = @P_ActGroupCode, CD1 = @P_CD1, MaxCrdAmt = @P_MaxCrdAmt,
     StartDate = @P_StartDate, UserID = @P_UserID
 WHERE AccountCode = @P_AccountCode
 -- The seeded accounts have no AccountDetails row until their first update.
