@@ -120,8 +120,9 @@ CREATE PROCEDURE AccountMaster_Insert @P_AccountCode varchar(10), @P_AccountName
     @P_ActGroupCode varchar(10) = NULL, @P_CD1 numeric(6,2) = 0, @P_MaxCrdAmt numeric(12,2) = 0, @P_StartDate datetime = NULL,
     @P_Mobileno varchar(20) = NULL, @P_Mobileno2 varchar(20) = NULL, @P_Emailid varchar(100) = NULL, @P_UserID varchar(10) = NULL
 AS
+-- A blank GSTIN is kept as NULL, as the GST reports tell an account without one.
 INSERT INTO AccountMaster (AccountCode, AccountName, Address1, Address2, Address3, StateCode, gstin, ActGroupCode, CD1, MaxCrdAmt, StartDate, UserID)
-VALUES (@P_AccountCode, @P_AccountName, @P_Address1, @P_Address2, @P_Address3, @P_StateCode, @P_gstin, @P_ActGroupCode, @P_CD1, @P_MaxCrdAmt, @P_StartDate, @P_UserID)
+VALUES (@P_AccountCode, @P_AccountName, @P_Address1, @P_Address2, @P_Address3, @P_StateCode, NULLIF(@P_gstin, ''), @P_ActGroupCode, @P_CD1, @P_MaxCrdAmt, @P_StartDate, @P_UserID)
 INSERT INTO AccountDetails (ACCOUNTCODE, MOBILENO, mobileno2, EMAILID) VALUES (@P_AccountCode, @P_Mobileno, @P_Mobileno2, @P_Emailid)
 GO
 IF OBJECT_ID('AccountMaster_Update', 'P') IS NOT NULL DROP PROCEDURE AccountMaster_Update
@@ -132,7 +133,7 @@ CREATE PROCEDURE AccountMaster_Update @P_AccountCode varchar(10), @P_AccountName
     @P_Mobileno varchar(20) = NULL, @P_Mobileno2 varchar(20) = NULL, @P_Emailid varchar(100) = NULL, @P_UserID varchar(10) = NULL
 AS
 UPDATE AccountMaster SET AccountName = @P_AccountName, Address1 = @P_Address1, Address2 = @P_Address2, Address3 = @P_Address3,
-    StateCode = @P_StateCode, gstin = @P_gstin, ActGroupCode = @P_ActGroupCode, CD1 = @P_CD1, MaxCrdAmt = @P_MaxCrdAmt,
+    StateCode = @P_StateCode, gstin = NULLIF(@P_gstin, ''), ActGroupCode = @P_ActGroupCode, CD1 = @P_CD1, MaxCrdAmt = @P_MaxCrdAmt,
     StartDate = @P_StartDate, UserID = @P_UserID
 WHERE AccountCode = @P_AccountCode
 -- The seeded accounts have no AccountDetails row until their first update.
@@ -1159,6 +1160,19 @@ GO
 -- Account Ledger and Trial Balance (step 14)
 
 -- GST reports and the Purchase Register (step 15)
+IF OBJECT_ID('Report_PurchRegister', 'P') IS NOT NULL DROP PROCEDURE Report_PurchRegister
+GO
+-- The year's purchase bills (SRVs) between the dates, of one supplier or of all when @P_ACCOUNTCODE
+-- is NULL; GSTAMT is the bill's CGST, SGST and IGST together.
+CREATE PROCEDURE Report_PurchRegister @P_FY varchar(2), @P_ACCOUNTCODE varchar(10) = NULL, @P_DT1 datetime, @P_DT2 datetime
+AS
+SELECT P.Billno AS billno, P.PostedYN, P.Transdate, P.Accountcode, A.AccountName, A.Address1 AS address1, P.Invoiceno,
+       P.Invoicedate AS InvoiceDate, P.Purchamt, P.Discamt AS DiscAmt,
+       ISNULL(P.cgstamt, 0) + ISNULL(P.sgstamt, 0) + ISNULL(P.igstamt, 0) AS GSTAMT, P.Othamt AS OthAmt, P.Invamt AS InvAmt, P.ItCount
+FROM PurchaseMaster P JOIN AccountMaster A ON A.AccountCode = P.Accountcode
+WHERE P.FY = @P_FY AND (@P_ACCOUNTCODE IS NULL OR P.Accountcode = @P_ACCOUNTCODE) AND P.Transdate BETWEEN @P_DT1 AND @P_DT2
+ORDER BY P.Transdate, P.Billno
+GO
 
 -- GSTR-1 and GSTR-2 (step 17)
 
