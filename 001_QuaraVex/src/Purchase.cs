@@ -812,6 +812,8 @@ namespace QuaraVex
         }
         private void txtBillno_Enter(object sender, EventArgs e)
         {
+            // Mono hands the focus to this first field when a grid cell's edit ends; it goes back to the grid.
+            if (dataGridView1.EditingControl != null) { dataGridView1.Focus(); return; }
             if (v_CalledRoutine == false)
             {
                 this.Reset();
@@ -821,6 +823,7 @@ namespace QuaraVex
         }
         private void txtBillno_Leave(object sender, EventArgs e)
         {
+            if (dataGridView1.EditingControl != null) return;
             try
             {
                 DataSet ds = new DataSet();
