@@ -39,9 +39,10 @@ namespace QuaraVex.Efiling
                 x_year = Convert.ToDateTime(MyGlobals.G_FYFROM).Year;
             else
                 x_year = Convert.ToDateTime(MyGlobals.G_FYTO).Year;
-            // Binds an empty table with the grid's columns so figures from the last month are not
+            // Binds empty tables with the grids' columns so figures from the last month are not
             // shown for the new one. Export stays off until Show is pressed again.
             dataGridViewHSN.DataSource = InitdataGridViewHSN();
+            dataGridViewHSNDetails.DataSource = InitdataGridViewHSNDetails();
             btnExcel.Enabled = false;
         }
         /// <summary>
@@ -286,13 +287,14 @@ namespace QuaraVex.Efiling
         }
         /// <summary>
         /// Releases the COM wrapper for one Excel object so the Excel process is not held open by
-        /// this form. A failure is shown to the user instead of being thrown.
+        /// this form; an object that is not a COM object has nothing to release. A failure is shown
+        /// to the user instead of being thrown.
         /// </summary>
         private void releaseObject(object obj)
         {
             try
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(obj)) System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
                 obj = null;
             }
             catch (Exception ex)

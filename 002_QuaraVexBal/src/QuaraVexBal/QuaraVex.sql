@@ -670,6 +670,130 @@ GO
 -- GST reports and the Purchase Register (step 15)
 
 -- GSTR-1 and GSTR-2 (step 17)
+IF OBJECT_ID('Efile_GSTR1', 'P') IS NOT NULL DROP PROCEDURE Efile_GSTR1
+GO
+CREATE PROCEDURE Efile_GSTR1 @P_FY varchar(2), @p_monthno int, @P_Year int, @p_mystatecode varchar(2), @p_maxlimit int
+AS
+-- The month's sales in the seven tables of GSTR-1. A bill with the customer's GSTIN is B2B; one without is B2CL
+-- when its place of supply (the customer's state) is another state and its value is above @p_maxlimit, else it
+-- goes into B2CS by place of supply and rate. Taxable values are the lines' amounts less their taxes.
+-- B2B: one row per bill and rate.
+SELECT S.gstin GSTIN, S.Accountname AccountName, S.Billno billno, S.Transdate transdate, S.BillAmt billamt,
+       ST.STATECODE + '-' + ST.STATENAME PlaceOfSupply, 'N' ReverseCharge, CAST(NULL AS decimal(6, 2)) ApplicablePercOfTaxRate,
+       'Regular' InvoiceType, CAST(NULL AS varchar(15)) ECommerceGSTIN, H.gst,
+       SUM(H.Amount - H.cgstamt - H.sgstamt - H.igstamt - ISNULL(H.cessamt, 0)) TaxableValue, SUM(ISNULL(H.cessamt, 0)) cessamt
+FROM SalesMaster S
+JOIN History H ON H.FY = S.FY AND H.Billno = S.Billno AND H.Ttype = 'S'
+LEFT JOIN AccountMaster A ON A.AccountCode = S.Accountcode
+LEFT JOIN StateMaster ST ON ST.STATECODE = ISNULL(A.StateCode, @p_mystatecode)
+WHERE S.FY = @P_FY AND MONTH(S.Transdate) = @p_monthno AND YEAR(S.Transdate) = @P_Year AND ISNULL(S.gstin, '') <> ''
+GROUP BY S.gstin, S.Accountname, S.Billno, S.Transdate, S.BillAmt, ST.STATECODE, ST.STATENAME, H.gst
+ORDER BY S.Transdate, LEN(S.Billno), S.Billno, H.gst
+-- B2CL: one row per bill and rate.
+SELECT S.Billno billno, S.Transdate Transdate, S.BillAmt billamt, ST.STATECODE + '-' + ST.STATENAME PlaceOfSupply,
+       CAST(NULL AS decimal(6, 2)) ApplicablePercOfTaxRate, H.gst,
+       SUM(H.Amount - H.cgstamt - H.sgstamt - H.igstamt - ISNULL(H.cessamt, 0)) taxablevalue, SUM(ISNULL(H.cessamt, 0)) cessamt,
+       CAST(NULL AS varchar(15)) ECommerceGSTIN, 'N' SalefromBondedWH
+FROM SalesMaster S
+JOIN History H ON H.FY = S.FY AND H.Billno = S.Billno AND H.Ttype = 'S'
+LEFT JOIN AccountMaster A ON A.AccountCode = S.Accountcode
+LEFT JOIN StateMaster ST ON ST.STATECODE = ISNULL(A.StateCode, @p_mystatecode)
+WHERE S.FY = @P_FY AND MONTH(S.Transdate) = @p_monthno AND YEAR(S.Transdate) = @P_Year AND ISNULL(S.gstin, '') = ''
+  AND ISNULL(A.StateCode, @p_mystatecode) <> @p_mystatecode AND S.BillAmt > @p_maxlimit
+GROUP BY S.Billno, S.Transdate, S.BillAmt, ST.STATECODE, ST.STATENAME, H.gst
+ORDER BY S.Transdate, LEN(S.Billno), S.Billno, H.gst
+-- B2CS: the other bills without a GSTIN, by place of supply and rate.
+SELECT 'OE' InvType, ST.STATECODE + '-' + ST.STATENAME PlaceOfSupply, CAST(NULL AS decimal(6, 2)) ApplicablePercOfTaxRate, H.gst,
+       SUM(H.Amount - H.cgstamt - H.sgstamt - H.igstamt - ISNULL(H.cessamt, 0)) taxablevalue, SUM(ISNULL(H.cessamt, 0)) cessamt,
+       CAST(NULL AS varchar(15)) ECommerceGSTIN
+FROM SalesMaster S
+JOIN History H ON H.FY = S.FY AND H.Billno = S.Billno AND H.Ttype = 'S'
+LEFT JOIN AccountMaster A ON A.AccountCode = S.Accountcode
+LEFT JOIN StateMaster ST ON ST.STATECODE = ISNULL(A.StateCode, @p_mystatecode)
+WHERE S.FY = @P_FY AND MONTH(S.Transdate) = @p_monthno AND YEAR(S.Transdate) = @P_Year AND ISNULL(S.gstin, '') = ''
+  AND NOT (ISNULL(A.StateCode, @p_mystatecode) <> @p_mystatecode AND S.BillAmt > @p_maxlimit)
+GROUP BY ST.STATECODE, ST.STATENAME, H.gst
+ORDER BY ST.STATECODE, H.gst
+-- CDNR: the month's sales returns (credit notes) of bills made with a GSTIN, one row per return, bill and rate.
+SELECT M.gstin GSTINUINofRecipient, R.Accountname AccountName, H.Billno2 InvoiceAdvanceReceiptNumber, M.Transdate InvoiceAdvanceReceiptdate,
+       R.Billno NoteRefundVoucherNumber, R.Transdate NoteRefundVoucherdate, 'C' DocumentType, '01-Sales Return' ReasonForIssuingdocument,
+       ST.STATECODE + '-' + ST.STATENAME PlaceOfSupply, R.BillAmt NoteRefundVoucherValue, CAST(NULL AS decimal(6, 2)) ApplicablePercOfTaxRate,
+       H.gst, SUM(H.Amount - H.cgstamt - H.sgstamt - H.igstamt - ISNULL(H.cessamt, 0)) taxablevalue, SUM(ISNULL(H.cessamt, 0)) cessamt,
+       'N' pregst
+FROM SalesReturn R
+JOIN History H ON H.FY = R.FY AND H.Billno = R.Billno AND H.Ttype = 'R'
+JOIN SalesMaster M ON M.FY = H.FY AND M.Billno = H.Billno2
+LEFT JOIN AccountMaster A ON A.AccountCode = R.Accountcode
+LEFT JOIN StateMaster ST ON ST.STATECODE = ISNULL(A.StateCode, @p_mystatecode)
+WHERE R.FY = @P_FY AND MONTH(R.Transdate) = @p_monthno AND YEAR(R.Transdate) = @P_Year AND ISNULL(M.gstin, '') <> ''
+GROUP BY M.gstin, R.Accountname, H.Billno2, M.Transdate, R.Billno, R.Transdate, ST.STATECODE, ST.STATENAME, R.BillAmt, H.gst
+ORDER BY R.Transdate, LEN(R.Billno), R.Billno, H.Billno2, H.gst
+-- HSN: the month's sale lines by HSN code and unit.
+SELECT I.hsncode, C.hsndesc, I.Uom UQC, SUM(H.Qty) TotalQty, SUM(H.Amount) TotalValue,
+       SUM(H.Amount - H.cgstamt - H.sgstamt - H.igstamt - ISNULL(H.cessamt, 0)) TaxableValue,
+       SUM(H.igstamt) igstamt, SUM(H.cgstamt) cgstamt, SUM(H.sgstamt) sgstamt, SUM(ISNULL(H.cessamt, 0)) cessamt
+FROM History H
+JOIN ItemMaster I ON I.ItemCode = H.ItemCode
+LEFT JOIN CommodityMaster C ON C.hsncode = I.hsncode
+WHERE H.FY = @P_FY AND H.Ttype = 'S' AND MONTH(H.Transdate) = @p_monthno AND YEAR(H.Transdate) = @P_Year
+GROUP BY I.hsncode, C.hsndesc, I.Uom
+ORDER BY I.hsncode
+-- EXEMP: the month's nil-rated sale lines (rate 0), by registered or not and inter- or intra-state.
+SELECT Description, SUM(NilRated) NilRatedSupplies, CAST(0 AS decimal(12, 2)) Exempted, CAST(0 AS decimal(12, 2)) NonGSTsupplies
+FROM (SELECT CASE WHEN ISNULL(A.StateCode, @p_mystatecode) <> @p_mystatecode THEN 'Inter-State supplies to ' ELSE 'Intra-State supplies to ' END
+             + CASE WHEN ISNULL(S.gstin, '') <> '' THEN 'registered persons' ELSE 'unregistered persons' END Description,
+             H.Amount - ISNULL(H.cessamt, 0) NilRated
+      FROM SalesMaster S
+      JOIN History H ON H.FY = S.FY AND H.Billno = S.Billno AND H.Ttype = 'S'
+      LEFT JOIN AccountMaster A ON A.AccountCode = S.Accountcode
+      WHERE S.FY = @P_FY AND MONTH(S.Transdate) = @p_monthno AND YEAR(S.Transdate) = @P_Year AND H.gst = 0) T
+GROUP BY Description
+ORDER BY Description
+-- DOCS: the month's range of sale bills and of sales returns; a bill deleted on its screen keeps its number with
+-- no amount, and counts as cancelled.
+SELECT 'Invoices for outward supply' NatureofDocument, CAST(MIN(CAST(Billno AS int)) AS varchar(20)) SrNoFrom,
+       CAST(MAX(CAST(Billno AS int)) AS varchar(20)) SrNoTo, COUNT(*) TotalNumber, SUM(CASE WHEN ISNULL(BillAmt, 0) = 0 THEN 1 ELSE 0 END) Cancelled
+FROM SalesMaster
+WHERE FY = @P_FY AND MONTH(Transdate) = @p_monthno AND YEAR(Transdate) = @P_Year
+HAVING COUNT(*) > 0
+UNION ALL
+SELECT 'Credit Note', CAST(MIN(CAST(Billno AS int)) AS varchar(20)), CAST(MAX(CAST(Billno AS int)) AS varchar(20)), COUNT(*),
+       SUM(CASE WHEN ISNULL(BillAmt, 0) = 0 THEN 1 ELSE 0 END)
+FROM SalesReturn
+WHERE FY = @P_FY AND MONTH(Transdate) = @p_monthno AND YEAR(Transdate) = @P_Year
+HAVING COUNT(*) > 0
+GO
+IF OBJECT_ID('Efile_GSTR2', 'P') IS NOT NULL DROP PROCEDURE Efile_GSTR2
+GO
+CREATE PROCEDURE Efile_GSTR2 @P_FY varchar(2), @p_monthno int, @P_Year int
+AS
+-- The month's purchases: by HSN code and unit, then by bill, HSN code and rate. No table holds a case size or a
+-- second cess, so Cases and cessamt2 are 0; a bill's round-off (Othamt) is on its first row as RndDiff, so the
+-- totals of totalvalue and RndDiff make up the bills' value.
+SELECT I.hsncode, C.hsndesc, I.Uom UQC, SUM(H.Qty) TotalQty, SUM(H.Amount) TotalValue,
+       SUM(H.Amount - H.cgstamt - H.sgstamt - H.igstamt - ISNULL(H.cessamt, 0)) TaxableValue,
+       SUM(H.igstamt) igstamt, SUM(H.cgstamt) cgstamt, SUM(H.sgstamt) sgstamt, SUM(ISNULL(H.cessamt, 0)) cessamt
+FROM History H
+JOIN ItemMaster I ON I.ItemCode = H.ItemCode
+LEFT JOIN CommodityMaster C ON C.hsncode = I.hsncode
+WHERE H.FY = @P_FY AND H.Ttype = 'P' AND MONTH(H.Transdate) = @p_monthno AND YEAR(H.Transdate) = @P_Year
+GROUP BY I.hsncode, C.hsndesc, I.Uom
+ORDER BY I.hsncode
+SELECT A.AccountName, A.gstin GSTIN, D.Billno billno, P.Transdate transdate, P.Invoiceno, P.Invoicedate InvoiceDate, D.hsncode, D.gst,
+       CAST(0 AS decimal(9, 3)) Cases, D.qty, D.TaxableValue, D.discamt, D.cgstamt, D.sgstamt, D.IGSTAMT, D.cessamt,
+       CAST(0 AS decimal(9, 2)) cessamt2, D.totalvalue, CASE WHEN D.Rowno = 1 THEN ISNULL(P.Othamt, 0) ELSE 0 END RndDiff
+FROM (SELECT H.FY, H.Billno, I.hsncode, H.gst, SUM(H.Qty) qty,
+             SUM(H.Amount - H.cgstamt - H.sgstamt - H.igstamt - ISNULL(H.cessamt, 0)) TaxableValue, SUM(ISNULL(H.DiscAmt, 0)) discamt,
+             SUM(H.cgstamt) cgstamt, SUM(H.sgstamt) sgstamt, SUM(H.igstamt) IGSTAMT, SUM(ISNULL(H.cessamt, 0)) cessamt, SUM(H.Amount) totalvalue,
+             ROW_NUMBER() OVER (PARTITION BY H.Billno ORDER BY I.hsncode, H.gst) Rowno
+      FROM History H
+      JOIN ItemMaster I ON I.ItemCode = H.ItemCode
+      WHERE H.FY = @P_FY AND H.Ttype = 'P' AND MONTH(H.Transdate) = @p_monthno AND YEAR(H.Transdate) = @P_Year
+      GROUP BY H.FY, H.Billno, I.hsncode, H.gst) D
+JOIN PurchaseMaster P ON P.FY = D.FY AND P.Billno = D.Billno
+JOIN AccountMaster A ON A.AccountCode = P.Accountcode
+ORDER BY P.Transdate, D.Billno, D.hsncode, D.gst
+GO
 
 -- Seed rows: what a new shop needs for the jobs to run.
 IF NOT EXISTS (SELECT * FROM UserMaster WHERE UserID = 'ADMIN')
