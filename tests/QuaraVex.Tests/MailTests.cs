@@ -1,8 +1,10 @@
 using System;
+using System.ComponentModel;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Net.Configuration;
+using System.Windows.Forms;
 using QuaraVexBal;
 using Xunit;
 
@@ -59,6 +61,59 @@ namespace QuaraVex.Tests
                 // The mail is stamped as sent today, so the next start sends nothing more.
                 Assert.Equal(DateTime.Today.ToString("yyyy.MM.dd"),
                              connect.selectQryDt("SELECT CFGVARVALUE FROM DrarobexConfig WHERE CFGVARNAME = 'LTD_TOTALTRANSACTION'").Rows[0][0]);
+            }
+            finally
+            {
+                smtp.Kill();
+                smtp.WaitForExit();
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>Opens the main window as the program's start does and waits for its background worker (the daily mail).</summary>
+        private static void StartMainMenu()
+        {
+            MainMenu form = new MainMenu();
+            form.Show();
+            BackgroundWorker worker = Dialogs.Field<BackgroundWorker>(form, "backgroundWorker1");
+            Stopwatch clock = Stopwatch.StartNew();
+            while (worker.IsBusy && clock.Elapsed < TimeSpan.FromSeconds(30))
+                Application.DoEvents();
+            Assert.False(worker.IsBusy);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void StartingTheMainWindowMailsYesterdaysFiguresOnceADay()
+        {
+            server.StartFresh();
+            Assert.True(Program.Start("ADMIN"));
+            DateTime yesterday = DateTime.Today.AddDays(-1);
+            ReportViewerTests.AddDayOfTrade(yesterday);
+            // The last mail went out three days ago.
+            Assert.Equal(1, connect.ddlOperation("INSERT INTO DrarobexConfig (CFGVARNAME, CFGVARVALUE) VALUES ('LTD_TOTALTRANSACTION', '" + DateTime.Today.AddDays(-3).ToString("yyyy.MM.dd") + "')"));
+            string folder = Path.Combine(Path.GetTempPath(), "quaravex-mail-" + Guid.NewGuid().ToString("N"));
+            Process smtp = StartSmtp(folder);
+            try
+            {
+                StartMainMenu();
+
+                string[] messages = Directory.GetFiles(folder, "*.eml");
+                Assert.Single(messages);
+                string message = File.ReadAllText(messages[0]);
+                Assert.Contains("Subject: Transaction - " + yesterday.ToString("dd-MMM-yyyy"), message);
+                Assert.Contains("RegPurch   1000.00     10.00     45.00     45.00      0.00      5.00      0.00   1085.00", message);
+                Assert.Contains("Total      1200.00     10.00     45.00     45.00      0.00      5.00      0.00   1285.00", message);
+                Assert.Contains("Cash                   400.00     10.00     10.00      0.00    420.00      0.00       420", message);
+                Assert.Contains(yesterday.ToString().Substring(0, 10) + "    300.00    400.00    100.00   33.33", message);
+                // Today's purchase (999) waits for tomorrow's mail.
+                Assert.DoesNotContain("999", message);
+                Assert.Equal(DateTime.Today.ToString("yyyy.MM.dd"),
+                             connect.selectQryDt("SELECT CFGVARVALUE FROM DrarobexConfig WHERE CFGVARNAME = 'LTD_TOTALTRANSACTION'").Rows[0][0]);
+
+                // A second start the same day sends nothing.
+                StartMainMenu();
+                Assert.Single(Directory.GetFiles(folder, "*.eml"));
             }
             finally
             {
