@@ -28,5 +28,8 @@ if ! (exec 3<>"/dev/tcp/127.0.0.1/$mailport") 2>/dev/null; then
 fi
 # The screens write their print files and exports under C:\ASPLREPORTS, which Mono (MONO_IOMAP) maps here.
 mkdir -p "$bin/C:/ASPLREPORTS/GST_Reports"
+# GSTR-1 and GSTR-2 spell it c:\asplreports; Mono matches names with their case, so that spelling links here too.
+[ -e "$bin/c:" ] || ln -s "C:" "$bin/c:"
+[ -e "$bin/C:/asplreports" ] || ln -s "ASPLREPORTS" "$bin/C:/asplreports"
 cd "$bin"
 LANG=en_IN.UTF-8 MONO_IOMAP=all exec mono QuaraVex.exe
