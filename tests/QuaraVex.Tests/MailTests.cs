@@ -4,7 +4,7 @@ using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Net.Configuration;
-using System.Windows.Forms;
+using System.Threading;
 using QuaraVexBal;
 using Xunit;
 
@@ -70,16 +70,15 @@ namespace QuaraVex.Tests
             }
         }
 
-        /// <summary>Opens the main window as the program's start does and waits for its background worker (the daily mail).</summary>
+        /// <summary>Opens the main window as the program's start does and waits until its background worker has run the daily mail.</summary>
         private static void StartMainMenu()
         {
             MainMenu form = new MainMenu();
+            // Handlers run in turn, so this one signals once the form's own DoWork (the mail) has returned.
+            ManualResetEvent done = new ManualResetEvent(false);
+            Dialogs.Field<BackgroundWorker>(form, "backgroundWorker1").DoWork += delegate { done.Set(); };
             form.Show();
-            BackgroundWorker worker = Dialogs.Field<BackgroundWorker>(form, "backgroundWorker1");
-            Stopwatch clock = Stopwatch.StartNew();
-            while (worker.IsBusy && clock.Elapsed < TimeSpan.FromSeconds(30))
-                Application.DoEvents();
-            Assert.False(worker.IsBusy);
+            Assert.True(done.WaitOne(TimeSpan.FromSeconds(30)));
             form.Dispose();
         }
 
