@@ -1217,8 +1217,8 @@ namespace QuaraVex
 
                     DataTable dtopbal = ObjSml.Accounts_OpeningBalance(Property);
 
-                    // x_ExUP was set to true at the top of this method, so when the details are
-                    // already filled, the interstate split stays in effect.
+                    // When the details are already filled (a second pass, a reopened bill, the
+                    // mobile lookup), the split still follows the account's state code.
                     if (!dt.Rows.HasItem())
                     {
                         MessageBox.Show("Invalid Account Code", "message", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1262,6 +1262,8 @@ namespace QuaraVex
                             txtOpBalAmt.Text = Math.Abs(Convert.ToDecimal(dtopbal.Rows[0]["OPBALAMT"].ToString())).ToString() + " " + ((Convert.ToDecimal(dtopbal.Rows[0]["OPBALAMT"].ToString()) < 0) ? "Cr" : "Dr");
                         }
                     }
+                    else
+                        x_ExUP = (txtAccountCode.Text != "CASH") && (dt.Rows[0]["STATECODE"].ToString().ToUpper() != QuaraVexBal.MyGlobals.G_STATECODE.ToUpper());
                 }
                 catch (Exception ex)
                 {
@@ -1278,11 +1280,13 @@ namespace QuaraVex
         }
 
         /// <summary>
-        /// Entering the bill number field starts a fresh bill: the form is cleared and the next
-        /// free number is proposed.
+        /// Entering the bill number field starts a fresh bill, except in a form opened with a bill
+        /// number: the form is cleared and the next free number is proposed.
         /// </summary>
         private void txtBillno_Enter(object sender, EventArgs e)
         {
+            if (v_CalledRoutine)
+                return;
             Reset();
             txtBillno.Text = NextSalesBillno();
             SendKeys.Send("{end}");
@@ -1582,7 +1586,7 @@ namespace QuaraVex
                 DataTable dt = new DataTable();
                 Property.FY = MyGlobals.G_FY;
                 Property.ACCOUNTCODE = txtAccountCode.Text;
-                Property.ITEMCODE = dataGridView1.CurrentCell.EditedFormattedValue.ToString();
+                Property.ITEMCODE = dataGridView1.CurrentRow.Cells["ITEMCODE"].EditedFormattedValue.ToString();
                 Property.XDT1 = Convert.ToDateTime(dtpTransdate.Text);
                 dt = ObjSml.Sales_LastQtyPurchased(Property);
 
