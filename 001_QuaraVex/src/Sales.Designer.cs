@@ -1065,7 +1065,7 @@ namespace QuaraVex
             // 
             // dtpTransdate
             // 
-            this.dtpTransdate.CustomFormat = "dd/MM/yyyy  hh:mm";
+            this.dtpTransdate.CustomFormat = "dd/MM/yyyy";
             this.dtpTransdate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dtpTransdate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpTransdate.Location = new System.Drawing.Point(155, 1);

@@ -235,7 +235,7 @@ namespace QuaraVex
             {
                 if (dataGridView1.Columns[e.ColumnIndex].Name.ToLower().Contains("itemcode"))
                 {
-                    O_ItemCode = dataGridView1.CurrentRow.Cells["ITEMCODE"].Value.ToString().ToUpper();
+                    O_ItemCode = dataGridView1.CurrentRow.Cells["ITEMCODE"].EditedFormattedValue.ToString().ToUpper();
                 }
             }
             catch (Exception ex)

@@ -204,20 +204,13 @@ GO
 CREATE PROCEDURE Sales_SalesDetails2 @P_FY varchar(2), @P_Billno varchar(20)
 AS
 -- The invoice: one row per line, with the bill's header and totals on each.
-SELECT m.Billno AS billno, m.Transdate AS transdate, m.PymtType AS pymttype, m.Accountcode AS accountcode,
-       m.Accountname AS accountname, r.Address1 AS address1, r.Address2 AS address2, r.Address3 AS address3,
-       r.Mobileno AS mobileno, m.gstin, a.StateCode AS statecode, s.STATENAME AS statename, h.Ordinalno AS ordinalno,
-       h.ItemCode AS itemcode, i.ItemName AS itemname, i.hsncode, h.Mrp AS mrp, h.SaleRate AS salerate, h.BasicRate AS basicrate,
-       h.Qty AS qty, h.DiscPerc AS discperc, h.DiscAmt AS discamt, h.CD1Amt AS cd1amt, h.gst, h.cgst, h.cgstamt, h.sgst,
-       h.sgstamt, h.igst, h.igstamt, h.cess, h.cessamt, h.Amount AS amount, m.SaleAmt AS saleamt, m.DiscAmt AS totdiscamt,
-       m.cgstamt AS totcgstamt, m.sgstamt AS totsgstamt, m.igstamt AS totigstamt, m.cessamt AS totcessamt, m.cd1amt AS totcd1amt,
-       m.cd2, m.cd2amt, m.FrtAmt AS frtamt, m.BillAmt AS billamt, m.RndAmt AS rndamt, m.Itcount AS itcount
+SELECT m.Billno AS billno, m.Transdate AS transdate, m.Accountname AS accountname, r.Address1 AS address1, m.gstin,
+       i.ItemName AS itemname, i.hsncode, h.Qty AS qty, h.Mrp AS mrp, h.SaleRate AS salerate, h.DiscAmt AS discamt, h.gst,
+       h.Amount AS amount, m.BillAmt AS billamt, m.RndAmt AS rndamt
 FROM SalesMaster m
 JOIN History h ON h.FY = m.FY AND h.Billno = m.Billno AND h.Ttype = 'S'
 LEFT JOIN ItemMaster i ON i.ItemCode = h.ItemCode
 LEFT JOIN SalesRemarks r ON r.Billno = m.Billno
-LEFT JOIN AccountMaster a ON a.AccountCode = m.Accountcode
-LEFT JOIN StateMaster s ON s.STATECODE = a.StateCode
 WHERE m.FY = @P_FY AND m.Billno = @P_Billno
 ORDER BY h.Ordinalno
 GO
@@ -226,8 +219,8 @@ GO
 CREATE PROCEDURE Sales_GSTBreakup @P_FY varchar(2), @P_Billno varchar(20)
 AS
 -- The invoice's tax summary: the taxable value and the taxes of the bill's lines at each GST rate.
-SELECT gst, CAST(SUM(Qty * BasicRate - ISNULL(DiscAmt, 0) - ISNULL(CD1Amt, 0)) AS numeric(12,2)) AS taxableamt, SUM(cgstamt) AS cgstamt,
-       SUM(sgstamt) AS sgstamt, SUM(igstamt) AS igstamt, SUM(ISNULL(cessamt, 0)) AS cessamt
+SELECT gst, CAST(SUM(Qty * BasicRate - ISNULL(DiscAmt, 0) - ISNULL(CD1Amt, 0)) AS numeric(12,2)) AS amount, SUM(cgstamt) AS cgstamt,
+       SUM(sgstamt) AS sgstamt, SUM(igstamt) AS igstamt
 FROM History
 WHERE FY = @P_FY AND Billno = @P_Billno AND Ttype = 'S'
 GROUP BY gst
