@@ -696,6 +696,14 @@ SELECT shopno, shopname FROM (
 ) shops
 ORDER BY shopno
 GO
+-- Step 8's procedure (branch masters), copied unchanged so this screen saves before step 8 lands: keep one copy.
+IF OBJECT_ID('ItemMaster_CheckRateExists', 'P') IS NOT NULL DROP PROCEDURE ItemMaster_CheckRateExists
+GO
+CREATE PROCEDURE ItemMaster_CheckRateExists @P_FY varchar(2), @P_ItemCode varchar(20), @p_mrp numeric(9,2), @P_PurchRate numeric(12,3)
+AS
+SELECT Salerate AS salerate, Basicrate AS BASICRATE FROM Stockmaster
+WHERE fy = @P_FY AND Itemcode = @P_ItemCode AND Mrp = @p_mrp AND PurchRate = @P_PurchRate
+GO
 
 -- Sales returns (step 10)
 
