@@ -475,6 +475,17 @@ namespace QuaraVex
         }
 
         /// <summary>
+        /// Ending a cell edit removes the cell's editing box. When that box has the focus, Mono
+        /// passes the focus to the form's first field, the bill number, whose Enter handler starts
+        /// a new bill; the grid keeps it instead, as on Windows.
+        /// </summary>
+        private void dataGridView1_ControlRemoved(object sender, ControlEventArgs e)
+        {
+            if (this.ActiveControl == e.Control)
+                dataGridView1.Focus();
+        }
+
+        /// <summary>
         /// Recomputes every filled row and the bill totals from the grid, so it must run after any
         /// change to rate, quantity, discount, cash discount or freight. Rows with a blank item
         /// code are skipped and are not counted in x_ItCount. Each tax is charged on the amount

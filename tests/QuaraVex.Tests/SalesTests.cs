@@ -215,6 +215,25 @@ namespace QuaraVex.Tests
             Assert.Equal("", Cell(form, 0, "ITEMCODE"));
         }
         [Fact]
+        public void AnItemCodeTypedIntoTheGridAndTabbedOutOfFillsTheLineAndKeepsTheBill()
+        {
+            Sales form = OpenSales();
+            Header(form, new DateTime(2020, 6, 1), "CASH");
+            DataGridView grid = Grid(form);
+            grid.Focus();
+            grid.CurrentCell = grid["ITEMCODE", 0];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "S9A";
+            grid.NotifyCurrentCellDirty(true);
+            // The Tab key as the grid takes it: the edit ends, the item is looked up, the next cell is current.
+            typeof(DataGridView).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { Keys.Tab });
+            Assert.Empty(Dialogs.Messages);
+            Assert.Equal(new[] { "S9A", "S9 SOAP", "118.00", "1" }, new[] { "ITEMCODE", "ITEMNAME", "mrp", "QTY" }.Select(c => Cell(form, 0, c)));
+            Assert.Equal("CASH", Text(form, "txtAccountName"));
+            Assert.Equal("01/06/2020", Text(form, "dtpTransdate"));
+        }
+
+        [Fact]
         public void ABillIsFoundThroughF1AndReopensAsItWasSaved()
         {
             Sales form = OpenSales();
