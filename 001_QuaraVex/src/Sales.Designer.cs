@@ -198,6 +198,7 @@ namespace QuaraVex
             this.dataGridView1.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dataGridView1_RowPostPaint);
             this.dataGridView1.Enter += new System.EventHandler(this.dataGridView1_Enter);
             this.dataGridView1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dataGridView1_KeyDown);
+            this.dataGridView1.ControlRemoved += new System.Windows.Forms.ControlEventHandler(this.dataGridView1_ControlRemoved);
             this.dataGridView1.Leave += new System.EventHandler(this.dataGridView1_Leave);
             // 
             // ITEMCODE
@@ -1065,7 +1066,7 @@ namespace QuaraVex
             // 
             // dtpTransdate
             // 
-            this.dtpTransdate.CustomFormat = "dd/MM/yyyy  hh:mm";
+            this.dtpTransdate.CustomFormat = "dd/MM/yyyy";
             this.dtpTransdate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dtpTransdate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpTransdate.Location = new System.Drawing.Point(155, 1);
