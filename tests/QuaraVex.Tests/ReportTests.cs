@@ -25,10 +25,6 @@ namespace QuaraVex.Tests
             server.StartFresh();
             Assert.True(Program.Start("ADMIN"));
             Dialogs.Reset();
-            // Lov_Shops is the Sales step's and not on main yet: its definition from that branch, unless it is there.
-            connect.ddlOperation("CREATE PROCEDURE Lov_Shops @P_SKEY varchar(100) = NULL, @P_SelectallYN varchar(1) = NULL AS " +
-                "SELECT shopno, shopname FROM (SELECT '' AS shopno, 'All Shops' AS shopname WHERE @P_SelectallYN = 'Y' UNION ALL " +
-                "SELECT '1', FIRMNAME FROM Setup WHERE FY = (SELECT MAX(FY) FROM Setup) AND FIRMNAME LIKE '%' + ISNULL(@P_SKEY, '') + '%') shops ORDER BY shopno");
             Assert.Equal(10, connect.ddlOperation(
                 "INSERT INTO UserMaster (UserID, UserName, adminyn, ActiveYN) VALUES ('CLERK', 'COUNTER CLERK', 'N', 'Y') " +
                 "INSERT INTO AccountMaster (AccountCode, AccountName, StateCode, gstin, ActGroupCode) VALUES ('RPSUP', 'REGISTERED SUPPLIER', '09', '09ABCDE1234F1Z5', '500102') " +

@@ -954,14 +954,6 @@ SELECT shopno, shopname FROM (
 ) shops
 ORDER BY shopno
 GO
--- Step 8's procedure (branch masters), copied unchanged so this screen saves before step 8 lands: keep one copy.
-IF OBJECT_ID('ItemMaster_CheckRateExists', 'P') IS NOT NULL DROP PROCEDURE ItemMaster_CheckRateExists
-GO
-CREATE PROCEDURE ItemMaster_CheckRateExists @P_FY varchar(2), @P_ItemCode varchar(20), @p_mrp numeric(9,2), @P_PurchRate numeric(12,3)
-AS
-SELECT Salerate AS salerate, Basicrate AS BASICRATE FROM Stockmaster
-WHERE fy = @P_FY AND Itemcode = @P_ItemCode AND Mrp = @p_mrp AND PurchRate = @P_PurchRate
-GO
 
 -- Sales returns (step 10)
 IF OBJECT_ID('SalesReturn_NextBillno', 'P') IS NOT NULL DROP PROCEDURE SalesReturn_NextBillno
@@ -1087,33 +1079,6 @@ JOIN (SELECT ItemCode, Mrp, PurchRate, SUM(Qty) AS Qty FROM History
       WHERE FY = @P_FY AND Billno = @P_Billno AND Ttype = 'R' GROUP BY ItemCode, Mrp, PurchRate) h
   ON h.ItemCode = s.Itemcode AND h.Mrp = s.Mrp AND h.PurchRate = s.PurchRate
 WHERE s.fy = @P_FY
-GO
--- Step 9's procedures (branch sales), copied unchanged so this screen runs before step 9 lands: keep one copy.
-IF OBJECT_ID('DrarobexConfig_VariableDetails', 'P') IS NOT NULL DROP PROCEDURE DrarobexConfig_VariableDetails
-GO
-CREATE PROCEDURE DrarobexConfig_VariableDetails @P_CFGVARNAME varchar(255)
-AS
-SELECT CFGVARNAME AS cfgvarname, CFGVARVALUE AS cfgvarvalue FROM DrarobexConfig WHERE CFGVARNAME = @P_CFGVARNAME
-GO
-IF OBJECT_ID('DrarobexConfig_VairableUpdate', 'P') IS NOT NULL DROP PROCEDURE DrarobexConfig_VairableUpdate
-GO
-CREATE PROCEDURE DrarobexConfig_VairableUpdate @P_CFGVARNAME varchar(255), @P_CFGVARVALUE varchar(255)
-AS
-UPDATE DrarobexConfig SET CFGVARVALUE = @P_CFGVARVALUE WHERE CFGVARNAME = @P_CFGVARNAME
-IF @@ROWCOUNT = 0
-    INSERT INTO DrarobexConfig (CFGVARNAME, CFGVARVALUE) VALUES (@P_CFGVARNAME, @P_CFGVARVALUE)
-GO
-IF OBJECT_ID('Lov_Shops', 'P') IS NOT NULL DROP PROCEDURE Lov_Shops
-GO
-CREATE PROCEDURE Lov_Shops @P_SKEY varchar(100) = NULL, @P_SelectallYN varchar(1) = NULL
-AS
--- The shop is the firm of the Setup row; the all-shops row (no shop number) comes first when asked for.
-SELECT shopno, shopname FROM (
-    SELECT '' AS shopno, 'All Shops' AS shopname WHERE @P_SelectallYN = 'Y'
-    UNION ALL
-    SELECT '1', FIRMNAME FROM Setup WHERE FY = (SELECT MAX(FY) FROM Setup) AND FIRMNAME LIKE '%' + ISNULL(@P_SKEY, '') + '%'
-) shops
-ORDER BY shopno
 GO
 
 -- Sales receipts (step 11)
@@ -1354,6 +1319,7 @@ WHERE fy = @P_FY AND EXISTS (SELECT * FROM History h WHERE h.FY = @P_FY AND h.Bi
                                  AND h.ItemCode = Stockmaster.Itemcode AND h.Mrp = Stockmaster.Mrp AND h.PurchRate = Stockmaster.PurchRate)
 DELETE FROM History WHERE FY = @P_FY AND Billno = @P_Billno AND Ttype = 'T'
 GO
+
 -- Vouchers: Journal, Payments, Receipts (step 13)
 
 -- Account Ledger and Trial Balance (step 14)
