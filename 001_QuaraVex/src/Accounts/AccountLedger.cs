@@ -924,9 +924,10 @@ namespace QuaraVex.Accounts
                                     v_Voucherno = dataGridView1.CurrentRow.Cells["Voucherno"].Value.ToString();
                                     v_passedfrom = dataGridView1.CurrentRow.Cells["PASSEDFROM"].Value.ToString().ToUpper();
                                     v_AccountCode = txtAccountCode.Text;
-                                    // Only the debit amount is passed on; a credit-only row passes
-                                    // 0.
-                                    v_TransAmt = Convert.ToDecimal(dataGridView1.CurrentRow.Cells["DEBIT"].Value.ToString().Trim().Length != 0 ? dataGridView1.CurrentRow.Cells["DEBIT"].Value.ToString() : "0");
+                                    // The row's Dr/Cr type and its amount on that side are passed on,
+                                    // so the voucher can find the ledger line.
+                                    v_Ttype = dataGridView1.CurrentRow.Cells["DEBIT"].Value.ToString().Trim().Length != 0 ? "D" : "C";
+                                    v_TransAmt = Convert.ToDecimal(dataGridView1.CurrentRow.Cells[v_Ttype == "D" ? "DEBIT" : "CREDIT"].Value.ToString());
                                     if (v_passedfrom == "SALE")
                                     {
                                         Sales.Sales objSales = new Sales.Sales(v_Voucherno);

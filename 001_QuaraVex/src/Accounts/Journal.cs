@@ -395,6 +395,8 @@ namespace QuaraVex.Accounts
             this.dtpTransdate.Name = "dtpTransdate";
             this.dtpTransdate.Size = new System.Drawing.Size(100, 20);
             this.dtpTransdate.TabIndex = 4;
+            this.dtpTransdate.Leave += new System.EventHandler(this.dtpTransdate_Leave);
+            this.dtpTransdate.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.dtpTransdate_MouseDoubleClick);
             // 
             // Journal
             // 
@@ -823,6 +825,13 @@ namespace QuaraVex.Accounts
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
+            // x_Recno = 2 makes WriteJournal reverse the loaded voucher and post nothing.
+            x_Recno = 2;
+            WriteJournal();
+            if (v_CalledRoutine)
+                this.Close();
+            else
+                this.txtVoucherNo.Focus();
         }
 
         /// <summary>
@@ -1014,7 +1023,7 @@ namespace QuaraVex.Accounts
         private void dtpTransdate_Leave(object sender, EventArgs e)
         {
             this.dtpTransdate.Text = Utility.DateValidation(this.dtpTransdate.Text);
-            if (!(v_CalledRoutine) && string.IsNullOrEmpty(v_HelpInvokedAtTextBox))
+            if (!(v_CalledRoutine) && string.IsNullOrEmpty(v_HelpInvokedAtTextBox) && x_Recno == 0)
                  txtVoucherNo.Text = NextVoucherNo();
         }
 

@@ -201,6 +201,7 @@ namespace QuaraVex.Accounts
                 try
                 {
                     DataTable dt = new DataTable();
+                    Property.FY = MyGlobals.G_FY;
                     Property.ACCOUNTCODE = txtAccountCode.Text;
                     dt = ObjSml.Common_AccountDetails(Property);
 
@@ -575,7 +576,13 @@ namespace QuaraVex.Accounts
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-
+            // x_Recno = 2 makes WritePayments reverse the loaded voucher and post nothing.
+            x_Recno = 2;
+            WritePayments();
+            if (v_CalledRoutine)
+                this.Close();
+            else
+                txtVoucherNo.Focus();
         }
 
         private void btnSave_Click(object sender, EventArgs e)

@@ -324,7 +324,7 @@ namespace QuaraVex.Accounts
                         dataGridView1.CurrentRow.Cells[dataGridView1.Columns[e.ColumnIndex].Name.ToUpper() == "ACCOUNTCODE" ? "ACCOUNTNAME" : "ACCOUNTNAME2"].Value += dtAccounts.Rows[0]["ADDRESS1"].ToString();
 
                         ////---Get opening balance and display
-                       if (dtAccounts.Rows.Count>0)
+                       if (dtOPBalance.Rows.Count>0)
                         txtOpBalaAmt2.Text = Math.Abs(Convert.ToDecimal(dtOPBalance.Rows[0]["OPBALAMT"].ToString())).ToString() + " " + ((Convert.ToDecimal(dtOPBalance.Rows[0]["OPBALAMT"].ToString()) < 0) ? "Cr" : "Dr");
 
                         SendKeys.Send("{TAB}");
@@ -388,8 +388,8 @@ namespace QuaraVex.Accounts
                     v_Count = cmd_rev.ExecuteNonQuery();
                 }
 
-                // x_Recno only ever holds 0 (new voucher) or 1 (loaded voucher), so this block
-                // runs for both. A new voucher takes its number from NextVoucherNo just before
+                // x_Recno is 0 for a new voucher, 1 for a loaded one and 2 for a delete, which
+                // only reverses. A new voucher takes its number from NextVoucherNo just before
                 // posting, and an edited voucher keeps the number already shown.
                 if (x_Recno == 0 || x_Recno == 1)
                 {
@@ -433,7 +433,7 @@ namespace QuaraVex.Accounts
                             SqlCommand cmd1 = new SqlCommand("LedgerInsert_Forward", Conn);
                             cmd1.CommandType = CommandType.StoredProcedure;
                             cmd1.Parameters.Add("@P_FY", SqlDbType.VarChar).Value = MyGlobals.G_FY;
-                            cmd1.Parameters.Add("@P_TRANSDATE", SqlDbType.DateTime).Value = Convert.ToDateTime(dtpTransdate.Text).ToString("dd/MM/yyyy");
+                            cmd1.Parameters.Add("@P_TRANSDATE", SqlDbType.DateTime).Value = Convert.ToDateTime(dtpTransdate.Text);
                             cmd1.Parameters.Add("@P_VOUCHERNO", SqlDbType.VarChar).Value = txtVoucherNo.Text;
                             cmd1.Parameters.Add("@P_PACCOUNTCODE", SqlDbType.VarChar).Value = txtAccountCode.Text;
                             cmd1.Parameters.Add("@P_ACCOUNTCODE", SqlDbType.VarChar).Value = txtAccountCode.Text;
@@ -479,6 +479,13 @@ namespace QuaraVex.Accounts
         }
         private void btnDelete_Click(object sender, EventArgs e)
         {
+            // x_Recno = 2 makes WriteReceipts reverse the loaded voucher and post nothing.
+            x_Recno = 2;
+            WriteReceipts();
+            if (v_CalledRoutine)
+                Close();
+            else
+                txtVoucherNo.Focus();
         }
         private void btnSave_Click(object sender, EventArgs e)
         {

@@ -618,8 +618,7 @@ namespace QuaraVex.Accounts
         }
         private void PrintDetails()
         {
-            // Printing starts at row 1, so row 0 of grid1 is not printed.
-            for (int I = 1; I < dataGridView1.Rows.Count; I++)
+            for (int I = 0; I < dataGridView1.Rows.Count; I++)
             {
                 v_openamt = Convert.ToDecimal(dataGridView1.Rows[I].Cells["OpenAmt"].Value.ToString().Trim().Length != 0 ? dataGridView1.Rows[I].Cells["OpenAmt"].Value.ToString() : "0");
                 v_debitamt = Convert.ToDecimal(dataGridView1.Rows[I].Cells["DebitAmt"].Value.ToString().Trim().Length != 0 ? dataGridView1.Rows[I].Cells["DebitAmt"].Value.ToString() : "0");

@@ -55,8 +55,118 @@ GO
 -- Purchase returns (step 12)
 
 -- Vouchers: Journal, Payments, Receipts (step 13)
+IF OBJECT_ID('Accounts_VoucherDetails', 'P') IS NOT NULL DROP PROCEDURE Accounts_VoucherDetails
+GO
+CREATE PROCEDURE Accounts_VoucherDetails @P_FY varchar(2), @P_VOUCHERNO varchar(20), @P_PASSEDFROM varchar(50), @P_TTYPE varchar(1)
+AS
+-- Payments (TTYPE 'D') and Receipts (TTYPE 'C'): the header from a cash or bank leg, the rows from the
+-- legs of the other side, in the order they were posted.
+SELECT TOP 1 L.PAccountCode AS PACCOUNTCODE, L.TRANSDATE, L.PostedYN AS Postedyn, L.PostedOn AS POSTEDON
+FROM AccountLedger L
+WHERE L.FY = @P_FY AND L.VOUCHERNO = @P_VOUCHERNO AND L.PassedFrom = @P_PASSEDFROM AND L.TType <> @P_TTYPE
+ORDER BY L.Ordinalno
+SELECT L.AccountCode AS ACCOUNTCODE, A.AccountName AS ACCOUNTNAME, L.Amount AS AMOUNT, L.AccountCode2 AS ACCOUNTCODE2,
+       A2.AccountName AS ACCOUNTNAME2, L.TransID AS TRANSID, L.Narration AS NARRATION
+FROM AccountLedger L
+JOIN AccountMaster A ON A.AccountCode = L.AccountCode
+LEFT JOIN AccountMaster A2 ON A2.AccountCode = L.AccountCode2
+WHERE L.FY = @P_FY AND L.VOUCHERNO = @P_VOUCHERNO AND L.PassedFrom = @P_PASSEDFROM AND L.TType = @P_TTYPE
+ORDER BY L.Ordinalno
+GO
+IF OBJECT_ID('Accounts_PaymentPosting', 'P') IS NOT NULL DROP PROCEDURE Accounts_PaymentPosting
+GO
+CREATE PROCEDURE Accounts_PaymentPosting @P_FY varchar(2), @P_ACCOUNTCODE varchar(10) = NULL, @P_DT2 datetime
+AS
+-- PaymentsPosting: the bank legs of the payments up to @P_DT2, of one bank account or of all.
+SELECT CAST(0 AS bit) AS tag, CASE WHEN L.PostedYN = 'Y' THEN 'Posted' ELSE 'Pending' END AS PostedYN,
+       L.PostedOn AS postedon, L.VOUCHERNO AS Voucherno, L.TRANSDATE AS Transdate,
+       L.AccountCode AS Payedfromaccountcode, A.AccountName AS Payedfromaccountname,
+       L.AccountCode2 AS Payedtoaccountcode, A2.AccountName AS Payedtoaccountname,
+       L.TransID AS transid, L.Amount AS amount, L.Narration AS narration
+FROM AccountLedger L
+JOIN AccountMaster A ON A.AccountCode = L.AccountCode
+LEFT JOIN AccountMaster A2 ON A2.AccountCode = L.AccountCode2
+WHERE L.FY = @P_FY AND L.PassedFrom = 'PAYMENTS' AND L.TType = 'C' AND A.ActGroupCode = '100201'
+  AND L.TRANSDATE <= @P_DT2 AND (@P_ACCOUNTCODE IS NULL OR L.AccountCode = @P_ACCOUNTCODE)
+ORDER BY L.TRANSDATE, L.VOUCHERNO, L.Ordinalno
+GO
 
 -- Account Ledger and Trial Balance (step 14)
+IF OBJECT_ID('Report_AccountLedger', 'P') IS NOT NULL DROP PROCEDURE Report_AccountLedger
+GO
+CREATE PROCEDURE Report_AccountLedger @P_FY varchar(2), @P_AccountCode varchar(10), @P_DT1 datetime, @P_DT2 datetime
+AS
+-- AccountLedger: the opening balance as at @P_DT1 first (Dr positive), then every posting of the period.
+-- BALANCE is text: the screen writes the running balance into it as "500 Dr".
+DECLARE @OPBAL numeric(14,2)
+SELECT @OPBAL = ISNULL((SELECT SUM(BAL1) FROM AccountBalances WHERE FY = @P_FY AND ACCOUNTCODE = @P_AccountCode), 0)
+              + ISNULL((SELECT SUM(CASE WHEN TType = 'D' THEN Amount ELSE -Amount END) FROM AccountLedger
+                        WHERE FY = @P_FY AND AccountCode = @P_AccountCode AND TRANSDATE < @P_DT1), 0)
+CREATE TABLE #LEDGER (SORTNO int, PASSEDFROM varchar(50), Voucherno varchar(20), TRANSDATE datetime, NARRATION varchar(254),
+                      DEBIT numeric(14,2), CREDIT numeric(14,2), ORDINALNO int)
+INSERT INTO #LEDGER (SORTNO, PASSEDFROM, Voucherno, TRANSDATE, NARRATION, DEBIT, CREDIT, ORDINALNO)
+VALUES (0, NULL, NULL, @P_DT1, 'Opening Balance', CASE WHEN @OPBAL > 0 THEN @OPBAL END, CASE WHEN @OPBAL < 0 THEN -@OPBAL END, 0)
+INSERT INTO #LEDGER (SORTNO, PASSEDFROM, Voucherno, TRANSDATE, NARRATION, DEBIT, CREDIT, ORDINALNO)
+SELECT 1, PassedFrom, VOUCHERNO, TRANSDATE, Narration, CASE WHEN TType = 'D' THEN Amount END, CASE WHEN TType = 'C' THEN Amount END, Ordinalno
+FROM AccountLedger
+WHERE FY = @P_FY AND AccountCode = @P_AccountCode AND TRANSDATE >= @P_DT1 AND TRANSDATE < DATEADD(day, 1, @P_DT2)
+SELECT PASSEDFROM, Voucherno, TRANSDATE, NARRATION, DEBIT, CREDIT, CAST(NULL AS varchar(30)) AS BALANCE
+FROM #LEDGER
+ORDER BY SORTNO, TRANSDATE, PASSEDFROM, LEN(Voucherno), Voucherno, ORDINALNO
+DROP TABLE #LEDGER
+GO
+IF OBJECT_ID('Report_AccountGroupBalances', 'P') IS NOT NULL DROP PROCEDURE Report_AccountGroupBalances
+GO
+CREATE PROCEDURE Report_AccountGroupBalances @P_FY varchar(2), @P_ActGroupCode varchar(10) = NULL, @P_DT1 datetime, @P_DT2 datetime
+AS
+-- TrialBalance, one group (or all when @P_ActGroupCode is NULL): each account with a figure, ordered by
+-- group code (the screen totals consecutive rows of a group). BalanceAmt is text, "500 Dr".
+SELECT G.ACTGROUPCODE AS ActGroupCode, G.ACTGROUPNAME AS ActGroupName, A.AccountCode, A.AccountName,
+       B.OpenAmt, B.DebitAmt, B.CreditAmt,
+       CAST(ABS(B.OpenAmt + B.DebitAmt - B.CreditAmt) AS varchar(20)) + CASE WHEN B.OpenAmt + B.DebitAmt - B.CreditAmt >= 0 THEN ' Dr' ELSE ' Cr' END AS BalanceAmt
+FROM (SELECT A.AccountCode,
+             CAST(ISNULL((SELECT SUM(BAL1) FROM AccountBalances AB WHERE AB.FY = @P_FY AND AB.ACCOUNTCODE = A.AccountCode), 0)
+                + ISNULL((SELECT SUM(CASE WHEN L.TType = 'D' THEN L.Amount ELSE -L.Amount END) FROM AccountLedger L
+                          WHERE L.FY = @P_FY AND L.AccountCode = A.AccountCode AND L.TRANSDATE < @P_DT1), 0) AS numeric(14,2)) AS OpenAmt,
+             CAST(ISNULL((SELECT SUM(L.Amount) FROM AccountLedger L WHERE L.FY = @P_FY AND L.AccountCode = A.AccountCode AND L.TType = 'D'
+                          AND L.TRANSDATE >= @P_DT1 AND L.TRANSDATE < DATEADD(day, 1, @P_DT2)), 0) AS numeric(14,2)) AS DebitAmt,
+             CAST(ISNULL((SELECT SUM(L.Amount) FROM AccountLedger L WHERE L.FY = @P_FY AND L.AccountCode = A.AccountCode AND L.TType = 'C'
+                          AND L.TRANSDATE >= @P_DT1 AND L.TRANSDATE < DATEADD(day, 1, @P_DT2)), 0) AS numeric(14,2)) AS CreditAmt
+      FROM AccountMaster A
+      WHERE @P_ActGroupCode IS NULL OR A.ActGroupCode = @P_ActGroupCode) B
+JOIN AccountMaster A ON A.AccountCode = B.AccountCode
+JOIN AccountGroups G ON G.ACTGROUPCODE = A.ActGroupCode
+WHERE B.OpenAmt <> 0 OR B.DebitAmt <> 0 OR B.CreditAmt <> 0
+ORDER BY G.ACTGROUPCODE, A.AccountCode
+GO
+IF OBJECT_ID('Report_TrialBalanceConsolidated', 'P') IS NOT NULL DROP PROCEDURE Report_TrialBalanceConsolidated
+GO
+CREATE PROCEDURE Report_TrialBalanceConsolidated @P_FY varchar(2), @P_DT1 datetime, @P_DT2 datetime
+AS
+-- TrialBalance: the figures of Report_AccountGroupBalances summed per account group. BalanceAmt is text.
+CREATE TABLE #ACCOUNTS (ActGroupCode varchar(10), ActGroupName varchar(100), AccountCode varchar(10), AccountName varchar(50),
+                        OpenAmt numeric(14,2), DebitAmt numeric(14,2), CreditAmt numeric(14,2), BalanceAmt varchar(30))
+INSERT INTO #ACCOUNTS EXEC Report_AccountGroupBalances @P_FY, NULL, @P_DT1, @P_DT2
+SELECT ActGroupCode, ActGroupName, SUM(OpenAmt) AS OpenAmt, SUM(DebitAmt) AS DebitAmt, SUM(CreditAmt) AS CreditAmt,
+       CAST(ABS(SUM(OpenAmt + DebitAmt - CreditAmt)) AS varchar(20)) + CASE WHEN SUM(OpenAmt + DebitAmt - CreditAmt) >= 0 THEN ' Dr' ELSE ' Cr' END AS BalanceAmt
+FROM #ACCOUNTS
+GROUP BY ActGroupCode, ActGroupName
+ORDER BY ActGroupCode
+DROP TABLE #ACCOUNTS
+GO
+IF OBJECT_ID('REPORT_TRIALBALGROUPSMONTHWISE', 'P') IS NOT NULL DROP PROCEDURE REPORT_TRIALBALGROUPSMONTHWISE
+GO
+CREATE PROCEDURE REPORT_TRIALBALGROUPSMONTHWISE @P_FY varchar(2), @P_DT2 datetime, @P_ACTGROUPCODE varchar(10) = NULL
+AS
+-- The debits and credits of a group's accounts (or of all groups) month by month up to @P_DT2.
+SELECT A.ActGroupCode, YEAR(L.TRANSDATE) AS YEARNO, MONTH(L.TRANSDATE) AS MONTHNO,
+       SUM(CASE WHEN L.TType = 'D' THEN L.Amount ELSE 0 END) AS DebitAmt, SUM(CASE WHEN L.TType = 'C' THEN L.Amount ELSE 0 END) AS CreditAmt
+FROM AccountLedger L
+JOIN AccountMaster A ON A.AccountCode = L.AccountCode
+WHERE L.FY = @P_FY AND L.TRANSDATE < DATEADD(day, 1, @P_DT2) AND (@P_ACTGROUPCODE IS NULL OR A.ActGroupCode = @P_ACTGROUPCODE)
+GROUP BY A.ActGroupCode, YEAR(L.TRANSDATE), MONTH(L.TRANSDATE)
+ORDER BY A.ActGroupCode, YEAR(L.TRANSDATE), MONTH(L.TRANSDATE)
+GO
 
 -- GST reports and the Purchase Register (step 15)
 
