@@ -552,7 +552,7 @@ namespace QuaraVex.Accounts
                 // After a voucher is picked, the queued Tabs move focus off the voucher number
                 // field so its Leave handler loads the voucher. One extra Tab is needed when the
                 // list was opened from the date field.
-                dtpTransdate.Text = objHelp._voucharDate.ToString("dd/MM/yyyy hh:mm:ss tt");
+                dtpTransdate.Value = objHelp._voucharDate;
                 txtVoucherNo.Text = objHelp.v_VoucherNo;
                 if (v_HelpInvokedAtTextBox == "VOUCHERDATE")
                     SendKeys.Send("{tab 4}");
