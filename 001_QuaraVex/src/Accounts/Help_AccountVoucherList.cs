@@ -230,7 +230,7 @@ namespace QuaraVex.Accounts
                 // row below the current row.
                 SendKeys.Send("{DOWN}");
             }
-            else if (p_KeyPressed.ToUpper().Trim() == "RETURN")
+            else if (p_KeyPressed.ToUpper().Trim() == Keys.Return.ToString().ToUpper())
             {
                 v_KeyPressed = "ENTER";
                 Close();
@@ -249,7 +249,7 @@ namespace QuaraVex.Accounts
 
         private void WhatToDoOnKeyDownPressedonGridView(string p_KeyPressed)
         {
-            if (p_KeyPressed.ToUpper().Trim() == "RETURN")
+            if (p_KeyPressed.ToUpper().Trim() == Keys.Return.ToString().ToUpper())
             {
                 v_KeyPressed = "ENTER";
                 Close();

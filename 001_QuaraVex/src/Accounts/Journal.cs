@@ -297,6 +297,7 @@ namespace QuaraVex.Accounts
             this.dataGridView1.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dataGridView1_EditingControlShowing);
             this.dataGridView1.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dataGridView1_RowPostPaint);
             this.dataGridView1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dataGridView1_KeyDown);
+            this.dataGridView1.ControlRemoved += new System.Windows.Forms.ControlEventHandler(this.dataGridView1_ControlRemoved);
             // 
             // ACCOUNTCODE
             // 
@@ -908,7 +909,7 @@ namespace QuaraVex.Accounts
                 // Setting the date before the number lets the voucher number's Leave handler query
                 // with the chosen voucher's date. The three tabs move focus past the number so
                 // that lookup runs.
-                dtpTransdate.Text = closingForm._voucharDate.ToString("dd/MM/yyyy hh:mm:ss tt");
+                dtpTransdate.Value = closingForm._voucharDate;
                 txtVoucherNo.Text = closingForm.v_VoucherNo;
                 SendKeys.Send("{tab 3}");
             }
@@ -940,6 +941,17 @@ namespace QuaraVex.Accounts
             {
                 lblNarration.Visible = true;
             }
+        }
+
+        /// <summary>
+        /// Under Mono, the cell editor that ends an edit is removed while it has the focus, and the
+        /// form hands the focus to its first control, the voucher number, whose Enter resets the
+        /// form in the middle of the edit. Keeping the focus in the grid avoids that.
+        /// </summary>
+        private void dataGridView1_ControlRemoved(object sender, ControlEventArgs e)
+        {
+            if (this.ActiveControl == e.Control)
+                this.dataGridView1.Focus();
         }
 
         private void dataGridView1_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)

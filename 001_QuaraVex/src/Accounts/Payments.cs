@@ -650,7 +650,7 @@ namespace QuaraVex.Accounts
             {
                 // After a voucher is chosen, three tabs move focus off the voucher number so that
                 // its Leave handler loads the chosen voucher.
-                dtpTransdate.Text = objVoucherList._voucharDate.ToString("dd/MM/yyyy hh:mm:ss tt");
+                dtpTransdate.Value = objVoucherList._voucharDate;
                 txtVoucherNo.Text = objVoucherList.v_VoucherNo;
                 SendKeys.Send("{tab 3}");
             }
@@ -693,6 +693,17 @@ namespace QuaraVex.Accounts
                 lblNarration.Visible = true;
             }
 
+        }
+
+        /// <summary>
+        /// Under Mono, the cell editor that ends an edit is removed while it has the focus, and the
+        /// form hands the focus to its first control, the voucher number, whose Enter resets the
+        /// form in the middle of the edit. Keeping the focus in the grid avoids that.
+        /// </summary>
+        private void dataGridView1_ControlRemoved(object sender, ControlEventArgs e)
+        {
+            if (this.ActiveControl == e.Control)
+                this.dataGridView1.Focus();
         }
 
         private void dataGridView1_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
@@ -896,7 +907,7 @@ namespace QuaraVex.Accounts
                     txtAccountCode.Text = ds.Tables[0].Rows[0]["PACCOUNTCODE"].ToString();
                     cbPostedYN.Checked = ds.Tables[0].Rows[0]["Postedyn"].ToString() == "Y" ? true : false;
                     cbPostedYN.Text = ds.Tables[0].Rows[0]["Postedyn"].ToString() == "Y" ? "Posted" : "Pending";
-                    dtpPostedOn.Text = ds.Tables[0].Rows[0]["POSTEDON"].ToString();
+                    dtpPostedOn.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["POSTEDON"].ToString());
                     dtpTransdate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["TRANSDATE"].ToString()).Date;
 
                     if (ds.Tables[1].Rows.Count > 0)

@@ -552,7 +552,7 @@ namespace QuaraVex.Accounts
                 // After a voucher is picked, the queued Tabs move focus off the voucher number
                 // field so its Leave handler loads the voucher. One extra Tab is needed when the
                 // list was opened from the date field.
-                dtpTransdate.Text = objHelp._voucharDate.ToString("dd/MM/yyyy hh:mm:ss tt");
+                dtpTransdate.Value = objHelp._voucharDate;
                 txtVoucherNo.Text = objHelp.v_VoucherNo;
                 if (v_HelpInvokedAtTextBox == "VOUCHERDATE")
                     SendKeys.Send("{tab 4}");
@@ -567,6 +567,17 @@ namespace QuaraVex.Accounts
         {
             DisplayVoucherList();
         }
+        /// <summary>
+        /// Under Mono, the cell editor that ends an edit is removed while it has the focus, and the
+        /// form hands the focus to its first control, the voucher number, whose Enter resets the
+        /// form in the middle of the edit. Keeping the focus in the grid avoids that.
+        /// </summary>
+        private void dataGridView1_ControlRemoved(object sender, ControlEventArgs e)
+        {
+            if (this.ActiveControl == e.Control)
+                this.dataGridView1.Focus();
+        }
+
         private void dataGridView1_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             string x = (e.RowIndex + 1).ToString();
