@@ -127,6 +127,22 @@ namespace QuaraVex.Tests
         }
 
         [Fact]
+        public void AnAccountTypedIntoTheJournalGridStaysWhenItsCellEditorCloses()
+        {
+            Journal form = OpenFromMenu<Journal>("&Journal");
+            NewVoucher(form);
+            DataGridView grid = Dialogs.Field<DataGridView>(form, "dataGridView1");
+            grid.Focus();
+            grid.CurrentCell = grid["ACCOUNTCODE", 0];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "T13RENT";
+            grid.EndEdit();
+            Assert.Equal("T13RENT", grid["ACCOUNTCODE", 0].Value);
+            Assert.Equal("T13 SHOP RENT", grid["ACCOUNTNAME", 0].Value);
+            form.Dispose();
+        }
+
+        [Fact]
         public void AnUnbalancedJournalIsRefused()
         {
             string voucherno;
