@@ -25,8 +25,8 @@ namespace QuaraVex.Reports
             // the default range stays inside the year being reported.
             if (DateTime.Today > Convert.ToDateTime(MyGlobals.G_FYTO))
             {
-                dtpFromDate.Value = Convert.ToDateTime(MyGlobals.G_FYTO);
-                dtpToDate.Value = Convert.ToDateTime(MyGlobals.G_FYTO);
+                dtpFromDate.Text = MyGlobals.G_FYTO;
+                dtpToDate.Text = MyGlobals.G_FYTO;
             }
         }
 
