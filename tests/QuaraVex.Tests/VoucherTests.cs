@@ -334,5 +334,21 @@ namespace QuaraVex.Tests
             Assert.Equal(0, Ledger("CONTRA", voucherno).Rows.Count);
             form.Dispose();
         }
+
+        [Fact]
+        public void PaymentsPostingListsABanksPaymentsWithTheirStatusAndTotal()
+        {
+            connect.ddlOperation("DELETE FROM AccountLedger WHERE PassedFrom = 'PAYMENTS' AND VOUCHERNO = '913'");
+            connect.ddlOperation("EXEC LedgerInsert_Forward '20', '20210315', '913', 'T13BANK', 'T13SUP', 'D', 450, 'CHQ913', NULL, 'CHEQUE 913', 'N', '20210315', 'PAYMENTS', 1, 'ADMIN'");
+            connect.ddlOperation("EXEC LedgerInsert_Forward '20', '20210315', '913', 'T13BANK', 'T13BANK', 'C', 450, 'CHQ913', 'T13SUP', 'CHEQUE 913', 'N', '20210315', 'PAYMENTS', 1, 'ADMIN'");
+            PaymentsPosting form = new PaymentsPosting();
+            form.Show();
+            Dialogs.Field<TextBox>(form, "txtAccountCode").Text = "T13BANK";
+            Dialogs.Raise(form, "btnShow_Click");
+            DataGridView grid = Dialogs.Field<DataGridView>(form, "dataGridView1");
+            Assert.Equal(new[] { "913 Pending T13BANK T13 WHOLESALERS CHQ913 450.00", " Total    450.00" },
+                grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", new[] { "Voucherno", "PostedYN", "Payedfromaccountcode", "Payedtoaccountname", "transid", "amount" }.Select(c => r.Cells[c].Value.ToString()))).ToArray());
+            form.Dispose();
+        }
     }
 }
