@@ -39,11 +39,12 @@ namespace QuaraVex
             ddlStateCode.DataSource = ObjSml.Lov_StateList(Property);
             ddlActGroupCode.DataSource = ObjSml.Lov_AccountGroups(Property);
             // When the form is opened with a code, Reset is skipped so the prefilled code is not
-            // cleared.
+            // cleared; a new account still starts in the firm's own state.
             if (v_CalledRoutine == false)
             {
                 Reset();
             }
+            else ddlStateCode.SelectedValue = MyGlobals.G_STATECODE;
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace QuaraVex
         SelectFromMasterList ObjSml = new SelectFromMasterList();
 
         int x_Recno = 0; int v_Count = 0; int x_ItCount = 0;
-        bool x_ExUP = false; bool vf = false;
+        bool x_ExUP = false; bool vf = false; bool x_ftimedvg = true;
         int v_maxrows = 25;
         bool v_CalledRoutine = false;
 
@@ -81,7 +81,7 @@ namespace QuaraVex
         }
         private void Reset()
         {
-            x_Recno = 0; x_ItCount = 0; x_ExUP = false;
+            x_Recno = 0; x_ItCount = 0; x_ExUP = false; x_ftimedvg = true;
             dataGridView1.DataSource = InitPurchase();
             txtAccountCode.Text = string.Empty;
             txtAccountName.Text = String.Empty; txtAddress1.Text = String.Empty; txtAddress2.Text = String.Empty; txtAddress3.Text = String.Empty;
@@ -270,8 +270,9 @@ namespace QuaraVex
                 else
                 {
                     _DataGridActive = true;
-                    if (x_Recno == 1 && x_ItCount > 0)
+                    if (x_ftimedvg && x_Recno == 1 && x_ItCount > 0)
                     {
+                        x_ftimedvg = false;
                         this.dataGridView1.CurrentCell = this.dataGridView1[0, x_ItCount];
                     }
                 }

@@ -28,6 +28,7 @@ namespace QuaraVex
         int rights_add = 0; int rights_edit = 0; int rights_delete = 0; int rights_noofdays = 0;
         int x_Recno = 0; int v_Count = 0; int x_ItCount = 0;
         bool x_ExUP = false; bool vf = false;
+        bool x_ftimedvg = true;
         int v_maxrows = 25;
         bool v_CalledRoutine = false;
         string X_accountcode = string.Empty;
@@ -99,6 +100,7 @@ namespace QuaraVex
         private void Reset()
         {
             x_Recno = 0; x_ItCount = 0; _LockedYN = false; x_ExUP = false;
+            x_ftimedvg = true;
             X_accountcode = string.Empty;
             dataGridView1.DataSource = InitSalesReturn();
             txtAccountCode.Text = string.Empty;
@@ -287,8 +289,9 @@ namespace QuaraVex
                 else
                 {
                     _DataGridActive = true;
-                    if (x_Recno == 1 && x_ItCount > 0)
+                    if (x_ftimedvg && x_Recno == 1 && x_ItCount > 0)
                     {
+                        x_ftimedvg = false;
                         this.dataGridView1.CurrentCell = this.dataGridView1[0, x_ItCount];
                     }
                 }

@@ -19,6 +19,7 @@ namespace QuaraVex
         SqlHelp ObjSqlHelp = new SqlHelp();
         bool vf = false;
         bool x_ExUP = false;
+        bool x_ftimedvg = true;
 
         int rights_add;
         int rights_edit;
@@ -147,6 +148,7 @@ namespace QuaraVex
         {
             x_Recno = 0;
             x_ItCount = 0;
+            x_ftimedvg = true;
             _LockedYN = false;
             X_accountcode = string.Empty;
 
@@ -387,8 +389,9 @@ namespace QuaraVex
                 {
                     _DataGridActive = true;
 
-                    if (x_Recno == 1 && x_ItCount > 0)
+                    if (x_ftimedvg && x_Recno == 1 && x_ItCount > 0)
                     {
+                        x_ftimedvg = false;
                         dataGridView1.CurrentCell = dataGridView1[0, x_ItCount];
                     }
                 }

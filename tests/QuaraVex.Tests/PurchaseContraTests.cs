@@ -59,7 +59,7 @@ namespace QuaraVex.Tests
             return form;
         }
 
-        private static void Line(Purchase form, int row, string column, object value)
+        private static void Line(Form form, int row, string column, object value)
         {
             DataGridView grid = Dialogs.Field<DataGridView>(form, "dataGridView1");
             grid.CurrentCell = grid[column, row];
@@ -132,8 +132,16 @@ namespace QuaraVex.Tests
             Dialogs.Call(form, "btnSave_Click", form, EventArgs.Empty);
             Assert.Equal(448m, Ledger("S7SUP", billno, "C"));
 
+            // The loaded line's quantity typed as the user does: under Mono the grid's Enter runs again as the
+            // cell's edit begins, and the edit stays on the line the user chose.
             Reopen(form, billno);
-            Line(form, 0, "QTY", 2m);
+            DataGridView grid = Dialogs.Field<DataGridView>(form, "dataGridView1");
+            grid.Focus();
+            grid.CurrentCell = grid["QTY", 0];
+            grid.BeginEdit(true);
+            Assert.Equal(0, grid.CurrentCell.RowIndex);
+            grid.EditingControl.Text = "2";
+            grid.EndEdit();
             Dialogs.Call(form, "btnSave_Click", form, EventArgs.Empty);
             Assert.Contains("Purchase updated successfully", Dialogs.Messages);
             Assert.Equal(2m, Stock(item, 120, 80));
@@ -148,6 +156,26 @@ namespace QuaraVex.Tests
             Assert.Equal(0m, Scalar("SELECT COUNT(*) FROM AccountLedger WHERE VOUCHERNO = '" + billno + "'"));
             Assert.Equal(0m, Scalar("SELECT COUNT(*) FROM History WHERE Billno = '" + billno + "'"));
             form.Dispose();
+        }
+
+        [Fact]
+        public void AFirstPurchaseWithoutASaleRateLeavesItemMastersRateForTheSale()
+        {
+            string item = Item("S7G1", 18);
+            // The batch as Item Master keeps it: MRP 130, bought at 80, sold at 118, none in hand yet.
+            connect.ddlOperation("INSERT INTO Stockmaster (fy, Itemcode, Mrp, PurchRate, gst, Salerate, Basicrate, BQty, OQty) VALUES ('20', 'S7G1', 130, 80, 18, 118, 100, 0, 0)");
+            Purchase form = OpenFromMenu<Purchase>("&Purchase");
+            EnterBill(form, "S7SUP", "INV-G", new object[] { item, 130m, 80m, 4m });
+            Assert.Equal("", Dialogs.Field<DataGridView>(form, "dataGridView1")["SALERATE", 0].EditedFormattedValue);
+            Dialogs.Call(form, "btnSave_Click", form, EventArgs.Empty);
+            form.Dispose();
+
+            Sales sale = OpenFromMenu<Sales>("&Sales");
+            Dialogs.Raise(sale, "txtBillno_Enter");
+            Line(sale, 0, "ITEMCODE", item);
+            Assert.Equal(new[] { "Purchase saved successfully" }, Dialogs.Messages);
+            Assert.Equal("118.00", Dialogs.Field<DataGridView>(sale, "dataGridView1")["SALERATE", 0].EditedFormattedValue);
+            sale.Dispose();
         }
 
         [Fact]

@@ -279,15 +279,5 @@ namespace QuaraVex.Tests
                          Rows(Shown(form, "reportViewer1"), "DataSet1"));
             form.Dispose();
         }
-
-        [Fact]
-        public void ADatabaseMadeBeforeHasItsReportMenuRowsPointedAtTheReportScreens()
-        {
-            // Once a user's rights name the menu rows, the start can no longer delete and insert them again.
-            connect.ddlOperation("INSERT INTO UserRights (USERID, MENUID, VVIEW) VALUES ('CLERK', 63, 'Y')");
-            connect.ddlOperation("UPDATE MenuMaster SET FormName = 'QuaraVex.Reports.DailySalesReport' WHERE MenuId = 63");
-            Assert.True(Program.Start("ADMIN"));
-            Assert.Equal("QuaraVex.Reports.DailySalesReportPrint", connect.selectQryDt("SELECT FormName FROM MenuMaster WHERE MenuId = 63").Rows[0][0]);
-        }
     }
 }

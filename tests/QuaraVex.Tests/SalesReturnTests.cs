@@ -207,7 +207,15 @@ namespace QuaraVex.Tests
             Assert.Equal(2m, Convert.ToDecimal(line.Cells["QTY"].Value));
             Assert.Equal("236.00", Dialogs.Field<TextBox>(form, "txtBillAmt").Text);
 
-            Type(form, "QTY", 1m);
+            // The loaded line's quantity typed as the user does: under Mono the grid's Enter runs again as the
+            // cell's edit begins, and the edit stays on the line the user chose.
+            DataGridView grid = Grid(form);
+            grid.Focus();
+            grid.CurrentCell = grid["QTY", 0];
+            grid.BeginEdit(true);
+            Assert.Equal(0, grid.CurrentCell.RowIndex);
+            grid.EditingControl.Text = "1";
+            grid.EndEdit();
             Dialogs.Answers.Enqueue(DialogResult.None);
             Dialogs.Answers.Enqueue(DialogResult.No);
             Dialogs.Raise(form, "btnSave_Click");

@@ -577,6 +577,8 @@ AS
 IF NOT EXISTS (SELECT * FROM Stockmaster WHERE fy = @P_FY AND Itemcode = @P_ItemCode AND Mrp = @P_Mrp AND PurchRate = @P_PurchRate)
     INSERT INTO Stockmaster (fy, Itemcode, Mrp, PurchRate, mrg, cess, AM, BQty, OQty, PQty, PRQty, SQty, SRQty, HQty, DQty, EQty, EffDate, IsActive, Userid)
     SELECT @P_FY, ItemCode, @P_Mrp, @P_PurchRate, mrg, cess, 'M', 0, 0, 0, 0, 0, 0, 0, 0, 0, @P_Transdate, 1, @P_UserId FROM ItemMaster WHERE ItemCode = @P_ItemCode
+-- A line without a sale rate keeps the batch's own, as Item Master or an earlier purchase set it.
+IF @P_SaleRate = 0 SELECT @P_SaleRate = ISNULL(Salerate, 0) FROM Stockmaster WHERE fy = @P_FY AND Itemcode = @P_ItemCode AND Mrp = @P_Mrp AND PurchRate = @P_PurchRate
 UPDATE Stockmaster SET gst = @P_GST, Salerate = @P_SaleRate, Basicrate = @P_SaleRate * 100 / (100 + @P_GST + ISNULL(cess, 0)), Lupdate = GETDATE()
 WHERE fy = @P_FY AND Itemcode = @P_ItemCode AND Mrp = @P_Mrp AND PurchRate = @P_PurchRate
 INSERT INTO History (FY, Billno, Transdate, Ttype, AccountCode, ItemCode, Mrp, PurchRate, SaleRate, BasicRate, mrg, Qty, DiscPerc, DiscAmt,
@@ -1648,9 +1650,4 @@ IF NOT EXISTS (SELECT * FROM AccountMaster WHERE AccountCode = 'ROUNDOFF') INSER
 IF NOT EXISTS (SELECT * FROM DrarobexConfig WHERE CFGVARNAME = 'LTD_SALES') INSERT INTO DrarobexConfig (CFGVARNAME, CFGVARVALUE) VALUES ('LTD_SALES', '01-Apr-2020')
 IF NOT EXISTS (SELECT * FROM DrarobexConfig WHERE CFGVARNAME = 'LTD_SALESRTN') INSERT INTO DrarobexConfig (CFGVARNAME, CFGVARVALUE) VALUES ('LTD_SALESRTN', '01-Apr-2020')
 IF NOT EXISTS (SELECT * FROM DrarobexConfig WHERE CFGVARNAME = 'LTD_PURCHASERTN') INSERT INTO DrarobexConfig (CFGVARNAME, CFGVARVALUE) VALUES ('LTD_PURCHASERTN', '01-Apr-2020')
--- A database made before the daily sales and stock reports had their classes keeps its menu rows (once
--- UserRights refers to them): point them at the report screens.
-IF EXISTS (SELECT * FROM MenuMaster WHERE MenuId = 63 AND FormName = 'QuaraVex.Reports.DailySalesReport') UPDATE MenuMaster SET FormName = 'QuaraVex.Reports.DailySalesReportPrint' WHERE MenuId = 63
-IF EXISTS (SELECT * FROM MenuMaster WHERE MenuId = 64 AND FormName = 'QuaraVex.Reports.DailySalesReportSummary') UPDATE MenuMaster SET FormName = 'QuaraVex.Reports.DailySalesReportSummaryRDLC' WHERE MenuId = 64
-IF EXISTS (SELECT * FROM MenuMaster WHERE MenuId = 73 AND FormName = 'QuaraVex.Reports.StockPosition') UPDATE MenuMaster SET FormName = 'QuaraVex.Reports.StockPositionRDLC' WHERE MenuId = 73
 GO
