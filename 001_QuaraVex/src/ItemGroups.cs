@@ -175,6 +175,7 @@ namespace QuaraVex
 
         private void ItemGroup_Load(object sender, EventArgs e)
         {
+            Utility.KeepGridFocus(dataGridView1);
             // When the form is opened with a code, Reset is skipped so the prefilled code is not
             // cleared.
             if (v_CalledRoutine == false)
@@ -447,14 +448,6 @@ namespace QuaraVex
                 dataGridView1.CurrentRow.Cells["isedited"].Value = true;
                 dataGridView1.CommitEdit(DataGridViewDataErrorContexts.Commit);
             }
-        }
-
-        private void dataGridView1_ControlRemoved(object sender, ControlEventArgs e)
-        {
-            // Ending a cell edit removes the cell's editing box. When that box has the focus, Mono
-            // passes the focus to the form's first field (whose Enter handler resets the screen);
-            // the grid keeps it instead, as on Windows.
-            if (this.ActiveControl == e.Control) dataGridView1.Focus();
         }
 
         private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)

@@ -940,19 +940,6 @@ namespace QuaraVex
         }
 
         /// <summary>
-        /// Ending a cell edit removes the cell's editing box. When that box has the focus, Mono
-        /// passes the focus to the form's first field (whose Enter handler resets the screen); the
-        /// grid keeps it instead, as on Windows.
-        /// </summary>
-        private void dataGridView1_ControlRemoved(object sender, ControlEventArgs e)
-        {
-            if (this.ActiveControl == e.Control)
-            {
-                dataGridView1.Focus();
-            }
-        }
-
-        /// <summary>
         /// Mono never raises CurrentCellDirtyStateChanged, so a value typed into a cell flags its
         /// row as edited here, when the edit is committed.
         /// </summary>
@@ -966,6 +953,7 @@ namespace QuaraVex
 
         private void ItemMaster_Load(object sender, EventArgs e)
         {
+            Utility.KeepGridFocus(dataGridView1);
             this.PopulateItemGroups();
         }
 
@@ -1418,7 +1406,6 @@ namespace QuaraVex
             this.dataGridView1.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dataGridView1_RowPostPaint);
             this.dataGridView1.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.dataGridView1_UserDeletingRow);
             this.dataGridView1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dataGridView1_KeyDown);
-            this.dataGridView1.ControlRemoved += new System.Windows.Forms.ControlEventHandler(this.dataGridView1_ControlRemoved);
             this.dataGridView1.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellValueChanged);
             // 
             // txtmrg

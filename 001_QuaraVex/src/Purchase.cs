@@ -114,6 +114,7 @@ namespace QuaraVex
         }
         private void Purchase_Load(object sender, EventArgs e)
         {
+            Utility.KeepGridFocus(dataGridView1);
             if (DateTime.Today > Convert.ToDateTime(MyGlobals.G_FYTO)) { this.dtpTransdate.Value = Convert.ToDateTime(MyGlobals.G_FYTO); }
             if (v_CalledRoutine == true) this.txtBillno_Leave(sender, e);
         }
@@ -813,8 +814,6 @@ namespace QuaraVex
         }
         private void txtBillno_Enter(object sender, EventArgs e)
         {
-            // Mono hands the focus to this first field when a grid cell's edit ends; it goes back to the grid.
-            if (dataGridView1.EditingControl != null) { dataGridView1.Focus(); return; }
             if (v_CalledRoutine == false)
             {
                 this.Reset();
@@ -824,7 +823,6 @@ namespace QuaraVex
         }
         private void txtBillno_Leave(object sender, EventArgs e)
         {
-            if (dataGridView1.EditingControl != null) return;
             try
             {
                 DataSet ds = new DataSet();

@@ -138,6 +138,7 @@ namespace QuaraVex
         }
         private void PurchaseReturn_Load(object sender, EventArgs e)
         {
+            Utility.KeepGridFocus(dataGridView1);
             if (DateTime.Today > Convert.ToDateTime(MyGlobals.G_FYTO)) { this.dtpTransdate.Text = MyGlobals.G_FYTO; }
         }
         private void txtTransdate_MouseDoubleClick(object sender, MouseEventArgs e)
@@ -1023,8 +1024,6 @@ namespace QuaraVex
         }
         private void txtBillno_Enter(object sender, EventArgs e)
         {
-            // Mono hands the focus to this first field when a grid cell's edit ends; it goes back to the grid.
-            if (dataGridView1.EditingControl != null) { dataGridView1.Focus(); return; }
             if (v_CalledRoutine == false)
             {
                 this.Reset();
@@ -1034,7 +1033,6 @@ namespace QuaraVex
         }
         private void txtBillno_Leave(object sender, EventArgs e)
         {
-            if (dataGridView1.EditingControl != null) return;
             try
             {
                 _LockedYN = false;

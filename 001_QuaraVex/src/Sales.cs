@@ -160,6 +160,7 @@ namespace QuaraVex
 
         private void Sales_Load(object sender, EventArgs e)
         {
+            Utility.KeepGridFocus(dataGridView1);
             if ((DateTime.Today < Convert.ToDateTime(QuaraVexBal.MyGlobals.G_FYFROM)) || (DateTime.Today > Convert.ToDateTime(QuaraVexBal.MyGlobals.G_FYTO)))
             {
                 dtpTransdate.Text = QuaraVexBal.MyGlobals.G_FYTO;
@@ -472,17 +473,6 @@ namespace QuaraVex
         private void dataGridView1_Leave(object sender, EventArgs e)
         {
 
-        }
-
-        /// <summary>
-        /// Ending a cell edit removes the cell's editing box. When that box has the focus, Mono
-        /// passes the focus to the form's first field, the bill number, whose Enter handler starts
-        /// a new bill; the grid keeps it instead, as on Windows.
-        /// </summary>
-        private void dataGridView1_ControlRemoved(object sender, ControlEventArgs e)
-        {
-            if (this.ActiveControl == e.Control)
-                dataGridView1.Focus();
         }
 
         /// <summary>

@@ -147,8 +147,6 @@ namespace QuaraVex
         /// </summary>
         private void txtReceiptno_Enter(object sender, EventArgs e)
         {
-            // Mono hands the focus to this first field when a grid cell's edit ends; it goes back to the grid.
-            if (dataGridView1.EditingControl != null) { dataGridView1.Focus(); return; }
             if (!_CalledRoutine)
             {
                 Reset();
@@ -165,7 +163,6 @@ namespace QuaraVex
         /// </summary>
         private void txtReceiptno_Leave(object sender, EventArgs e)
         {
-            if (dataGridView1.EditingControl != null) return;
             x_Recno = 0;
             cbPostedYN.Checked = false;
             cbPostedYN.Text = "Pending";
@@ -965,6 +962,7 @@ namespace QuaraVex
         /// </summary>
         private void SalesReceipts_Load(object sender, EventArgs e)
         {
+            Utility.KeepGridFocus(dataGridView1);
             if (DateTime.Today > Convert.ToDateTime(MyGlobals.G_FYTO))
             {
                 dtpTransdate.Text = MyGlobals.G_FYTO;

@@ -297,7 +297,6 @@ namespace QuaraVex.Accounts
             this.dataGridView1.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dataGridView1_EditingControlShowing);
             this.dataGridView1.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dataGridView1_RowPostPaint);
             this.dataGridView1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dataGridView1_KeyDown);
-            this.dataGridView1.ControlRemoved += new System.Windows.Forms.ControlEventHandler(this.dataGridView1_ControlRemoved);
             // 
             // ACCOUNTCODE
             // 
@@ -500,6 +499,7 @@ namespace QuaraVex.Accounts
         /// </summary>
         private void Journal_Load(object sender, EventArgs e)
         {
+            Utility.KeepGridFocus(dataGridView1);
             if (!v_CalledRoutine)
                 SendKeys.Send("{END}");
         }
@@ -941,17 +941,6 @@ namespace QuaraVex.Accounts
             {
                 lblNarration.Visible = true;
             }
-        }
-
-        /// <summary>
-        /// Under Mono, the cell editor that ends an edit is removed while it has the focus, and the
-        /// form hands the focus to its first control, the voucher number, whose Enter resets the
-        /// form in the middle of the edit. Keeping the focus in the grid avoids that.
-        /// </summary>
-        private void dataGridView1_ControlRemoved(object sender, ControlEventArgs e)
-        {
-            if (this.ActiveControl == e.Control)
-                this.dataGridView1.Focus();
         }
 
         private void dataGridView1_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)

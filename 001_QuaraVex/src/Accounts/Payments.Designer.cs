@@ -148,7 +148,6 @@ namespace QuaraVex.Accounts
             this.dataGridView1.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dataGridView1_RowPostPaint);
             this.dataGridView1.Enter += new System.EventHandler(this.dataGridView1_Enter);
             this.dataGridView1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dataGridView1_KeyDown);
-            this.dataGridView1.ControlRemoved += new System.Windows.Forms.ControlEventHandler(this.dataGridView1_ControlRemoved);
             // 
             // ACCOUNTCODE
             // 

@@ -86,6 +86,7 @@ namespace QuaraVex.Accounts
 
         private void Payments_Load(object sender, EventArgs e)
         {
+            Utility.KeepGridFocus(dataGridView1);
             if (!v_CalledRoutine)
             {
                 System.Windows.Forms.SendKeys.Send("{END}");
@@ -693,17 +694,6 @@ namespace QuaraVex.Accounts
                 lblNarration.Visible = true;
             }
 
-        }
-
-        /// <summary>
-        /// Under Mono, the cell editor that ends an edit is removed while it has the focus, and the
-        /// form hands the focus to its first control, the voucher number, whose Enter resets the
-        /// form in the middle of the edit. Keeping the focus in the grid avoids that.
-        /// </summary>
-        private void dataGridView1_ControlRemoved(object sender, ControlEventArgs e)
-        {
-            if (this.ActiveControl == e.Control)
-                this.dataGridView1.Focus();
         }
 
         private void dataGridView1_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)

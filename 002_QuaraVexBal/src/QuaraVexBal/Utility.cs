@@ -134,6 +134,20 @@ namespace QuaraVexBal
         }
 
         /// <summary>
+        /// Ending a cell edit removes the cell's editing box. When that box has the focus, Mono passes the
+        /// focus to the form's first field, whose Enter handler on the entry screens starts a new bill or
+        /// voucher in the middle of the edit; the grid keeps it instead, as on Windows.
+        /// </summary>
+        public static void KeepGridFocus(DataGridView p_Grid)
+        {
+            p_Grid.ControlRemoved += delegate(object sender, ControlEventArgs e)
+            {
+                if (p_Grid.FindForm().ActiveControl == e.Control)
+                    p_Grid.Focus();
+            };
+        }
+
+        /// <summary>
         /// Writes the grid to a new workbook through Excel and saves it under the file name given: the
         /// headings one to a row, a blank row, the column headings, then the rows; the sheet is named
         /// after the title. The progress bar moves with the rows.
