@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using QuaraVexBal;
+using QuaraVexPal;
 
 namespace QuaraVex.Tests
 {
@@ -92,6 +94,26 @@ namespace QuaraVex.Tests
         public static void Raise(object form, string handler)
         {
             Call(form, handler, form, EventArgs.Empty);
+        }
+
+        /// <summary>Opens the screen that a menu row names, as the main menu does.</summary>
+        public static T OpenFromMenu<T>(string menuText) where T : Form
+        {
+            PropertyCls Property = new PropertyCls();
+            Property.MENUNAME = menuText;
+            string formName = new MenuAndRight().OpenForm(Property).Tables[0].Rows[0]["FORMNAME"].ToString();
+            T form = (T)Activator.CreateInstance(typeof(MainMenu).Assembly.GetType(formName));
+            form.Show();
+            return form;
+        }
+
+        /// <summary>Types a value into a grid cell and ends the edit, as leaving the cell does.</summary>
+        public static void Cell(Form form, int row, string column, object value)
+        {
+            DataGridView grid = Field<DataGridView>(form, "dataGridView1");
+            grid.CurrentCell = grid[column, row];
+            grid.CurrentCell.Value = value;
+            Call(form, "dataGridView1_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns[column].Index, row));
         }
     }
 }

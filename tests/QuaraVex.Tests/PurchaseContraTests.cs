@@ -49,24 +49,6 @@ namespace QuaraVex.Tests
             return Scalar("SELECT SUM(Amount) FROM AccountLedger WHERE AccountCode = '" + account + "' AND VOUCHERNO = '" + billno + "' AND TType = '" + ttype + "'");
         }
 
-        private static T OpenFromMenu<T>(string menuText) where T : Form
-        {
-            PropertyCls Property = new PropertyCls();
-            Property.MENUNAME = menuText;
-            string formName = new MenuAndRight().OpenForm(Property).Tables[0].Rows[0]["FORMNAME"].ToString();
-            T form = (T)Activator.CreateInstance(typeof(MainMenu).Assembly.GetType(formName));
-            form.Show();
-            return form;
-        }
-
-        private static void Line(Form form, int row, string column, object value)
-        {
-            DataGridView grid = Dialogs.Field<DataGridView>(form, "dataGridView1");
-            grid.CurrentCell = grid[column, row];
-            grid.CurrentCell.Value = value;
-            Dialogs.Call(form, "dataGridView1_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns[column].Index, row));
-        }
-
         /// <summary>A new bill from the supplier, with its lines typed in; returns its number.</summary>
         private static string EnterBill(Purchase form, string supplier, string invoiceno, params object[][] lines)
         {
@@ -78,10 +60,10 @@ namespace QuaraVex.Tests
             Dialogs.Field<DateTimePicker>(form, "dtpInvoicedate").Value = new DateTime(2021, 3, 29);
             for (int i = 0; i < lines.Length; i++)
             {
-                Line(form, i, "ITEMCODE", lines[i][0]);
-                Line(form, i, "MRP", lines[i][1]);
-                Line(form, i, "PurchRate", lines[i][2]);
-                Line(form, i, "QTY", lines[i][3]);
+                Dialogs.Cell(form, i, "ITEMCODE", lines[i][0]);
+                Dialogs.Cell(form, i, "MRP", lines[i][1]);
+                Dialogs.Cell(form, i, "PurchRate", lines[i][2]);
+                Dialogs.Cell(form, i, "QTY", lines[i][3]);
             }
             return Dialogs.Field<TextBox>(form, "txtBillno").Text;
         }
@@ -97,7 +79,7 @@ namespace QuaraVex.Tests
         {
             string newItem = Item("S7A1", 12), stockedItem = Item("S7A2", 5);
             connect.ddlOperation("INSERT INTO Stockmaster (fy, Itemcode, Mrp, PurchRate, Salerate, BQty, OQty) VALUES ('20', 'S7A2', 60, 40, 55, 5, 5)");
-            Purchase form = OpenFromMenu<Purchase>("&Purchase");
+            Purchase form = Dialogs.OpenFromMenu<Purchase>("&Purchase");
             string billno = EnterBill(form, "S7SUP", "INV-A", new object[] { newItem, 150m, 100.5m, 3m }, new object[] { stockedItem, 60m, 40m, 10m });
             // 3 x 100.50 at 12% and 10 x 40 at 5%: 701.50 + 2 x 28.09 = 757.68, rounded to 758.
             Assert.Equal("758.00", Dialogs.Field<TextBox>(form, "txtInvAmt").Text);
@@ -127,7 +109,7 @@ namespace QuaraVex.Tests
         public void EditingABillMovesTheStockAndTheLedgerAndDeletingReversesThem()
         {
             string item = Item("S7B1", 12);
-            Purchase form = OpenFromMenu<Purchase>("&Purchase");
+            Purchase form = Dialogs.OpenFromMenu<Purchase>("&Purchase");
             string billno = EnterBill(form, "S7SUP", "INV-B", new object[] { item, 120m, 80m, 5m });
             Dialogs.Call(form, "btnSave_Click", form, EventArgs.Empty);
             Assert.Equal(448m, Ledger("S7SUP", billno, "C"));
@@ -164,15 +146,15 @@ namespace QuaraVex.Tests
             string item = Item("S7G1", 18);
             // The batch as Item Master keeps it: MRP 130, bought at 80, sold at 118, none in hand yet.
             connect.ddlOperation("INSERT INTO Stockmaster (fy, Itemcode, Mrp, PurchRate, gst, Salerate, Basicrate, BQty, OQty) VALUES ('20', 'S7G1', 130, 80, 18, 118, 100, 0, 0)");
-            Purchase form = OpenFromMenu<Purchase>("&Purchase");
+            Purchase form = Dialogs.OpenFromMenu<Purchase>("&Purchase");
             EnterBill(form, "S7SUP", "INV-G", new object[] { item, 130m, 80m, 4m });
             Assert.Equal("", Dialogs.Field<DataGridView>(form, "dataGridView1")["SALERATE", 0].EditedFormattedValue);
             Dialogs.Call(form, "btnSave_Click", form, EventArgs.Empty);
             form.Dispose();
 
-            Sales sale = OpenFromMenu<Sales>("&Sales");
+            Sales sale = Dialogs.OpenFromMenu<Sales>("&Sales");
             Dialogs.Raise(sale, "txtBillno_Enter");
-            Line(sale, 0, "ITEMCODE", item);
+            Dialogs.Cell(sale, 0, "ITEMCODE", item);
             Assert.Equal(new[] { "Purchase saved successfully" }, Dialogs.Messages);
             Assert.Equal("118.00", Dialogs.Field<DataGridView>(sale, "dataGridView1")["SALERATE", 0].EditedFormattedValue);
             sale.Dispose();
@@ -182,7 +164,7 @@ namespace QuaraVex.Tests
         public void F1OnTheBillNumberFindsABillBySearchAndVatPurchaseReportsConstructorOpensIt()
         {
             string item = Item("S7C1", 5);
-            Purchase form = OpenFromMenu<Purchase>("&Purchase");
+            Purchase form = Dialogs.OpenFromMenu<Purchase>("&Purchase");
             string billno = EnterBill(form, "S7SUP", "INV-C77", new object[] { item, 30m, 20m, 4m });
             Dialogs.Call(form, "btnSave_Click", form, EventArgs.Empty);
 
@@ -207,7 +189,7 @@ namespace QuaraVex.Tests
         public void ASupplierFromAnotherStateIsChargedIgst()
         {
             string item = Item("S7D1", 18);
-            Purchase form = OpenFromMenu<Purchase>("&Purchase");
+            Purchase form = Dialogs.OpenFromMenu<Purchase>("&Purchase");
             string billno = EnterBill(form, "S7MUM", "INV-D", new object[] { item, 99m, 33.33m, 3m });
             Dialogs.Call(form, "btnSave_Click", form, EventArgs.Empty);
 
@@ -223,7 +205,7 @@ namespace QuaraVex.Tests
         public void ABlankBillOrALineWithoutItsRatesIsNotSaved()
         {
             string item = Item("S7E1", 5);
-            Purchase form = OpenFromMenu<Purchase>("&Purchase");
+            Purchase form = Dialogs.OpenFromMenu<Purchase>("&Purchase");
             EnterBill(form, "S7SUP", "INV-E", new object[] { item, 0m, 10m, 2m });
             Assert.Contains("Enter the MRP and purchase rate of the item", Dialogs.Messages);
             Dialogs.Call(form, "btnSave_Click", form, EventArgs.Empty);
@@ -235,7 +217,7 @@ namespace QuaraVex.Tests
         [Fact]
         public void AContraVoucherMovesTheAmountBetweenTheTwoLedgersAndReopensByItsNumber()
         {
-            Contra form = OpenFromMenu<Contra>("&Contra");
+            Contra form = Dialogs.OpenFromMenu<Contra>("&Contra");
             Dialogs.Raise(form, "txtVoucherNo_Enter");
             string voucherno = Dialogs.Field<TextBox>(form, "txtVoucherNo").Text;
             TextBox bank = Dialogs.Field<TextBox>(form, "txtAccountCode"), cash = Dialogs.Field<TextBox>(form, "txtAccountCode2");

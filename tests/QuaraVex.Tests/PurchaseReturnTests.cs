@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using QuaraVexBal;
-using QuaraVexPal;
 using Xunit;
 
 namespace QuaraVex.Tests
@@ -49,37 +48,19 @@ namespace QuaraVex.Tests
             return Scalar("SELECT SUM(Amount) FROM AccountLedger WHERE PassedFrom = 'PURCHRTN' AND AccountCode = '" + account + "' AND VOUCHERNO = '" + billno + "' AND TType = '" + ttype + "'");
         }
 
-        private static T OpenFromMenu<T>(string menuText) where T : Form
-        {
-            PropertyCls Property = new PropertyCls();
-            Property.MENUNAME = menuText;
-            string formName = new MenuAndRight().OpenForm(Property).Tables[0].Rows[0]["FORMNAME"].ToString();
-            T form = (T)Activator.CreateInstance(typeof(MainMenu).Assembly.GetType(formName));
-            form.Show();
-            return form;
-        }
-
-        private static void Cell(Form form, int row, string column, object value)
-        {
-            DataGridView grid = Dialogs.Field<DataGridView>(form, "dataGridView1");
-            grid.CurrentCell = grid[column, row];
-            grid.CurrentCell.Value = value;
-            Dialogs.Call(form, "dataGridView1_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns[column].Index, row));
-        }
-
         /// <summary>A purchase bill of one line saved on the Purchase screen; returns its number.</summary>
         private static string Purchase(string supplier, string invoiceno, string item, decimal mrp, decimal purchRate, decimal qty)
         {
-            Purchase form = OpenFromMenu<Purchase>("&Purchase");
+            Purchase form = Dialogs.OpenFromMenu<Purchase>("&Purchase");
             Dialogs.Raise(form, "txtBillno_Enter");
             Dialogs.Raise(form, "txtBillno_Leave");
             Dialogs.Field<TextBox>(form, "txtAccountCode").Text = supplier;
             Dialogs.Raise(form, "txtAccountCode_Leave");
             Dialogs.Field<TextBox>(form, "txtInvoiceno").Text = invoiceno;
-            Cell(form, 0, "ITEMCODE", item);
-            Cell(form, 0, "MRP", mrp);
-            Cell(form, 0, "PurchRate", purchRate);
-            Cell(form, 0, "QTY", qty);
+            Dialogs.Cell(form, 0, "ITEMCODE", item);
+            Dialogs.Cell(form, 0, "MRP", mrp);
+            Dialogs.Cell(form, 0, "PurchRate", purchRate);
+            Dialogs.Cell(form, 0, "QTY", qty);
             string billno = Dialogs.Field<TextBox>(form, "txtBillno").Text;
             Dialogs.Call(form, "btnSave_Click", form, EventArgs.Empty);
             form.Dispose();
@@ -103,13 +84,13 @@ namespace QuaraVex.Tests
                 }
                 Dialogs.Call(f, "dataGridView1_KeyDown", picker, new KeyEventArgs(Keys.Return));
             });
-            Cell(form, row, "ITEMCODE", item);
+            Dialogs.Cell(form, row, "ITEMCODE", item);
             Assert.Contains(purchaseBillno, listed);
         }
 
         private static PurchaseReturn NewReturn(string supplier)
         {
-            PurchaseReturn form = OpenFromMenu<PurchaseReturn>("Pur&chase Return");
+            PurchaseReturn form = Dialogs.OpenFromMenu<PurchaseReturn>("Pur&chase Return");
             Dialogs.Raise(form, "txtBillno_Enter");
             Dialogs.Raise(form, "txtBillno_Leave");
             Dialogs.Field<TextBox>(form, "txtAccountCode").Text = supplier;
@@ -131,7 +112,7 @@ namespace QuaraVex.Tests
             string purchase = Purchase("S12SUP", "INV-A", item, 150m, 100.5m, 10m);
             form = NewReturn("S12SUP");
             ReturnLine(form, 0, item, purchase);
-            Cell(form, 0, "QTY", 3m);
+            Dialogs.Cell(form, 0, "QTY", 3m);
             string billno = Dialogs.Field<TextBox>(form, "txtBillno").Text;
             Dialogs.Answers.Enqueue(DialogResult.OK);
             Dialogs.Answers.Enqueue(DialogResult.No);
@@ -171,13 +152,13 @@ namespace QuaraVex.Tests
             PurchaseReturn form = NewReturn("S12SUP");
 
             ReturnLine(form, 0, item, first);
-            Cell(form, 0, "QTY", 5m);
+            Dialogs.Cell(form, 0, "QTY", 5m);
             Assert.Equal(new[] { "You cannot return more than 4.000 units to party" }, Dialogs.Messages);
 
             // Of the 10 in stock, 8 leave as a sale would take them.
             connect.ddlOperation("UPDATE Stockmaster SET BQty = 2, SQty = 8 WHERE Itemcode = '" + item + "'");
             ReturnLine(form, 1, item, second);
-            Cell(form, 1, "QTY", 3m);
+            Dialogs.Cell(form, 1, "QTY", 3m);
             Assert.Equal("You cannot return more than 2.000 units to party", Dialogs.Messages.Last());
             form.Dispose();
         }
@@ -198,7 +179,7 @@ namespace QuaraVex.Tests
             grid.CurrentCell = grid["ITEMCODE", 0];
             Dialogs.OnModal<StockPurchaseReturn>(f => Dialogs.Call(f, "dataGridView1_KeyDown", f, new KeyEventArgs(Keys.Return)));
             Dialogs.Call(form, "dataGridView1_KeyDown", grid, new KeyEventArgs(Keys.Tab));
-            Cell(form, 0, "QTY", 5m);
+            Dialogs.Cell(form, 0, "QTY", 5m);
             Dialogs.Answers.Enqueue(DialogResult.OK);
             Dialogs.Answers.Enqueue(DialogResult.No);
             Dialogs.Call(form, "btnSave_Click", form, EventArgs.Empty);
@@ -226,7 +207,7 @@ namespace QuaraVex.Tests
             string purchase = Purchase("S12MUM", "INV-C", item, 99m, 33.33m, 6m);
             PurchaseReturn form = NewReturn("S12MUM");
             ReturnLine(form, 0, item, purchase);
-            Cell(form, 0, "QTY", 3m);
+            Dialogs.Cell(form, 0, "QTY", 3m);
             string billno = Dialogs.Field<TextBox>(form, "txtBillno").Text;
             Dialogs.Answers.Enqueue(DialogResult.OK);
             Dialogs.Answers.Enqueue(DialogResult.No);
@@ -263,7 +244,7 @@ namespace QuaraVex.Tests
                 string purchase = Purchase("S12SUP", "INV-D", item, 150m, 100.5m, 10m);
                 PurchaseReturn form = NewReturn("S12SUP");
                 ReturnLine(form, 0, item, purchase);
-                Cell(form, 0, "QTY", 3m);
+                Dialogs.Cell(form, 0, "QTY", 3m);
                 Dialogs.Answers.Enqueue(DialogResult.OK);
                 Dialogs.Answers.Enqueue(DialogResult.Yes);
                 Dialogs.Call(form, "btnSave_Click", form, EventArgs.Empty);
@@ -302,7 +283,7 @@ namespace QuaraVex.Tests
             connect.ddlOperation("INSERT INTO UserMaster (UserID, UserName, adminyn, ActiveYN) VALUES ('CLERK', 'Counter clerk', 'N', 'Y')");
             Assert.True(Program.Start("CLERK"));
 
-            form = OpenFromMenu<PurchaseReturn>("Pur&chase Return");
+            form = Dialogs.OpenFromMenu<PurchaseReturn>("Pur&chase Return");
             Reopen(form, billno);
             Assert.False(Dialogs.Field<Button>(form, "btnSave").Enabled);
             Assert.False(Dialogs.Field<Button>(form, "btnDelete").Enabled);

@@ -37,7 +37,7 @@ namespace QuaraVex.Tests
                 // The year's opening stock of the soap, as Item Master writes it.
                 "INSERT INTO Stockmaster (fy, Itemcode, Mrp, PurchRate, gst, cess, Salerate, Basicrate, BQty, OQty, PQty, PRQty, SQty, SRQty) VALUES ('20', 'RPA', 100, 60, 5, 0, 94.5, 90, 10, 10, 0, 0, 0, 0)"));
 
-            Purchase purchase = OpenFromMenu<Purchase>("&Purchase");
+            Purchase purchase = Dialogs.OpenFromMenu<Purchase>("&Purchase");
             // 20 x 60 at 5% and 4 x 150 at 12%: 1800 + 66 CGST + 66 SGST = 1932.
             EnterBill(purchase, Day1, "RPSUP", new object[] { "RPA", 100m, 60m, 20m }, new object[] { "RPB", 200m, 150m, 4m });
             Assert.Equal("1932.00", Dialogs.Field<TextBox>(purchase, "txtInvAmt").Text);
@@ -60,16 +60,6 @@ namespace QuaraVex.Tests
                 "INSERT INTO History (FY, Billno, Billno2, Transdate, Ttype, AccountCode, ItemCode, Mrp, PurchRate, SaleRate, BasicRate, Qty, DiscAmt, gst, cgst, cgstamt, sgst, sgstamt, igst, igstamt, Amount, Ordinalno, UserID) " +
                 "VALUES ('20', '1', '1', '20210331', 'R', 'CASH', 'RPA', 100, 60, 84, 80, 1, 0, 5, 2.5, 2, 2.5, 2, 0, 0, 84, 1, 'ADMIN') " +
                 "UPDATE Stockmaster SET SRQty = SRQty + 1, BQty = BQty + 1 WHERE fy = '20' AND Itemcode = 'RPA' AND PurchRate = 60"));
-        }
-
-        private static T OpenFromMenu<T>(string menuText) where T : Form
-        {
-            PropertyCls Property = new PropertyCls();
-            Property.MENUNAME = menuText;
-            string formName = new MenuAndRight().OpenForm(Property).Tables[0].Rows[0]["FORMNAME"].ToString();
-            T form = (T)Activator.CreateInstance(typeof(MainMenu).Assembly.GetType(formName));
-            form.Show();
-            return form;
         }
 
         private static void EnterBill(Purchase form, DateTime day, string supplier, params object[][] lines)
@@ -135,7 +125,7 @@ namespace QuaraVex.Tests
         [Fact]
         public void ItemWiseProfitShowsEachItemsSaleLessPurchaseValueAndByDayForAShopAndPeriod()
         {
-            Report_ItemWiseProfit form = OpenFromMenu<Report_ItemWiseProfit>("&Item Wise Profit");
+            Report_ItemWiseProfit form = Dialogs.OpenFromMenu<Report_ItemWiseProfit>("&Item Wise Profit");
             ComboBox shops = Dialogs.Field<ComboBox>(form, "ddlShopno");
             Assert.Equal(2, shops.Items.Count);
             Assert.Equal("Northwind Retail Co.", shops.Text);
@@ -175,7 +165,7 @@ namespace QuaraVex.Tests
         [Fact]
         public void TotalTransactionsShowsThePeriodsPurchasesSalesReturnsAndProfitByDay()
         {
-            Report_TotalTransactions form = OpenFromMenu<Report_TotalTransactions>("&Total Transactions");
+            Report_TotalTransactions form = Dialogs.OpenFromMenu<Report_TotalTransactions>("&Total Transactions");
             Assert.Equal(Day2, Dialogs.Field<DateTimePicker>(form, "dtpFromDate").Value.Date);
             Dialogs.Field<DateTimePicker>(form, "dtpFromDate").Value = Day1;
             Dialogs.Raise(form, "btnShow_Click");
@@ -209,7 +199,7 @@ namespace QuaraVex.Tests
         [Fact]
         public void DailySalesReportShowsTheDaysBillsAndTaxFromTheMenuAndACustomerAndUsersWithArguments()
         {
-            DailySalesReportPrint form = OpenFromMenu<DailySalesReportPrint>("&Daily Sales Report");
+            DailySalesReportPrint form = Dialogs.OpenFromMenu<DailySalesReportPrint>("&Daily Sales Report");
             string shown = Shown(form, "reportViewer1");
             Assert.Contains("CompanyName: Northwind Retail Co.", shown);
             Assert.Contains("fromdate: " + Day2, shown);
@@ -237,7 +227,7 @@ namespace QuaraVex.Tests
         [Fact]
         public void DailySalesSummaryTotalsEachDayFromTheMenuAndOnePaymentTypeWithArguments()
         {
-            DailySalesReportSummaryRDLC form = OpenFromMenu<DailySalesReportSummaryRDLC>("&Daily Sales Report-Summary");
+            DailySalesReportSummaryRDLC form = Dialogs.OpenFromMenu<DailySalesReportSummaryRDLC>("&Daily Sales Report-Summary");
             string shown = Shown(form, "reportViewer1");
             Assert.Contains("todate: " + Day2, shown);
             Assert.Equal(new[] { new[] { Day2.ToString(), "480.00", "10.00", "18.05", "18.05", "0.00", "506.10", "511" } }, Rows(shown, "DataSet1"));
@@ -254,7 +244,7 @@ namespace QuaraVex.Tests
         [Fact]
         public void StockPositionIsTheOpeningPlusPurchasesLessSalesAndReturns()
         {
-            StockPositionRDLC form = OpenFromMenu<StockPositionRDLC>("&Stock Position");
+            StockPositionRDLC form = Dialogs.OpenFromMenu<StockPositionRDLC>("&Stock Position");
             string shown = Shown(form, "reportViewer1");
             Assert.Contains("fromdate: " + Day2, shown);
             // The last day: the soap opens at 10 + 20 - 5, sells 2 and takes 1 back.

@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using QuaraVex.Accounts;
 using QuaraVexBal;
-using QuaraVexPal;
 using Xunit;
 
 namespace QuaraVex.Tests
@@ -44,25 +43,6 @@ namespace QuaraVex.Tests
             return ledger.Rows.Cast<DataRow>().Where(r => r["TType"].ToString() == ttype).Sum(r => Convert.ToDecimal(r["Amount"]));
         }
 
-        private static T OpenFromMenu<T>(string menuText) where T : Form
-        {
-            PropertyCls Property = new PropertyCls();
-            Property.MENUNAME = menuText;
-            string formName = new MenuAndRight().OpenForm(Property).Tables[0].Rows[0]["FORMNAME"].ToString();
-            T form = (T)Activator.CreateInstance(typeof(MainMenu).Assembly.GetType(formName));
-            form.Show();
-            return form;
-        }
-
-        /// <summary>Types a value into a grid cell and ends the edit, as leaving the cell does.</summary>
-        private static void Cell(Form form, int row, string column, object value)
-        {
-            DataGridView grid = Dialogs.Field<DataGridView>(form, "dataGridView1");
-            grid.CurrentCell = grid[column, row];
-            grid.CurrentCell.Value = value;
-            Dialogs.Call(form, "dataGridView1_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns[column].Index, row));
-        }
-
         private static string NewVoucher(Form form)
         {
             Dialogs.Raise(form, "txtVoucherNo_Enter");
@@ -83,18 +63,18 @@ namespace QuaraVex.Tests
 
         private static Journal EnterJournal(decimal rent, decimal wages, out string voucherno)
         {
-            Journal form = OpenFromMenu<Journal>("&Journal");
+            Journal form = Dialogs.OpenFromMenu<Journal>("&Journal");
             voucherno = NewVoucher(form);
-            Cell(form, 0, "ACCOUNTCODE", "T13RENT");
-            Cell(form, 0, "TTYPE", "D");
-            Cell(form, 0, "AMOUNTDEBIT", rent);
-            Cell(form, 1, "ACCOUNTCODE", "t13wage");
-            Cell(form, 1, "TTYPE", "D");
-            Cell(form, 1, "AMOUNTDEBIT", wages);
-            Cell(form, 2, "ACCOUNTCODE", "T13BANK");
-            Cell(form, 2, "NARRATION", "RENT AND WAGES");
+            Dialogs.Cell(form, 0, "ACCOUNTCODE", "T13RENT");
+            Dialogs.Cell(form, 0, "TTYPE", "D");
+            Dialogs.Cell(form, 0, "AMOUNTDEBIT", rent);
+            Dialogs.Cell(form, 1, "ACCOUNTCODE", "t13wage");
+            Dialogs.Cell(form, 1, "TTYPE", "D");
+            Dialogs.Cell(form, 1, "AMOUNTDEBIT", wages);
+            Dialogs.Cell(form, 2, "ACCOUNTCODE", "T13BANK");
+            Dialogs.Cell(form, 2, "NARRATION", "RENT AND WAGES");
             // A credit line takes the amount that balances the debits above it.
-            Cell(form, 2, "TTYPE", "C");
+            Dialogs.Cell(form, 2, "TTYPE", "C");
             return form;
         }
 
@@ -129,7 +109,7 @@ namespace QuaraVex.Tests
         [Fact]
         public void AnAccountTypedIntoTheJournalGridStaysWhenItsCellEditorCloses()
         {
-            Journal form = OpenFromMenu<Journal>("&Journal");
+            Journal form = Dialogs.OpenFromMenu<Journal>("&Journal");
             NewVoucher(form);
             DataGridView grid = Dialogs.Field<DataGridView>(form, "dataGridView1");
             grid.Focus();
@@ -147,7 +127,7 @@ namespace QuaraVex.Tests
         {
             string voucherno;
             Journal form = EnterJournal(300, 200, out voucherno);
-            Cell(form, 2, "AMOUNTCREDIT", 450m);
+            Dialogs.Cell(form, 2, "AMOUNTCREDIT", 450m);
             Dialogs.Raise(form, "btnSave_Click");
             Assert.Equal(new[] { "Total Debit Amount Should be Equal to Total Credit Amount" }, Dialogs.Messages);
             Assert.Equal(0, Ledger("JOURNAL", voucherno).Rows.Count);
@@ -231,12 +211,12 @@ namespace QuaraVex.Tests
         {
             connect.ddlOperation("DELETE FROM PurchaseMaster WHERE Billno = 'T13PUR001'");
             connect.ddlOperation("INSERT INTO PurchaseMaster (FY, Billno, Transdate, Accountcode, Invoiceno, Invoicedate, Invamt) VALUES ('20', 'T13PUR001', '20210310', 'T13SUP', 'INV77', '20210309', 1180)");
-            Payments form = OpenFromMenu<Payments>("&Payments");
+            Payments form = Dialogs.OpenFromMenu<Payments>("&Payments");
             string voucherno = NewVoucher(form);
             Assert.Equal("CASH", Dialogs.Field<TextBox>(form, "txtAccountCode").Text);
             Dialogs.Raise(form, "txtAccountCode_Leave");
             Assert.Equal("CASH", Dialogs.Field<TextBox>(form, "txtAccountName").Text);
-            Cell(form, 0, "ACCOUNTCODE", "T13SUP");
+            Dialogs.Cell(form, 0, "ACCOUNTCODE", "T13SUP");
 
             DataGridView grid = Dialogs.Field<DataGridView>(form, "dataGridView1");
             grid.CurrentCell = grid["TRANSID", 0];
@@ -275,16 +255,16 @@ namespace QuaraVex.Tests
         [Fact]
         public void AReceiptPostsBothLegsOnItsDateReopensWithItsRowsAndDeleteReversesIt()
         {
-            Receipts form = OpenFromMenu<Receipts>("&Receipts");
+            Receipts form = Dialogs.OpenFromMenu<Receipts>("&Receipts");
             string voucherno = NewVoucher(form);
             TextBox mode = Dialogs.Field<TextBox>(form, "txtAccountCode");
             mode.Text = "T13BANK";
             Dialogs.Raise(form, "txtAccountCode_Leave");
             Assert.Equal("T13 UNION BANK", Dialogs.Field<TextBox>(form, "txtAccountName").Text);
-            Cell(form, 0, "ACCOUNTCODE", "T13CUS");
+            Dialogs.Cell(form, 0, "ACCOUNTCODE", "T13CUS");
             Assert.EndsWith(" Dr", Dialogs.Field<TextBox>(form, "txtOpBalaAmt2").Text);
-            Cell(form, 0, "AMOUNT", "1000");
-            Cell(form, 0, "NARRATION", "CHEQUE 4411");
+            Dialogs.Cell(form, 0, "AMOUNT", "1000");
+            Dialogs.Cell(form, 0, "NARRATION", "CHEQUE 4411");
             Assert.Equal("1000.00", Dialogs.Field<TextBox>(form, "txtTotalPymtAmt").Text);
             Dialogs.Raise(form, "btnSave_Click");
             Assert.Empty(Dialogs.Messages);
@@ -309,7 +289,7 @@ namespace QuaraVex.Tests
         [Fact]
         public void AContraDepositingCashInTheBankIsDeletedFromItsVoucherList()
         {
-            Contra form = OpenFromMenu<Contra>("&Contra");
+            Contra form = Dialogs.OpenFromMenu<Contra>("&Contra");
             string voucherno = NewVoucher(form);
             TextBox bank = Dialogs.Field<TextBox>(form, "txtAccountCode"), cash = Dialogs.Field<TextBox>(form, "txtAccountCode2");
             bank.Text = "T13BANK";
