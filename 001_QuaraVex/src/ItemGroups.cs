@@ -176,6 +176,7 @@ namespace QuaraVex
         private void ItemGroup_Load(object sender, EventArgs e)
         {
             Utility.KeepGridFocus(dataGridView1);
+            Utility.FlagEditedRows(dataGridView1);
             // When the form is opened with a code, Reset is skipped so the prefilled code is not
             // cleared.
             if (v_CalledRoutine == false)
@@ -448,13 +449,6 @@ namespace QuaraVex
                 dataGridView1.CurrentRow.Cells["isedited"].Value = true;
                 dataGridView1.CommitEdit(DataGridViewDataErrorContexts.Commit);
             }
-        }
-
-        private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
-        {
-            // Mono never raises CurrentCellDirtyStateChanged, so a value typed or ticked into a
-            // cell flags its row as edited here, when the edit is committed.
-            if (dataGridView1.IsCurrentCellInEditMode && dataGridView1.Columns[e.ColumnIndex].Name != "isedited") dataGridView1.Rows[e.RowIndex].Cells["isedited"].Value = true;
         }
 
         private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)

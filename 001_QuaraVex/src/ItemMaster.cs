@@ -939,21 +939,10 @@ namespace QuaraVex
             }
         }
 
-        /// <summary>
-        /// Mono never raises CurrentCellDirtyStateChanged, so a value typed into a cell flags its
-        /// row as edited here, when the edit is committed.
-        /// </summary>
-        private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
-        {
-            if (dataGridView1.IsCurrentCellInEditMode && dataGridView1.Columns[e.ColumnIndex].Name != "isedited")
-            {
-                dataGridView1.Rows[e.RowIndex].Cells["isedited"].Value = true;
-            }
-        }
-
         private void ItemMaster_Load(object sender, EventArgs e)
         {
             Utility.KeepGridFocus(dataGridView1);
+            Utility.FlagEditedRows(dataGridView1);
             this.PopulateItemGroups();
         }
 
@@ -1406,7 +1395,6 @@ namespace QuaraVex
             this.dataGridView1.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dataGridView1_RowPostPaint);
             this.dataGridView1.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.dataGridView1_UserDeletingRow);
             this.dataGridView1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dataGridView1_KeyDown);
-            this.dataGridView1.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellValueChanged);
             // 
             // txtmrg
             // 

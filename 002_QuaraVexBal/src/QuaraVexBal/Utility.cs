@@ -148,6 +148,19 @@ namespace QuaraVexBal
         }
 
         /// <summary>
+        /// Mono never raises CurrentCellDirtyStateChanged, so a value typed or ticked into a cell of the
+        /// grid flags its row's isedited cell when the edit is committed.
+        /// </summary>
+        public static void FlagEditedRows(DataGridView p_Grid)
+        {
+            p_Grid.CellValueChanged += delegate(object sender, DataGridViewCellEventArgs e)
+            {
+                if (p_Grid.IsCurrentCellInEditMode && p_Grid.Columns[e.ColumnIndex].Name != "isedited")
+                    p_Grid.Rows[e.RowIndex].Cells["isedited"].Value = true;
+            };
+        }
+
+        /// <summary>
         /// Writes the grid to a new workbook through Excel and saves it under the file name given: the
         /// headings one to a row, a blank row, the column headings, then the rows; the sheet is named
         /// after the title. The progress bar moves with the rows.
