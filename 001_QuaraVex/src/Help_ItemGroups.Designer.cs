@@ -115,7 +115,7 @@ namespace QuaraVex
             this.Name = "Help_ItemGroups";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Select";
-            this.Load += new System.EventHandler(this.Help_ItemGroups_Load);
+            this.Load += new System.EventHandler(this.Help_List_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -124,8 +124,6 @@ namespace QuaraVex
 
         #endregion
 
-        private System.Windows.Forms.TextBox txtSearchStr;
-        private System.Windows.Forms.DataGridView dataGridView1;
         private System.Windows.Forms.DataGridViewTextBoxColumn ITEMGROUP;
         private System.Windows.Forms.DataGridViewTextBoxColumn ITEMGROUPNAME;
     }

@@ -215,7 +215,7 @@ namespace QuaraVex
             this.Name = "Help_Items";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Select";
-            this.Load += new System.EventHandler(this.Help_Items_Load);
+            this.Load += new System.EventHandler(this.Help_List_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -224,8 +224,6 @@ namespace QuaraVex
 
         #endregion
 
-        private System.Windows.Forms.TextBox txtSearchStr;
-        private System.Windows.Forms.DataGridView dataGridView1;
         private System.Windows.Forms.DataGridViewTextBoxColumn ITEMCODE;
         private System.Windows.Forms.DataGridViewTextBoxColumn ITEMNAME;
         private System.Windows.Forms.DataGridViewTextBoxColumn HSNCODE;

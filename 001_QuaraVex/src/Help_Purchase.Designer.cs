@@ -103,9 +103,9 @@ namespace QuaraVex
             this.dataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView1.Size = new System.Drawing.Size(874, 525);
             this.dataGridView1.TabIndex = 2;
-            this.dataGridView1.SelectionChanged += new System.EventHandler(this.dgvPurchaseMasterList_SelectionChanged);
-            this.dataGridView1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvPurchaseMasterList_KeyDown);
-            this.dataGridView1.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.dgvPurchaseMasterList_MouseDoubleClick);
+            this.dataGridView1.SelectionChanged += new System.EventHandler(this.dataGridView1_SelectionChanged);
+            this.dataGridView1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dataGridView1_KeyDown);
+            this.dataGridView1.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.dataGridView1_MouseDoubleClick);
             // 
             // BILLNO
             // 
@@ -236,7 +236,7 @@ namespace QuaraVex
             this.Name = "Help_Purchase";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Select";
-            this.Load += new System.EventHandler(this.Help_Purchase_Load);
+            this.Load += new System.EventHandler(this.Help_List_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -245,8 +245,6 @@ namespace QuaraVex
 
         #endregion
 
-        private System.Windows.Forms.TextBox txtSearchStr;
-        private System.Windows.Forms.DataGridView dataGridView1;
         private System.Windows.Forms.DataGridViewTextBoxColumn BILLNO;
         private System.Windows.Forms.DataGridViewTextBoxColumn TRANSDATE;
         private System.Windows.Forms.DataGridViewTextBoxColumn INVOICENO;

@@ -196,7 +196,7 @@ namespace QuaraVex
             this.Name = "Help_PurchaseReturn";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Select";
-            this.Load += new System.EventHandler(this.Help_PurchaseReturn_Load);
+            this.Load += new System.EventHandler(this.Help_List_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -205,8 +205,6 @@ namespace QuaraVex
 
         #endregion
 
-        private System.Windows.Forms.TextBox txtSearchStr;
-        private System.Windows.Forms.DataGridView dataGridView1;
         private System.Windows.Forms.DataGridViewTextBoxColumn BILLNO;
         private System.Windows.Forms.DataGridViewTextBoxColumn TransDate;
         private System.Windows.Forms.DataGridViewTextBoxColumn ACCOUNTCODE;

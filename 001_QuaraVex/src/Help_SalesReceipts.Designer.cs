@@ -179,7 +179,7 @@ namespace QuaraVex
             this.Name = "Help_SalesReceipts";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Select";
-            this.Load += new System.EventHandler(this.Help_SalesReceipts_Load);
+            this.Load += new System.EventHandler(this.Help_List_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -188,8 +188,6 @@ namespace QuaraVex
 
         #endregion
 
-        private System.Windows.Forms.TextBox txtSearchStr;
-        private System.Windows.Forms.DataGridView dataGridView1;
         private System.Windows.Forms.DataGridViewTextBoxColumn RECEIPTNO;
         private System.Windows.Forms.DataGridViewTextBoxColumn TransDate;
         private System.Windows.Forms.DataGridViewTextBoxColumn PymtMode;

@@ -172,7 +172,7 @@ namespace QuaraVex.Tests
             Dialogs.OnModal<Help_Purchase>(help =>
             {
                 Dialogs.Field<TextBox>(help, "txtSearchStr").Text = "INV-C77";
-                Dialogs.Call(help, "dgvPurchaseMasterList_KeyDown", help, new KeyEventArgs(Keys.Return));
+                Dialogs.Call(help, "dataGridView1_KeyDown", help, new KeyEventArgs(Keys.Return));
             });
             Dialogs.Call(form, "txtBillno_KeyDown", form, new KeyEventArgs(Keys.F1));
             Assert.Equal(billno, Dialogs.Field<TextBox>(form, "txtBillno").Text);
