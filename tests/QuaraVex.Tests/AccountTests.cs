@@ -134,11 +134,7 @@ namespace QuaraVex.Tests
         {
             connect.ddlOperation("DELETE FROM AccountDetails WHERE ACCOUNTCODE = 'T4NEW'");
             connect.ddlOperation("DELETE FROM AccountMaster WHERE AccountCode = 'T4NEW'");
-            PropertyCls Property = new PropertyCls();
-            Property.MENUNAME = "&Account Master";
-            string formName = new MenuAndRight().OpenForm(Property).Tables[0].Rows[0]["FORMNAME"].ToString();
-            Form form = (Form)Activator.CreateInstance(typeof(MainMenu).Assembly.GetType(formName));
-            form.Show();
+            Form form = Dialogs.OpenFromMenu<Form>("&Account Master");
 
             // A new code: the screen asks, and Yes keeps the entry for an insert.
             Dialogs.Answers.Enqueue(DialogResult.Yes);
@@ -168,6 +164,7 @@ namespace QuaraVex.Tests
             Assert.Equal("9876500001", dt.Rows[0]["mobileno"]);
             Assert.Equal("", dt.Rows[0]["CCNO"]);
             // Sales finds the customer by the mobile number.
+            PropertyCls Property = new PropertyCls();
             Property.MOBILENO = "9876500001";
             Assert.Equal("T4NEW", new SelectFromMasterList().Common_MobileDetails(Property).Rows[0]["accountcode"]);
 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using QuaraVexBal;
-using QuaraVexPal;
 
 namespace QuaraVex.Tests
 {
@@ -99,12 +97,29 @@ namespace QuaraVex.Tests
         /// <summary>Opens the screen that a menu row names, as the main menu does.</summary>
         public static T OpenFromMenu<T>(string menuText) where T : Form
         {
-            PropertyCls Property = new PropertyCls();
-            Property.MENUNAME = menuText;
-            string formName = new MenuAndRight().OpenForm(Property).Tables[0].Rows[0]["FORMNAME"].ToString();
-            T form = (T)Activator.CreateInstance(typeof(MainMenu).Assembly.GetType(formName));
-            form.Show();
-            return form;
+            using (MainMenu menu = new MainMenu())
+                Call(menu, "SelectedChildMenu_OnClick", new ToolStripMenuItem(menuText), EventArgs.Empty);
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        /// <summary>Types into a text box and tabs out of it.</summary>
+        public static void Type(Form form, string control, string text)
+        {
+            TextBox box = Field<TextBox>(form, control);
+            box.Focus();
+            box.Text = text;
+            form.SelectNextControl(box, true, true, true, true);
+        }
+
+        /// <summary>Goes to a cell, types into it and ends the edit, as Tab does.</summary>
+        public static void Type(DataGridView grid, string column, int row, string text)
+        {
+            grid.Focus();
+            grid.CurrentCell = grid[column, row];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.NotifyCurrentCellDirty(true);
+            grid.EndEdit();
         }
 
         /// <summary>Types a value into a grid cell and ends the edit, as leaving the cell does.</summary>

@@ -79,7 +79,7 @@ namespace QuaraVex.Tests
         {
             StartWithSales();
             // The supplier without a GSTIN, typed into Account Master with the GSTIN left blank.
-            Form accounts = OpenFromMenu<Form>("&Account Master");
+            Form accounts = Dialogs.OpenFromMenu<Form>("&Account Master");
             Dialogs.Answers.Enqueue(DialogResult.Yes);
             Dialogs.Field<TextBox>(accounts, "txtAccountCode").Text = "GSSUPN";
             Dialogs.Raise(accounts, "txtAccountCode_Leave");
@@ -90,7 +90,7 @@ namespace QuaraVex.Tests
             Dialogs.Raise(accounts, "btnSave_Click");
             Assert.Equal("Account created successfully", Dialogs.Messages.Last());
             accounts.Dispose();
-            Purchase form = OpenFromMenu<Purchase>("&Purchase");
+            Purchase form = Dialogs.OpenFromMenu<Purchase>("&Purchase");
             EnterPurchase(form, Day1, "GSSUPG", "YF-101", new object[] { "GSI5", 100m, 60m, 10m }, new object[] { "GSI12", 200m, 120m, 2m });
             EnterPurchase(form, Day1, "GSSUPN", "VD-7", new object[] { "GSI5", 100m, 60m, 5m });
             EnterPurchase(form, Day2, "GSSUPG", "YF-102", new object[] { "GSI12", 200m, 120m, 1m });
@@ -123,13 +123,6 @@ namespace QuaraVex.Tests
         }
 
         /// <summary>Opens a screen as the menu does: its MenuMaster row names the form to load.</summary>
-        private static T OpenFromMenu<T>(string menuText) where T : Form
-        {
-            using (MainMenu menu = new MainMenu())
-                Dialogs.Call(menu, "SelectedChildMenu_OnClick", new ToolStripMenuItem(menuText), EventArgs.Empty);
-            return Application.OpenForms.OfType<T>().Last();
-        }
-
         /// <summary>Sets the period, the bill type and the layout, then presses Show.</summary>
         private static DataGridView Show(Form form, DateTime from, DateTime to, int billType, int summary)
         {
@@ -182,7 +175,7 @@ namespace QuaraVex.Tests
         public void GstSalesShowsTheDayWiseAndBillWisePivotsWithTheirTotals()
         {
             StartWithSales();
-            VatSalesReport form = OpenFromMenu<VatSalesReport>("&GST Sales");
+            VatSalesReport form = Dialogs.OpenFromMenu<VatSalesReport>("&GST Sales");
 
             // The screen opens on the day-wise summary of all bills: a sale and GST column per rate.
             DataGridView grid = Show(form, Day1, Day2, 0, 1);
@@ -226,7 +219,7 @@ namespace QuaraVex.Tests
         public void GstSalesExportsTheGridToExcelAndPrintsIt()
         {
             StartWithSales();
-            VatSalesReport form = OpenFromMenu<VatSalesReport>("&GST Sales");
+            VatSalesReport form = Dialogs.OpenFromMenu<VatSalesReport>("&GST Sales");
             DataGridView grid = Show(form, Day1, Day2, 0, 0);
 
             string file = @"C:\ASPLREPORTS\GST_Reports\GSTSales_10Jun2020_11Jun2020_BillWise";
@@ -256,7 +249,7 @@ namespace QuaraVex.Tests
         public void GstPurchaseCountsEveryBillOfADateAndRateInItsCell()
         {
             StartWithPurchases();
-            VatPurchaseReport form = OpenFromMenu<VatPurchaseReport>("&GST Purchase");
+            VatPurchaseReport form = Dialogs.OpenFromMenu<VatPurchaseReport>("&GST Purchase");
 
             // Day 1 has two bills of rice at 5%: both are in the cell and in the totals.
             DataGridView grid = Show(form, Day1, Day2, 0, 1);
@@ -295,7 +288,7 @@ namespace QuaraVex.Tests
         public void GstPurchaseExportsTheDayWiseSummaryToExcelAndPrintsIt()
         {
             StartWithPurchases();
-            VatPurchaseReport form = OpenFromMenu<VatPurchaseReport>("&GST Purchase");
+            VatPurchaseReport form = Dialogs.OpenFromMenu<VatPurchaseReport>("&GST Purchase");
             DataGridView grid = Show(form, Day1, Day2, 0, 1);
 
             string file = @"C:\ASPLREPORTS\GST_Reports\GSTPurch_10Jun2020_11Jun2020_Summary";
@@ -317,7 +310,7 @@ namespace QuaraVex.Tests
         public void APurchaseOpenedFromItsRowShowsTheReportAgainWhenItCloses()
         {
             StartWithPurchases();
-            VatPurchaseReport form = OpenFromMenu<VatPurchaseReport>("&GST Purchase");
+            VatPurchaseReport form = Dialogs.OpenFromMenu<VatPurchaseReport>("&GST Purchase");
             DataGridView grid = Show(form, Day1, Day2, 0, 0);
 
             // Return on the third row opens PUR20-0003 in the Purchase screen; closing it shows the report again on that row.
@@ -353,7 +346,7 @@ namespace QuaraVex.Tests
         public void ThePurchaseRegisterListsThePeriodsBillsOnScreenAndInItsReport()
         {
             StartWithPurchases();
-            PurchaseRegister form = OpenFromMenu<PurchaseRegister>("&Purchase Register");
+            PurchaseRegister form = Dialogs.OpenFromMenu<PurchaseRegister>("&Purchase Register");
             DataGridView grid = ShowRegister(form, Day1, Day2);
             string[] columns = { "billno", "Transdate", "AccountName", "Invoiceno", "InvoiceDate", "Purchamt", "DiscAmt", "GSTAMT", "OthAmt", "InvAmt" };
             Assert.Equal(new[] { new[] { "PUR20-0001", "10/06/2020", "Yamuna Foods", "YF-101", "09/06/2020", "840.00", "0.00", "58.80", "0.20", "899.00" },
@@ -385,7 +378,7 @@ namespace QuaraVex.Tests
         public void ThePurchaseRegisterPrintsATaggedBillWithItsGstBreakUp()
         {
             StartWithPurchases();
-            PurchaseRegister form = OpenFromMenu<PurchaseRegister>("&Purchase Register");
+            PurchaseRegister form = Dialogs.OpenFromMenu<PurchaseRegister>("&Purchase Register");
             DataGridView grid = ShowRegister(form, Day1, Day2);
             // Return tags the first bill; the sale carrying its number stays out of its break-up.
             grid.CurrentCell = grid[1, 0];

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using QuaraVexBal;
-using QuaraVexPal;
 using Xunit;
 
 namespace QuaraVex.Tests
@@ -45,38 +44,9 @@ namespace QuaraVex.Tests
             Assert.Equal(1, connect.ddlOperation(sql));
         }
 
-        private static Form Open(string menu)
-        {
-            PropertyCls Property = new PropertyCls();
-            Property.MENUNAME = menu;
-            string formName = new MenuAndRight().OpenForm(Property).Tables[0].Rows[0]["FORMNAME"].ToString();
-            Form form = (Form)Activator.CreateInstance(typeof(MainMenu).Assembly.GetType(formName));
-            form.Show();
-            return form;
-        }
-
         private static DataGridView Grid(Form form, string name = "dataGridView1")
         {
             return Dialogs.Field<DataGridView>(form, name);
-        }
-
-        private static void Type(Form form, string control, string text)
-        {
-            TextBox box = Dialogs.Field<TextBox>(form, control);
-            box.Focus();
-            box.Text = text;
-            form.SelectNextControl(box, true, true, true, true);
-        }
-
-        /// <summary>A cell typed and left, as Tab ends the edit (Sales Receipts and Journal).</summary>
-        private static void Type(DataGridView grid, string column, int row, string text)
-        {
-            grid.Focus();
-            grid.CurrentCell = grid[column, row];
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = text;
-            grid.NotifyCurrentCellDirty(true);
-            grid.EndEdit();
         }
 
         /// <summary>A cell of the Sales grid typed and left, as SalesTests types it.</summary>
@@ -92,7 +62,7 @@ namespace QuaraVex.Tests
         /// <summary>Bill 1 on credit: 2 soaps at 100 + 18% less 10% and 3 bags of rice at 100 + 5%, 527 in all.</summary>
         private static void Sale()
         {
-            Form form = Open("&Sales");
+            Form form = Dialogs.OpenFromMenu<Form>("&Sales");
             Dialogs.Field<DateTimePicker>(form, "dtpTransdate").Value = new DateTime(2020, 6, 1);
             Dialogs.Raise(form, "dtpTransdate_Leave");
             Dialogs.Field<TextBox>(form, "txtAccountCode").Text = "L14CUST";
@@ -120,11 +90,11 @@ namespace QuaraVex.Tests
         /// <summary>Receipt 1 in cash: 300 of bill 1, picked from the customer's pending bills.</summary>
         private static void Receipt()
         {
-            Form form = Open("&Sales Receipts");
+            Form form = Dialogs.OpenFromMenu<Form>("&Sales Receipts");
             DataGridView grid = Grid(form);
-            Type(form, "txtReceiptno", "1");
-            Type(form, "txtPymtMode", "CASH");
-            Type(grid, "AccountCode", 0, "L14CUST");
+            Dialogs.Type(form, "txtReceiptno", "1");
+            Dialogs.Type(form, "txtPymtMode", "CASH");
+            Dialogs.Type(grid, "AccountCode", 0, "L14CUST");
             Dialogs.OnModal<SalesReceipts_PendingsBills>(f =>
             {
                 Grid(f).CurrentCell = Grid(f)["BILLNO", 0];
@@ -133,7 +103,7 @@ namespace QuaraVex.Tests
             grid.CurrentCell = grid["billno", 0];
             grid.BeginEdit(true);
             grid.EndEdit();
-            Type(grid, "Receiptamt", 0, "300");
+            Dialogs.Type(grid, "Receiptamt", 0, "300");
             Dialogs.Raise(form, "btnSave_Click");
             Assert.Equal("Receipt saved successfully", Dialogs.Messages.Last());
             form.Dispose();
@@ -142,7 +112,7 @@ namespace QuaraVex.Tests
         /// <summary>Journal 1: L14CUST Dr 100, DISC Cr 100.</summary>
         private static void JournalVoucher()
         {
-            Form form = Open("&Journal");
+            Form form = Dialogs.OpenFromMenu<Form>("&Journal");
             DataGridView grid = Grid(form);
             Application.DoEvents();
             Assert.Equal("1", Dialogs.Field<TextBox>(form, "txtVoucherNo").Text);
@@ -167,8 +137,8 @@ namespace QuaraVex.Tests
             Receipt();
             JournalVoucher();
             Dialogs.Messages.Clear();
-            Form form = Open("&Account Ledger");
-            Type(form, "txtAccountCode", "L14CUST");
+            Form form = Dialogs.OpenFromMenu<Form>("&Account Ledger");
+            Dialogs.Type(form, "txtAccountCode", "L14CUST");
             Assert.Equal("L14 GANESH STORES", Dialogs.Field<TextBox>(form, "txtAccountName").Text);
             Dialogs.Field<Button>(form, "btnShow").PerformClick();
             Assert.Empty(Dialogs.Messages);
@@ -210,7 +180,7 @@ namespace QuaraVex.Tests
         public void TheTrialBalanceBalancesAndItsDebtorsGroupIsTheLedgersClosingBalance()
         {
             Ledger().Dispose();
-            Form form = Open("&Trial Balance");
+            Form form = Dialogs.OpenFromMenu<Form>("&Trial Balance");
             Dialogs.Field<Button>(form, "btnShow").PerformClick();
             DataGridView groups = Grid(form);
             DataGridViewRow total = groups.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ActGroupName"].Value.ToString() == "Total");
@@ -288,7 +258,7 @@ namespace QuaraVex.Tests
                 form.Dispose();
                 Dispose();
 
-                form = Open("&Trial Balance");
+                form = Dialogs.OpenFromMenu<Form>("&Trial Balance");
                 Dialogs.Field<Button>(form, "btnShow").PerformClick();
                 Dialogs.Answers.Enqueue(DialogResult.Yes);
                 Dialogs.Field<Button>(form, "btnPrint").PerformClick();

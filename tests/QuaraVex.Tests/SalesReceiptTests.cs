@@ -42,16 +42,6 @@ namespace QuaraVex.Tests
                 "VALUES ('20', '" + billno + "', '" + date + "', '" + pymttype + "', '" + code + "', '" + name + "', " + amount + ", 0, 0, 0, 0, 0, " + amount + ", " + amount + ", 1, 'ADMIN', '" + date + "')");
         }
 
-        private static Form Open()
-        {
-            PropertyCls Property = new PropertyCls();
-            Property.MENUNAME = "&Sales Receipts";
-            string formName = new MenuAndRight().OpenForm(Property).Tables[0].Rows[0]["FORMNAME"].ToString();
-            Form form = (Form)Activator.CreateInstance(typeof(MainMenu).Assembly.GetType(formName));
-            form.Show();
-            return form;
-        }
-
         private static DataGridView Grid(Form form)
         {
             return Dialogs.Field<DataGridView>(form, "dataGridView1");
@@ -60,26 +50,6 @@ namespace QuaraVex.Tests
         private static string Text(Form form, string control)
         {
             return Dialogs.Field<TextBox>(form, control).Text;
-        }
-
-        /// <summary>Types into a text box and tabs out of it.</summary>
-        private static void Type(Form form, string control, string text)
-        {
-            TextBox box = Dialogs.Field<TextBox>(form, control);
-            box.Focus();
-            box.Text = text;
-            form.SelectNextControl(box, true, true, true, true);
-        }
-
-        /// <summary>Goes to a cell, types into it and ends the edit, as Tab does.</summary>
-        private static void Type(DataGridView grid, string column, int row, string text)
-        {
-            grid.Focus();
-            grid.CurrentCell = grid[column, row];
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = text;
-            grid.NotifyCurrentCellDirty(true);
-            grid.EndEdit();
         }
 
         /// <summary>F2 and Tab on the current cell: its value is committed as typed.</summary>
@@ -113,14 +83,14 @@ namespace QuaraVex.Tests
         /// </summary>
         private static Form NewReceipt()
         {
-            Form form = Open();
+            Form form = Dialogs.OpenFromMenu<Form>("&Sales Receipts");
             DataGridView grid = Grid(form);
             Assert.Equal("1", Text(form, "txtReceiptno"));
-            Type(form, "txtReceiptno", "1");
-            Type(form, "txtPymtMode", "CASH");
+            Dialogs.Type(form, "txtReceiptno", "1");
+            Dialogs.Type(form, "txtPymtMode", "CASH");
             Assert.Equal("CASH", Text(form, "txtPymtDesc"));
 
-            Type(grid, "AccountCode", 0, "T11CUST");
+            Dialogs.Type(grid, "AccountCode", 0, "T11CUST");
             Assert.Equal("T11 RAMESH TRADERS", grid["AccountName", 0].Value);
             string[] offered = null;
             Dialogs.OnModal<SalesReceipts_PendingsBills>(f =>
@@ -135,8 +105,8 @@ namespace QuaraVex.Tests
             Commit(grid);
             Assert.Equal(1000m, grid["billamt", 0].Value);
             Assert.Equal(1000m, grid["BalanceAmt", 0].Value);
-            Type(grid, "Receiptamt", 0, "990");
-            Type(grid, "DiscAmt", 0, "10");
+            Dialogs.Type(grid, "Receiptamt", 0, "990");
+            Dialogs.Type(grid, "DiscAmt", 0, "10");
             Assert.Equal(0m, grid["BalanceAmt", 0].Value);
 
             grid.CurrentCell = grid["AccountCode", 1];
@@ -144,9 +114,9 @@ namespace QuaraVex.Tests
             Commit(grid);
             Assert.Equal("T11 RAMESH TRADERS", grid["AccountName", 1].Value);
             Dialogs.OnModal<SalesReceipts_PendingsBills>(f => Dialogs.Call(f, "dataGridView1_KeyDown", f, new KeyEventArgs(Keys.Escape)));
-            Type(grid, "billno", 1, "2");
+            Dialogs.Type(grid, "billno", 1, "2");
             Assert.Equal(500m, grid["billamt", 1].Value);
-            Type(grid, "Receiptamt", 1, "200");
+            Dialogs.Type(grid, "Receiptamt", 1, "200");
             Assert.Equal("1190.00", Text(form, "txtTotalRtpAmt"));
             Assert.Equal("10.00", Text(form, "txtTotalDiscAmt"));
             Assert.Equal("1200.00", Text(form, "txtTotalAmt"));
@@ -166,7 +136,7 @@ namespace QuaraVex.Tests
             // The screen starts receipt 2, and the customer's bills on offer are what is still unpaid.
             Assert.Equal("2", Text(form, "txtReceiptno"));
             DataGridView grid = Grid(form);
-            Type(grid, "AccountCode", 0, "T11CUST");
+            Dialogs.Type(grid, "AccountCode", 0, "T11CUST");
             string[] offered = null;
             Dialogs.OnModal<SalesReceipts_PendingsBills>(f =>
             {
@@ -182,7 +152,7 @@ namespace QuaraVex.Tests
         public void F1ListsTheReceiptsAndOneReopenedShowsItsRowsAndUpdatesThePendingAmounts()
         {
             NewReceipt().Dispose();
-            Form form = Open();
+            Form form = Dialogs.OpenFromMenu<Form>("&Sales Receipts");
             DataGridView grid = Grid(form);
             Dialogs.OnModal<Help_SalesReceipts>(f =>
             {
@@ -201,7 +171,7 @@ namespace QuaraVex.Tests
             Assert.Equal("1200.00", Text(form, "txtTotalAmt"));
 
             // Bill 2 is now paid in full: the update writes the rows and the ledger again.
-            Type(grid, "Receiptamt", 1, "500");
+            Dialogs.Type(grid, "Receiptamt", 1, "500");
             Assert.Equal(0m, grid["BalanceAmt", 1].Value);
             Dialogs.Raise(form, "btnSave_Click");
             Assert.Equal("Receipt updated successfully", Dialogs.Messages.Last());
@@ -221,7 +191,7 @@ namespace QuaraVex.Tests
         public void DeletingAReceiptLeavesItsBillsPendingAgain()
         {
             Form form = NewReceipt();
-            Type(form, "txtReceiptno", "1");
+            Dialogs.Type(form, "txtReceiptno", "1");
             Dialogs.Answers.Enqueue(DialogResult.Yes);
             Dialogs.Raise(form, "btnDelete_Click");
             Assert.Equal("Receipt deleted successfully", Dialogs.Messages.Last());
@@ -234,23 +204,23 @@ namespace QuaraVex.Tests
         [Fact]
         public void AnotherCustomersBillIsRefusedAndARowWithoutABillIsNotWritten()
         {
-            Form form = Open();
+            Form form = Dialogs.OpenFromMenu<Form>("&Sales Receipts");
             DataGridView grid = Grid(form);
             Dialogs.Field<Button>(form, "btnAutoBillnoHelpYN").PerformClick();
-            Type(form, "txtReceiptno", "1");
+            Dialogs.Type(form, "txtReceiptno", "1");
 
             // Another customer's bill clears the row.
-            Type(grid, "AccountCode", 0, "T11CUST");
-            Type(grid, "billno", 0, "4");
+            Dialogs.Type(grid, "AccountCode", 0, "T11CUST");
+            Dialogs.Type(grid, "billno", 0, "4");
             Assert.Equal("Bill doesnot belong to T11 RAMESH TRADERS.\nBill belongs to T11 SURESH STORES", Dialogs.Messages.Last());
             Assert.Equal(DBNull.Value, grid["billno", 0].Value);
 
             // A row without a bill counts for nothing and is not written.
-            Type(grid, "AccountCode", 0, "T11CUST");
-            Type(grid, "Receiptamt", 0, "100");
-            Type(grid, "AccountCode", 1, "T11CUST");
-            Type(grid, "billno", 1, "2");
-            Type(grid, "Receiptamt", 1, "500");
+            Dialogs.Type(grid, "AccountCode", 0, "T11CUST");
+            Dialogs.Type(grid, "Receiptamt", 0, "100");
+            Dialogs.Type(grid, "AccountCode", 1, "T11CUST");
+            Dialogs.Type(grid, "billno", 1, "2");
+            Dialogs.Type(grid, "Receiptamt", 1, "500");
             Assert.Equal("500.00", Text(form, "txtTotalRtpAmt"));
             Dialogs.Raise(form, "btnSave_Click");
             Assert.Equal("Receipt saved successfully", Dialogs.Messages.Last());
@@ -262,11 +232,11 @@ namespace QuaraVex.Tests
         [Fact]
         public void OnlyACashOrBankAccountTakesTheReceipt()
         {
-            Form form = Open();
-            Type(form, "txtPymtMode", "T11CUST");
+            Form form = Dialogs.OpenFromMenu<Form>("&Sales Receipts");
+            Dialogs.Type(form, "txtPymtMode", "T11CUST");
             Assert.Equal("Only CASH/BANK transaction is allowed", Dialogs.Messages.Last());
             Assert.Equal("CASH", Text(form, "txtPymtMode"));
-            Type(form, "txtPymtMode", "CDCARD");
+            Dialogs.Type(form, "txtPymtMode", "CDCARD");
             Assert.Equal("CARD PAYMENTS", Text(form, "txtPymtDesc"));
             form.Dispose();
         }

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using QuaraVexBal;
-using QuaraVexPal;
 using Xunit;
 
 namespace QuaraVex.Tests
@@ -61,11 +60,7 @@ namespace QuaraVex.Tests
 
         private static Form Open()
         {
-            PropertyCls Property = new PropertyCls();
-            Property.MENUNAME = "&Sales Return";
-            string formName = new MenuAndRight().OpenForm(Property).Tables[0].Rows[0]["FORMNAME"].ToString();
-            Form form = (Form)Activator.CreateInstance(typeof(MainMenu).Assembly.GetType(formName));
-            form.Show();
+            Form form = Dialogs.OpenFromMenu<Form>("&Sales Return");
             Dialogs.Raise(form, "txtBillno_Enter");
             return form;
         }
