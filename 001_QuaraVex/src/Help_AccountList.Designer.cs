@@ -163,7 +163,7 @@ namespace QuaraVex
             this.Name = "Help_AccountList";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Select";
-            this.Load += new System.EventHandler(this.Help_AccountList_Load);
+            this.Load += new System.EventHandler(this.Help_List_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -172,8 +172,6 @@ namespace QuaraVex
 
         #endregion
 
-        private System.Windows.Forms.TextBox txtSearchStr;
-        private System.Windows.Forms.DataGridView dataGridView1;
         private System.Windows.Forms.DataGridViewTextBoxColumn ACCOUNTCODE;
         private System.Windows.Forms.DataGridViewTextBoxColumn ACCOUNTNAME;
         private System.Windows.Forms.DataGridViewTextBoxColumn ADDRESS1;
