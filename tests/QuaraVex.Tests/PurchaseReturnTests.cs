@@ -108,9 +108,15 @@ namespace QuaraVex.Tests
         /// <summary>A saved return of 3 of the 10 bought on a new purchase of S12A at 100.50 + 12% from the local supplier.</summary>
         private static string SavedReturn(out PurchaseReturn form, out string item)
         {
-            item = Item("S12A", 12);
-            string purchase = Purchase("S12SUP", "INV-A", item, 150m, 100.5m, 10m);
-            form = NewReturn("S12SUP");
+            return SavedReturn("S12SUP", "INV-A", "S12A", 12, 150m, 100.5m, 10m, out form, out item);
+        }
+
+        /// <summary>A saved return of 3 of the qty bought on a new purchase of the item at the rate + its GST from the supplier.</summary>
+        private static string SavedReturn(string supplier, string invoiceno, string code, decimal gst, decimal mrp, decimal purchRate, decimal qty, out PurchaseReturn form, out string item)
+        {
+            item = Item(code, gst);
+            string purchase = Purchase(supplier, invoiceno, item, mrp, purchRate, qty);
+            form = NewReturn(supplier);
             ReturnLine(form, 0, item, purchase);
             Dialogs.Cell(form, 0, "QTY", 3m);
             string billno = Dialogs.Field<TextBox>(form, "txtBillno").Text;
@@ -203,15 +209,9 @@ namespace QuaraVex.Tests
         [Fact]
         public void AnOutOfStateSuppliersReturnIsIgstBeforeAndAfterReopeningAndF1FindsIt()
         {
-            string item = Item("S12C", 18);
-            string purchase = Purchase("S12MUM", "INV-C", item, 99m, 33.33m, 6m);
-            PurchaseReturn form = NewReturn("S12MUM");
-            ReturnLine(form, 0, item, purchase);
-            Dialogs.Cell(form, 0, "QTY", 3m);
-            string billno = Dialogs.Field<TextBox>(form, "txtBillno").Text;
-            Dialogs.Answers.Enqueue(DialogResult.OK);
-            Dialogs.Answers.Enqueue(DialogResult.No);
-            Dialogs.Call(form, "btnSave_Click", form, EventArgs.Empty);
+            PurchaseReturn form;
+            string item;
+            string billno = SavedReturn("S12MUM", "INV-C", "S12C", 18, 99m, 33.33m, 6m, out form, out item);
             // 99.99 + 18% IGST 18.00 = 117.99, rounded to 118.
             Assert.Equal(18m, Ledger("IGST", billno, "C"));
             Assert.Equal(0m, Ledger("CGST", billno, "C"));
