@@ -900,6 +900,7 @@ namespace QuaraVex.Accounts
                 {
                     if (dataGridView1.CurrentRow.Index == 0)
                     {
+                        v_StartingRownum = 0;
                         AccountMaster objAcctMast = new AccountMaster(txtAccountCode.Text);
                         objAcctMast.Closing += new System.ComponentModel.CancelEventHandler(objVoucherEntry_Closing);
                         objAcctMast.ShowDialog();
