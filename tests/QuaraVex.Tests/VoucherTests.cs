@@ -35,7 +35,7 @@ namespace QuaraVex.Tests
 
         private static DataTable Ledger(string passedfrom, string voucherno)
         {
-            return connect.selectQryDt("SELECT AccountCode, TType, Amount, TransID, AccountCode2, TRANSDATE FROM AccountLedger WHERE FY = '20' AND PassedFrom = '" + passedfrom + "' AND VOUCHERNO = '" + voucherno + "' ORDER BY Ordinalno, TType DESC");
+            return connect.selectQryDt("SELECT AccountCode, TType, Amount, TransID, AccountCode2, TRANSDATE, PostedYN FROM AccountLedger WHERE FY = '20' AND PassedFrom = '" + passedfrom + "' AND VOUCHERNO = '" + voucherno + "' ORDER BY Ordinalno, TType DESC");
         }
 
         private static decimal Sum(DataTable ledger, string ttype)
@@ -234,9 +234,10 @@ namespace QuaraVex.Tests
             Dialogs.Raise(form, "btnSave_Click");
             Assert.Equal(new[] { "Voucher created successfully" }, Dialogs.Messages);
 
+            // Paid from CASH, both legs are posted.
             DataTable ledger = Ledger("PAYMENTS", voucherno);
-            Assert.Equal(new[] { "T13SUP D 1180.00 T13PUR001 ", "CASH C 1180.00 T13PUR001 T13SUP" },
-                ledger.Rows.Cast<DataRow>().Select(r => r["AccountCode"] + " " + r["TType"] + " " + r["Amount"] + " " + r["TransID"] + " " + r["AccountCode2"]).ToArray());
+            Assert.Equal(new[] { "T13SUP D 1180.00 T13PUR001  Y", "CASH C 1180.00 T13PUR001 T13SUP Y" },
+                ledger.Rows.Cast<DataRow>().Select(r => r["AccountCode"] + " " + r["TType"] + " " + r["Amount"] + " " + r["TransID"] + " " + r["AccountCode2"] + " " + r["PostedYN"]).ToArray());
 
             NewVoucher(form);
             Reopen(form, voucherno);

@@ -515,10 +515,10 @@ namespace QuaraVex.Accounts
                             command2.Parameters.Add("@P_ACCOUNTCODE2", SqlDbType.VarChar).Value = dataGridView1.Rows[iRow].Cells["ACCOUNTCODE"].EditedFormattedValue.ToString().Length != 0 ? dataGridView1.Rows[iRow].Cells["ACCOUNTCODE"].EditedFormattedValue.ToString() : null;
                             command2.Parameters.Add("@P_NARRATION", SqlDbType.VarChar).Value = dataGridView1.Rows[iRow].Cells["NARRATION"].EditedFormattedValue.ToString().Trim().Length != 0 ? dataGridView1.Rows[iRow].Cells["NARRATION"].EditedFormattedValue.ToString() : null;
                             command2.Parameters.Add("@P_PASSEDFROM", SqlDbType.VarChar).Value = "PAYMENTS";
-                            // Unlike the debit, the credit takes its posted flag and date from the
-                            // check box even for CASH.
-                            command2.Parameters.Add("@P_POSTEDYN", SqlDbType.VarChar).Value = cbPostedYN.Checked.Equals(true) ? "Y" : "N";
-                            command2.Parameters.Add("@P_POSTEDON", SqlDbType.DateTime).Value = cbPostedYN.Checked ? dtpPostedOn.Text : dtpTransdate.Text;
+                            // Like the debit, the credit is marked posted for CASH and otherwise
+                            // takes its posted flag and date from the check box.
+                            command2.Parameters.Add("@P_POSTEDYN", SqlDbType.VarChar).Value = (txtAccountCode.Text.Trim().ToUpper() == "CASH") ? "Y" : (cbPostedYN.Checked.Equals(true) ? "Y" : "N");
+                            command2.Parameters.Add("@P_POSTEDON", SqlDbType.DateTime).Value = (txtAccountCode.Text.Trim().ToUpper() == "CASH") ? dtpPostedOn.Text : (cbPostedYN.Checked ? dtpPostedOn.Text : dtpTransdate.Text);
                             command2.Parameters.Add("@P_Ordinalno", SqlDbType.Int).Value = i;
                             command2.Parameters.Add("@P_USERID", SqlDbType.VarChar).Value = MyGlobals.G_USERID;
 
@@ -533,7 +533,8 @@ namespace QuaraVex.Accounts
             }
             catch (Exception ex)
             {
-                Tran.Rollback();
+                if (Tran != null && Tran.Connection != null)
+                    Tran.Rollback();
                 _Success = false;
                 MessageBox.Show(ex.Message);
             }
@@ -684,7 +685,7 @@ namespace QuaraVex.Accounts
             {
                 lblNarration.Visible = false;
             }
-            else if (dataGridView1.Columns[dataGridView1.CurrentCell.ColumnIndex].Name.ToUpper().Contains("ACCOUNTCODE"))
+            if (dataGridView1.Columns[dataGridView1.CurrentCell.ColumnIndex].Name.ToUpper().Contains("ACCOUNTCODE"))
             {
                 v_AccountCode = dataGridView1.CurrentCell.EditedFormattedValue.ToString();
                 txtOpBalaAmt2.Text = string.Empty;
