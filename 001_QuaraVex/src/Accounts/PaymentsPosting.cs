@@ -600,7 +600,7 @@ namespace QuaraVex.Accounts
             }
             catch (SqlException ex)
             {
-                Tran.Rollback();
+                if (Tran != null && Tran.Connection != null) Tran.Rollback();
                 trans = false;
                 MessageBox.Show(ex.Message, "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
