@@ -213,11 +213,10 @@ namespace QuaraVex.Accounts
                         x_creditamt += v_creditamt != 0 ? v_creditamt : 0;
                         x_balanceamt += (v_debitamt - v_creditamt);
                     }
-                    // The displayed amount includes opening amounts, but the Dr/Cr suffix is taken
-                    // from x_balanceamt, which holds only debit minus credit. For example, open
-                    // 500, debit 100, credit 300 gives "300" with the suffix "Cr".
+                    // The displayed amount and its Dr/Cr suffix both include opening amounts. For
+                    // example, open 500, debit 100, credit 300 gives "300" with the suffix "Dr".
                     v_balanceamtstr = Convert.ToString(Math.Abs(x_openamt + x_debitamt - x_creditamt)).ToString();
-                    v_balanceamtstr += x_balanceamt >= 0? " Dr" : " Cr";
+                    v_balanceamtstr += (x_openamt + x_debitamt - x_creditamt) >= 0? " Dr" : " Cr";
                     // Two rows are appended: the first stays blank as a spacer, and the second
                     // carries the Total. Grid1 therefore always ends with two rows that have an
                     // empty group code, and both open the unfiltered view.
@@ -655,6 +654,14 @@ namespace QuaraVex.Accounts
             sw.WriteLine(v_hl);
             v_dline = "|".PadLeft(52, ' ');
             sw.WriteLine(v_dline);
+
+            // The loop ends on the Total row of grid1, so its figures feed the footer.
+            if (dataGridView1.Rows.Count > 1)
+            {
+                x_debitamt = v_debitamt;
+                x_creditamt = v_creditamt;
+                x_balanceamt = x_debitamt - x_creditamt;
+            }
 
             // These pad widths line the figures up under the debit and credit columns of the
             // narrow group layout.
