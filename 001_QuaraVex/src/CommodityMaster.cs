@@ -194,7 +194,7 @@ namespace QuaraVex
             {
                 this.dataGridView1.CurrentRow.Cells["hsncode"].Style.BackColor = Color.LightGreen;
             }
-            else
+            else if (this.dataGridView1.CurrentRow != null)
             {
                 this.dataGridView1.CurrentRow.Cells["hsncode"].Style.BackColor = Color.White;
             }
@@ -358,7 +358,7 @@ namespace QuaraVex
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (!this.vf && msg.WParam.ToInt32() == 13)
+            if (!this.vf && !this.txtSearchStr.Focused && msg.WParam.ToInt32() == 13)
             {
                 SendKeys.Send("{Tab}");
                 return true;
@@ -534,7 +534,10 @@ namespace QuaraVex
             }
             catch (Exception exp)
             {
-                this.Tran.Rollback();
+                if ((this.Tran != null) && (this.Tran.Connection != null))
+                {
+                    this.Tran.Rollback();
+                }
                 this._Success = false;
                 MessageBox.Show(exp.Message);
             }
