@@ -264,16 +264,16 @@ namespace Microsoft.Office.Interop.Excel
             parent.Remove(this);
         }
 
-        /// <summary>Pastes the clipboard's text, tab-separated lines, from the first cell of the sheet on.</summary>
-        public void PasteSpecial(object Format = null, object Link = null, object DisplayAsIcon = null, object IconFileName = null, object IconIndex = null,
-                                 object IconLabel = null, object NoHTMLFormatting = null)
+        /// <summary>Pastes the clipboard's text, tab-separated lines, from the Destination cell on.</summary>
+        public void Paste(object Destination = null, object Link = null)
         {
+            Range start = (Range)Destination;
             string[] lines = Clipboard.GetText().Replace("\r\n", "\n").TrimEnd('\n').Split('\n');
             for (int row = 0; row < lines.Length; row++)
             {
                 string[] cells = lines[row].Split('\t');
                 for (int column = 0; column < cells.Length; column++)
-                    Cells[row + 1, column + 1] = cells[column];
+                    start[row + 1, column + 1] = cells[column];
             }
         }
     }

@@ -646,9 +646,8 @@ namespace QuaraVex.Efiling
 
 
                 //Remove default sheets
-                ((Microsoft.Office.Interop.Excel.Worksheet)excelBook.Sheets[excelBook.Sheets.Count]).Delete();
-                ((Microsoft.Office.Interop.Excel.Worksheet)excelBook.Sheets[excelBook.Sheets.Count]).Delete();
-                ((Microsoft.Office.Interop.Excel.Worksheet)excelBook.Sheets[excelBook.Sheets.Count]).Delete();
+                while (((Microsoft.Office.Interop.Excel.Worksheet)excelBook.Sheets[excelBook.Sheets.Count]).Name != "docs")
+                    ((Microsoft.Office.Interop.Excel.Worksheet)excelBook.Sheets[excelBook.Sheets.Count]).Delete();
 
 
                 //save and close
@@ -748,7 +747,7 @@ namespace QuaraVex.Efiling
                         // cell is cleared first; the rows below it are not.
                         Microsoft.Office.Interop.Excel.Range copy = (Microsoft.Office.Interop.Excel.Range)excelSheet1.Cells[5, 1];
                         copy.Clear();
-                        excelSheet1.PasteSpecial(copy, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, true);
+                        excelSheet1.Paste(copy, Type.Missing);
                     }
 
                 }
