@@ -91,6 +91,7 @@ namespace QuaraVex
         {
             if (e.KeyCode == Keys.Return)
             {
+                e.Handled = true;
                 v_KeyPressed = "ENTER";
                 this.Close();
             }
@@ -131,7 +132,7 @@ namespace QuaraVex
                             v_txtSearchStrChanged = true;
                         }
                         else
-                            if ((ascii >= 65 && ascii <= 90) || (ascii >= 97 && ascii <= 120))
+                            if (ascii >= 65 && ascii <= 90)
                             {
                                 // A to Z 
                                 txtSearchStr.Text = txtSearchStr.Text + e.KeyCode.ToString();
