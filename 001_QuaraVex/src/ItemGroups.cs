@@ -199,6 +199,10 @@ namespace QuaraVex
             else
             {
                 WriteItemGroups();
+                if (_Success == false)
+                {
+                    return;
+                }
                 if (v_CalledRoutine == false)
                 {
                     Reset();
@@ -284,7 +288,8 @@ namespace QuaraVex
             {
                 // _Success is cleared here so the finally block shows only the error message and
                 // not the success message.
-                Tran.Rollback(); _Success = false;
+                if (Tran != null && Tran.Connection != null) Tran.Rollback();
+                _Success = false;
                 MessageBox.Show(exc.Message);
             }
             finally
@@ -671,6 +676,7 @@ namespace QuaraVex
         {
             // The column name is looked up inside one joined string, so a name that forms part of
             // that string also gets the key filter.
+            e.Control.KeyPress -= new KeyPressEventHandler(CheckKey);
             if ("saleratesalerate2gstmrgcess".Contains(dataGridView1.Columns[dataGridView1.CurrentCell.ColumnIndex].Name.ToLower()))
             {
                 e.Control.KeyPress += new KeyPressEventHandler(CheckKey);
