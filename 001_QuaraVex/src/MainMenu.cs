@@ -460,7 +460,7 @@ namespace QuaraVex
                         objMsg.Body += strMailBody;
                         // The mail server and its port come from App.config's system.net/mailSettings.
                         System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient();
-                        smtp.Credentials = new System.Net.NetworkCredential("support@retail.example", "<SMTP_PASSWORD>");
+                        smtp.Credentials = new System.Net.NetworkCredential("support@retail.example", System.Configuration.ConfigurationManager.AppSettings["SmtpPassword"]);
                         smtp.Send(objMsg);
 
                         // The run date is stored only after Send returns. If sending throws, the
