@@ -395,6 +395,8 @@ namespace QuaraVex.Tests
             Assert.Equal(new[] { "           5.00     630.00       0.00      15.00      15.00       0.00",
                                  "          12.00     268.80       0.00      14.40      14.40       0.00" },
                          lines.SkipWhile(l => !l.StartsWith("BreakUp")).Skip(1).TakeWhile(l => !l.StartsWith("=")).ToArray());
+            // The receipt fills its 36-line page, no more, before the form feed.
+            Assert.Equal(36, Array.FindIndex(lines, l => l.StartsWith("\f")));
             Assert.DoesNotContain("PUR20-0002", printed);
             form.Dispose();
         }

@@ -998,8 +998,8 @@ namespace QuaraVex.Reports
             sw.WriteLine(v_dline);
 
             sw.WriteLine(v_hl);
-            // Adds 3 lines: the rule, the totals line and the breakup header.
-            lctr2 = lctr2 + 3;
+            // Adds 4 lines: the two rules, the totals line and the breakup header.
+            lctr2 = lctr2 + 4;
             sw.WriteLine("BreakUp    GST%   PurchAmt    DISCAMT    GGSTAMT    SGSTAMT    IGSTAMT" + ("Round off" + dt.Rows[0]["othamt"].ToString().PadLeft(6, ' ')).PadLeft(26, ' ') + "Invoice Amt".PadLeft(19, ' ') + dt.Rows[0]["InvAmt"].ToString().PadLeft(11, ' '));
 
             // This query returns one row per GST rate for the bill, which gives the tax breakup.
