@@ -328,7 +328,8 @@ namespace QuaraVex.Reports
                     dataGridView1.Columns["TRANSDATE"].HeaderText = "SaleDate";
                 }
                 // p_StartingRownum is 0 on the first show, and the edited row's index after a bill
-                // edit. It must still be a valid row index in the reloaded grid.
+                // edit. An index beyond the reloaded grid falls back to the first row.
+                if (p_StartingRownum >= dataGridView1.Rows.Count) p_StartingRownum = 0;
                 dataGridView1.Rows[p_StartingRownum].Selected = true;
 
                 dataGridView1.CurrentCell = dataGridView1[0, p_StartingRownum];
