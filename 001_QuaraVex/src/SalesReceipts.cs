@@ -548,7 +548,7 @@ namespace QuaraVex
             }
             catch (Exception ex)
             {
-                Tran.Rollback();
+                if (Tran != null && Tran.Connection != null) Tran.Rollback();
                 _Success = false;
                 MessageBox.Show(ex.Message);
             }
@@ -963,7 +963,7 @@ namespace QuaraVex
         private void SalesReceipts_Load(object sender, EventArgs e)
         {
             Utility.KeepGridFocus(dataGridView1);
-            if (DateTime.Today > Convert.ToDateTime(MyGlobals.G_FYTO))
+            if (DateTime.Today > Convert.ToDateTime(MyGlobals.G_FYTO) && dtpTransdate.Value.Date > Convert.ToDateTime(MyGlobals.G_FYTO))
             {
                 dtpTransdate.Text = MyGlobals.G_FYTO;
             }

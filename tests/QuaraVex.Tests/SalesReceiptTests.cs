@@ -188,6 +188,19 @@ namespace QuaraVex.Tests
         }
 
         [Fact]
+        public void AReceiptDateInsideTheClosedYearStaysWhenTheDateIsLeft()
+        {
+            Form form = Dialogs.OpenFromMenu<Form>("&Sales Receipts");
+            DateTimePicker date = Dialogs.Field<DateTimePicker>(form, "dtpTransdate");
+            Assert.Equal(new DateTime(2021, 3, 31), date.Value.Date);
+            date.Focus();
+            date.Value = new DateTime(2020, 6, 15);
+            form.SelectNextControl(date, true, true, true, true);
+            Assert.Equal(new DateTime(2020, 6, 15), date.Value.Date);
+            form.Dispose();
+        }
+
+        [Fact]
         public void DeletingAReceiptLeavesItsBillsPendingAgain()
         {
             Form form = NewReceipt();
