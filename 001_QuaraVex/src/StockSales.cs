@@ -377,6 +377,7 @@ namespace QuaraVex
             if (e.KeyCode == Keys.Enter)
             {
                 v_KeyPressed = "ENTER";
+                e.Handled = true;
                 Close();
             }
             else if (e.KeyCode == Keys.Escape)
