@@ -58,10 +58,13 @@ namespace QuaraVex.Tests
             // The keys of G_InsertUpdateMasterTable hold: a second menu row with MenuId 1 is refused.
             Assert.Equal(0, connect.ddlOperation("Insert into MenuMaster(MenuID,MainMenuId,MenuOrder,MenuText,FormName,IsActive) Values('1','0','0','X','NULL','1')"));
 
-            // A second start finds everything there, even with UserRights keeping the menus.
+            // A second start finds everything there and, with UserRights keeping the menus, still
+            // brings a changed menu row back to the list's.
             connect.ddlOperation("INSERT INTO UserRights (USERID, MENUID) VALUES ('ADMIN', 27)");
+            connect.ddlOperation("UPDATE MenuMaster SET MenuText = 'Old' WHERE MenuID = 27");
             Assert.True(Program.Start("ADMIN"));
             Assert.Equal(55, Count("SELECT COUNT(*) FROM MenuMaster"));
+            Assert.Equal("&Item Groups", connect.selectQryDt("SELECT MenuText FROM MenuMaster WHERE MenuID = 27").Rows[0][0]);
             Assert.Equal(38, Count("SELECT COUNT(*) FROM StateMaster"));
             Assert.Equal(1, Count("SELECT COUNT(*) FROM UserMaster"));
         }

@@ -27,10 +27,11 @@ namespace QuaraVexBal
                     {
                         Execute(conn, GlobalClass.G_InsertUpdateMasterTable[i, 0]);
                     }
-                    catch (SqlException ex) when (ex.Number == 2714 || ex.Number == 1779 || ex.Number == 2627 || ex.Number == 547)
+                    catch (SqlException ex) when (ex.Number == 2714 || ex.Number == 1779 || ex.Number == 2627 || ex.Number == 4917)
                     {
                         // The effect is already there: the constraint or primary key exists, the menu
-                        // row exists, or UserRights still refers to the menu rows the Delete would remove.
+                        // row exists, or, on a new database, there is no userrights_menuid_fk yet to
+                        // disable or enable.
                     }
                 }
 

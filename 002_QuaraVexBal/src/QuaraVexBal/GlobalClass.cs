@@ -466,7 +466,7 @@ namespace QuaraVexBal
  
        /// <summary>
        /// One SQL statement per row, run in array order, so the order here matters. The Delete has
-       /// to come first so the Inserts below do not collide on MenuId. Top-level menus (MainMenuId
+       /// to come before the Inserts so they do not collide on MenuId. Top-level menus (MainMenuId
        /// 0) are inserted before the items that point at them through MainMenuId. Every primary key
        /// is added before any foreign key that references its table. Those foreign keys name only
        /// the table ("references usermaster"), so SQL Server binds them to that table's primary
@@ -474,11 +474,12 @@ namespace QuaraVexBal
        /// purchrate) must exist before history_itemcode_purchrate_fk uses the same four columns. On
        /// a database that already has these constraints, each ALTER fails with a duplicate-name
        /// error. A caller that runs the list more than once has to tolerate that per statement.
-       /// Once userrights_menuid_fk exists, the Delete fails while any UserRights row still refers
-       /// to a MenuId.
+       /// Once userrights_menuid_fk exists, it is disabled around the Delete and Inserts so that
+       /// UserRights rows referring to a MenuId do not block them, then enabled again.
        /// </summary>
        public static string[,] G_InsertUpdateMasterTable = { 
      
+            { "alter table userrights nocheck constraint userrights_menuid_fk"},
             { "Delete from MenuMaster"},
 
             { "Insert into MenuMaster(MenuID,MainMenuId,MenuOrder,MenuText,FormName,IsActive) Values('1','0','0','&Master','NULL','1')"},
@@ -545,6 +546,7 @@ namespace QuaraVexBal
 
             { "Insert into MenuMaster(MenuID,MainMenuId,MenuOrder,MenuText,FormName,IsActive) Values('150','8','1','&About Us','QuaraVex.AboutBox','0')"},
             { "Insert into MenuMaster(MenuID,MainMenuId,MenuOrder,MenuText,FormName,IsActive) Values('151','8','3','&NotePad','QuaraVex.OpenNotepad','0')"},
+            { "alter table userrights check constraint userrights_menuid_fk"},
 
             { "alter table menumaster add constraint menumaster_menuid_pk primary key(menuid)"},
 

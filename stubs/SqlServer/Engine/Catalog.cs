@@ -21,7 +21,7 @@ namespace SqlServerStandIn.Engine
 
     sealed class ConstraintInfo
     {
-        public string Name, Table, Kind;   // Kind: PRIMARY KEY, UNIQUE, FOREIGN KEY
+        public string Name, Table, Kind;   // Kind: PRIMARY KEY, UNIQUE, FOREIGN KEY, or FOREIGN KEY NOCHECK while disabled
         public string[] Cols, RefCols;
         public string RefTable, OnUpdate, OnDelete;
     }
@@ -117,7 +117,7 @@ namespace SqlServerStandIn.Engine
         string CreateSql(TableInfo t)
         {
             var parts = t.Cols.Select(ColumnSql).ToList();
-            foreach (var k in t.Constraints)
+            foreach (var k in t.Constraints.Where(x => x.Kind != NoCheck))
             {
                 string s = "CONSTRAINT " + Q(k.Name) + " " + k.Kind + " (" + string.Join(", ", k.Cols.Select(Q)) + ")";
                 if (k.Kind == "FOREIGN KEY")
@@ -308,6 +308,26 @@ namespace SqlServerStandIn.Engine
                 return;
             }
             Rebuild(t, copy, newKeys);
+        }
+
+        const string NoCheck = "FOREIGN KEY NOCHECK";
+
+        /// <summary>ALTER TABLE NOCHECK CONSTRAINT disables a foreign key: it stays in the catalog but leaves the table's
+        /// definition, so nothing enforces it. CHECK CONSTRAINT enables it again without checking the rows already there.</summary>
+        void AlterConstraint(AlterTableConstraintModificationStatement st)
+        {
+            string name = st.SchemaObjectName.BaseIdentifier.Value;
+            var t = FindTable(name, false) ?? throw new SqlError(4902, "Cannot find the object \"" + name + "\" because it does not exist or you do not have permissions.");
+            var copy = Clone(t);
+            var changed = new List<ConstraintInfo>();
+            foreach (var n in st.ConstraintNames)
+            {
+                var k = copy.Constraints.FirstOrDefault(x => x.Name.Equals(n.Value, StringComparison.OrdinalIgnoreCase) && x.Kind.StartsWith("FOREIGN KEY"))
+                    ?? throw new SqlError(4917, "Constraint '" + n.Value + "' does not exist.");
+                k.Kind = st.ConstraintEnforcement == ConstraintEnforcement.NoCheck ? NoCheck : "FOREIGN KEY";
+                changed.Add(k);
+            }
+            Rebuild(t, copy, changed);
         }
 
         static TableInfo Clone(TableInfo t) => new TableInfo

@@ -504,6 +504,7 @@ namespace SqlServerStandIn.Engine
                 case AlterTableAddTableElementStatement at: Ddl(() => AlterTableAdd(at)); Done(sink, StatementKind.Other, null); break;
                 case AlterTableDropTableElementStatement ad: Ddl(() => AlterTableDrop(ad)); Done(sink, StatementKind.Other, null); break;
                 case AlterTableAlterColumnStatement ac: Ddl(() => AlterColumn(ac)); Done(sink, StatementKind.Other, null); break;
+                case AlterTableConstraintModificationStatement cm: Ddl(() => AlterConstraint(cm)); Done(sink, StatementKind.Other, null); break;
                 case DropTableStatement dt: Atomic(() => DropTable(dt)); Done(sink, StatementKind.Other, null); break;
                 case TruncateTableStatement tt: Atomic(() => Truncate(tt)); Done(sink, StatementKind.Other, null); break;
                 case CreateIndexStatement ci: Atomic(() => CreateIndex(ci)); Done(sink, StatementKind.Other, null); break;
