@@ -144,13 +144,15 @@ public class connect
     public static SqlDataReader selectProc(String p_SqlQuery)
     {
         DataSet ds = new DataSet();        
+        SqlConnection Conn = null;
+        SqlDataReader dr = null;
         try
         {
-            SqlConnection Conn = new SqlConnection(System.Configuration.ConfigurationManager.AppSettings["ConnectionString"]);   
+            Conn = new SqlConnection(System.Configuration.ConfigurationManager.AppSettings["ConnectionString"]);   
             SqlCommand sqlCmd = new SqlCommand(p_SqlQuery);
             sqlCmd.Connection = Conn;
             Conn.Open();
-            dr = sqlCmd.ExecuteReader();
+            dr = sqlCmd.ExecuteReader(CommandBehavior.CloseConnection);
             return dr;
         }
         catch
@@ -159,7 +161,8 @@ public class connect
         }
         finally
         {
-            Conn.Close();
+            if (dr == null && Conn != null)
+                Conn.Close();
         }
     }
 
@@ -236,9 +239,11 @@ public class connect
    public static bool CheckUserAvaliableWithDr(string p_UserId)
    {
        _success = false;
+       SqlConnection Conn = null;
+       SqlDataReader dr = null;
        try
        {
-           SqlConnection Conn = new SqlConnection(System.Configuration.ConfigurationManager.AppSettings["ConnectionString"]);
+           Conn = new SqlConnection(System.Configuration.ConfigurationManager.AppSettings["ConnectionString"]);
            String squery = "SELECT * FROM LOGINMASTER WHERE USERID=@USERID";
            SqlCommand qCmd = new SqlCommand(squery,Conn);
            qCmd.Parameters.AddWithValue("@USERID", @p_UserId);
