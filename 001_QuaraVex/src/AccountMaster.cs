@@ -234,7 +234,8 @@ namespace QuaraVex
             }
             catch (Exception exc)
             {
-                Tran.Rollback(); _Success = false;
+                if (Tran != null && Tran.Connection != null) Tran.Rollback();
+                _Success = false;
                 MessageBox.Show(exc.Message);
             }
             finally

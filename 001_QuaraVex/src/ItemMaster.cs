@@ -440,7 +440,7 @@ namespace QuaraVex
             {
                 // Undoes the header write as well as any rate rows already sent, so a failing row
                 // leaves the item unchanged.
-                Tran.Rollback();
+                if (Tran != null && Tran.Connection != null) Tran.Rollback();
                 _Success = false;
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }

@@ -675,7 +675,7 @@ namespace QuaraVex
             }
             catch (Exception err)
             {
-                Tran.Rollback();
+                if (Tran != null && Tran.Connection != null) Tran.Rollback();
                 _Success = false;
                 MessageBox.Show(err.Message);
             }

@@ -872,9 +872,7 @@ namespace QuaraVex
             }
             catch (Exception ex)
             {
-                // Tran is null if opening the connection fails, so this line can throw inside the
-                // catch.
-                Tran.Rollback();
+                if (Tran != null && Tran.Connection != null) Tran.Rollback();
                 _Success = false;
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }

@@ -850,7 +850,7 @@ namespace QuaraVex
             }
             catch (System.Exception excep)
             {
-                Tran.Rollback();
+                if (Tran != null && Tran.Connection != null) Tran.Rollback();
                 _Success = false;
                 MessageBox.Show(excep.Message);
             }

@@ -200,7 +200,8 @@ public class connect
        }
        catch
        {
-           Tran.Rollback();
+           if (Tran != null && Tran.Connection != null)
+               Tran.Rollback();
        }
        finally
        {

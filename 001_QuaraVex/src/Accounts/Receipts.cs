@@ -457,9 +457,7 @@ namespace QuaraVex.Accounts
             }
             catch (Exception ex)
             {
-                // Tran is assigned only after Conn.Open succeeds, so a failure while opening
-                // reaches this rollback before any transaction has been started on this attempt.
-                Tran.Rollback();
+                if (Tran != null && Tran.Connection != null) Tran.Rollback();
                 MessageBox.Show(ex.Message);
             }
             finally
