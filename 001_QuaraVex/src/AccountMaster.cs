@@ -159,6 +159,10 @@ namespace QuaraVex
             else
             {
                 WriteAccountMaster();
+                if (_Success == false)
+                {
+                    return;
+                }
                 if (v_CalledRoutine == false)
                 {
                     Reset();

@@ -132,6 +132,10 @@ namespace QuaraVex
             else
             {
                 this.WriteCommCode();
+                if (!this._Success)
+                {
+                    return;
+                }
                 if (!this.v_CalledRoutine)
                 {
                     this.Reset();
