@@ -1732,6 +1732,7 @@ namespace QuaraVex
 
         private void dataGridView1_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
+            e.Control.KeyPress -= new KeyPressEventHandler(CheckKey);
             if (dataGridView1.Columns[dataGridView1.CurrentCell.ColumnIndex].Name.ToUpper() == "QTY")
             {
                 e.Control.KeyPress += new KeyPressEventHandler(CheckKey);
@@ -1739,8 +1740,7 @@ namespace QuaraVex
         }
 
         /// <summary>
-        /// Allows only digits, backspace and a decimal point in Qty. The handler is added each time
-        /// an editing control is shown, so it may be attached to the same control more than once.
+        /// Allows only digits, backspace and a decimal point in Qty.
         /// </summary>
         private void CheckKey(object sender, KeyPressEventArgs e)
         {
