@@ -243,7 +243,7 @@ namespace QuaraVex
                     this.txtSearchStr.Text = this.txtSearchStr.Text + " ";
                     this.v_txtSearchStrChanged = true;
                 }
-                else if ((this.ascii >= 65 && this.ascii <= 90) || (this.ascii >= 97 && this.ascii <= 120))
+                else if (this.ascii >= 65 && this.ascii <= 90)
                 {
                     this.txtSearchStr.Text = this.txtSearchStr.Text + e.KeyCode.ToString();
                     this.v_txtSearchStrChanged = true;

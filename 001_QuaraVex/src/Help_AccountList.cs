@@ -39,13 +39,5 @@ namespace QuaraVex
         {
             return row.Cells["ACCOUNTCODE"].Value.ToString().ToUpper().StartsWith(p_Key.ToUpper());
         }
-
-        /// <summary>
-        /// As in Help_Sales, key codes 97 to 120 typed on the grid go to the search box by name too.
-        /// </summary>
-        protected override bool IsLetterKey(int ascii)
-        {
-            return base.IsLetterKey(ascii) || (ascii >= 97 && ascii <= 120);
-        }
     }
 }

@@ -90,14 +90,6 @@ namespace QuaraVex
         }
 
         /// <summary>
-        /// Key codes whose name, A to Z, typed on the grid goes to the search box.
-        /// </summary>
-        protected virtual bool IsLetterKey(int ascii)
-        {
-            return ascii >= 65 && ascii <= 90;
-        }
-
-        /// <summary>
         /// Reads the picked row into the fields the caller reads.
         /// </summary>
         protected virtual void Pick(DataGridViewRow row)
@@ -140,7 +132,7 @@ namespace QuaraVex
                             v_txtSearchStrChanged = true;
                         }
                         else
-                            if (IsLetterKey(ascii))
+                            if (ascii >= 65 && ascii <= 90)
                             {
                                 txtSearchStr.Text = txtSearchStr.Text + e.KeyCode.ToString();
                                 v_txtSearchStrChanged = true;
