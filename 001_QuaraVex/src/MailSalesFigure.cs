@@ -140,7 +140,7 @@ namespace QuaraVex
                 // The mail server and its port come from App.config's system.net/mailSettings.
                 SmtpClient smtp = new SmtpClient();
                 smtp.Credentials = new System.Net.NetworkCredential
-                    ("sender@store.example", "<SMTP_PASSWORD>");
+                    ("sender@store.example", System.Configuration.ConfigurationManager.AppSettings["SmtpPassword"]);
                 smtp.Send(mail);
 
                 // update LTD_TOTALTRANSACTION to todays date
