@@ -6,11 +6,11 @@
 # under Mono with Indian regional settings.
 set -euo pipefail
 cd "$(dirname "$0")"
-bin=001_QuaraVex/bin/Debug/net48
+bin=QuaraVex/bin/Debug/net48
 server=stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll
 smtp=stubs/Smtp/bin/Debug/net10.0/Smtp.dll
 dotnet build QuaraVex.sln -nologo -v q
-port=$(grep -o '127\.0\.0\.1,[0-9]*' 001_QuaraVex/App.config | cut -d, -f2)
+port=$(grep -o '127\.0\.0\.1,[0-9]*' QuaraVex/App.config | cut -d, -f2)
 if ! (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; then
   dotnet "$server" "$port" "$bin/QuaraVex.db" > "$bin/SqlServer.log" 2>&1 &
   until grep -q '^listening' "$bin/SqlServer.log" 2>/dev/null; do
@@ -18,7 +18,7 @@ if ! (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; then
     sleep 0.2
   done
 fi
-mailport=$(grep -o 'port="[0-9]*"' 001_QuaraVex/App.config | grep -o '[0-9]*')
+mailport=$(grep -o 'port="[0-9]*"' QuaraVex/App.config | grep -o '[0-9]*')
 if ! (exec 3<>"/dev/tcp/127.0.0.1/$mailport") 2>/dev/null; then
   dotnet "$smtp" "$mailport" "$bin/Mail" > "$bin/Smtp.log" 2>&1 &
   until grep -q '^listening' "$bin/Smtp.log" 2>/dev/null; do

@@ -5,7 +5,7 @@
  * /tmp/quaravex-spool (made when missing), one file per document, named
  * <printer>-<yyyyMMdd-HHmmss>-<process id>-<job no>.prn and holding exactly the bytes written.
  * GetDefaultPrinterA names the default printer "QuaraVex".
- * Built by 002_QuaraVexBal/QuaraVexBal.csproj with gcc into libwinspool.so, which
+ * Built by QuaraVexBal/QuaraVexBal.csproj with gcc into libwinspool.so, which
  * QuaraVexBal.dll.config maps winspool.drv to.
  */
 #include <stdio.h>
