@@ -130,8 +130,8 @@ namespace QuaraVex.Tests
         }
 
         /// <summary>
-        /// ItemMaster can't open before its unit list (Lov_Uom, step 8), and Sales, SalesReturn and
-        /// PurchaseReturn need step 4 and 6 pieces: Help_Items is driven here as those callers open it.
+        /// Help_Items is driven here as its callers, ItemMaster, Sales, SalesReturn and PurchaseReturn,
+        /// open it.
         /// </summary>
         [Fact]
         public void ItemListStartsOnTheCallersRateNarrowsOnTypingAndReturnsThePickedRate()
@@ -176,7 +176,7 @@ namespace QuaraVex.Tests
             Assert.Equal(new object[] { "DOUBLECLICK", "L5I01", 100m, 80m, 95m, 5m }, new object[] { second.v_KeyPressed, second.v_ItemCode, second.d_Mrp, second.d_PurchRate, second.d_SaleRate, second.d_GST });
         }
 
-        /// <summary>Its caller, ItemGroups, comes back with the typed DataSets of step 6.</summary>
+        /// <summary>Driven as its caller, ItemGroups, opens it.</summary>
         [Fact]
         public void ItemGroupListNarrowsAndReturnsThePickedGroup()
         {
@@ -203,7 +203,7 @@ namespace QuaraVex.Tests
             Assert.Equal(new[] { "ENTER", "L5G1" }, new[] { dialog.v_KeyPressed, dialog.v_ItemGroup });
         }
 
-        /// <summary>Its caller, Sales, comes back with the report viewer of step 6.</summary>
+        /// <summary>Driven as its caller, Sales, opens it.</summary>
         [Fact]
         public void SalesBillListShowsTheYearsLatestBillsFirstAndReturnsThePick()
         {
@@ -231,7 +231,7 @@ namespace QuaraVex.Tests
             Assert.Equal(new[] { "ENTER", "L5S1" }, new[] { dialog.v_KeyPressed, dialog.v_Billno });
         }
 
-        /// <summary>Its caller, SalesReturn, needs step 4's account lookup to compile.</summary>
+        /// <summary>Driven as its caller, SalesReturn, opens it.</summary>
         [Fact]
         public void SalesReturnListStartsOnTheGivenBillAndReturnsThePick()
         {
@@ -256,7 +256,7 @@ namespace QuaraVex.Tests
             Assert.Equal(new[] { "DOUBLECLICK", "L5R2" }, new[] { dialog.v_KeyPressed, dialog.v_Billno });
         }
 
-        /// <summary>Its caller, SalesReceipts, needs step 4's account lookup to compile.</summary>
+        /// <summary>Driven as its caller, SalesReceipts, opens it.</summary>
         [Fact]
         public void SalesReceiptListNarrowsOnTheNumberAndReturnsThePick()
         {
@@ -280,7 +280,7 @@ namespace QuaraVex.Tests
             Assert.Equal(new[] { "ENTER", "L5C1" }, new[] { dialog.v_KeyPressed, dialog.v_Receiptno });
         }
 
-        /// <summary>Its caller, PurchaseReturn, needs step 4's account lookup to compile.</summary>
+        /// <summary>Driven as its caller, PurchaseReturn, opens it.</summary>
         [Fact]
         public void PurchaseReturnListNarrowsOnTheSupplierAndReturnsThePick()
         {
@@ -305,8 +305,7 @@ namespace QuaraVex.Tests
         }
 
         /// <summary>
-        /// The sales of the item to the party, as SalesReturn passes them (SalesReturn_ItemPurchased,
-        /// step 10); SalesReturn itself needs step 4's account lookup to compile.
+        /// The sales of the item to the party, as SalesReturn passes them (SalesReturn_ItemPurchased).
         /// </summary>
         [Fact]
         public void SalesReturnPickerStartsOnTheLinesRateAndReturnsThePickedSale()
@@ -335,7 +334,7 @@ namespace QuaraVex.Tests
 
         /// <summary>
         /// The purchases of the item from the party, as PurchaseReturn passes them
-        /// (PurchaseReturn_ItemPurchased, step 12); PurchaseReturn itself needs step 4's pieces.
+        /// (PurchaseReturn_ItemPurchased).
         /// </summary>
         [Fact]
         public void PurchaseReturnPickerReturnsThePickedPurchaseAndEscReturnsNothing()
@@ -363,8 +362,7 @@ namespace QuaraVex.Tests
         }
 
         /// <summary>
-        /// The pending bills as SalesReceipts passes them (SalesReceipts_PendingBills, step 11);
-        /// SalesReceipts itself needs step 4's account lookup to compile.
+        /// The pending bills as SalesReceipts passes them (SalesReceipts_PendingBills).
         /// </summary>
         [Fact]
         public void PendingBillsPickerStartsOnTheRowsBillAndReturnsThePickedBill()

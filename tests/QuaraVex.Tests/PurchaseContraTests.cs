@@ -24,7 +24,7 @@ namespace QuaraVex.Tests
             connect.ddlOperation("IF NOT EXISTS (SELECT * FROM AccountMaster WHERE AccountCode = 'S7SUP') INSERT INTO AccountMaster (AccountCode, AccountName, Address1, StateCode, ActGroupCode) VALUES ('S7SUP', 'SUPPLY HOUSE', 'MILL ROAD', '09', '500102')");
             connect.ddlOperation("IF NOT EXISTS (SELECT * FROM AccountMaster WHERE AccountCode = 'S7MUM') INSERT INTO AccountMaster (AccountCode, AccountName, StateCode, ActGroupCode) VALUES ('S7MUM', 'MUMBAI TRADERS', '27', '500102')");
             connect.ddlOperation("IF NOT EXISTS (SELECT * FROM AccountMaster WHERE AccountCode = 'S7BANK') INSERT INTO AccountMaster (AccountCode, AccountName, StateCode, ActGroupCode) VALUES ('S7BANK', 'STATE BANK', '09', '100201')");
-            connect.ddlOperation("IF NOT EXISTS (SELECT * FROM ItemGroups WHERE ItemGroup = 'S7G') INSERT INTO ItemGroups VALUES ('S7G', 'STEP 7 GOODS')");
+            connect.ddlOperation("IF NOT EXISTS (SELECT * FROM ItemGroups WHERE ItemGroup = 'S7G') INSERT INTO ItemGroups VALUES ('S7G', 'S7 GOODS')");
         }
 
         private static string Item(string code, decimal gst)

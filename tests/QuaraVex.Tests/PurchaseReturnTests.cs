@@ -23,7 +23,7 @@ namespace QuaraVex.Tests
             Dialogs.Reset();
             connect.ddlOperation("INSERT INTO AccountMaster (AccountCode, AccountName, Address1, StateCode, gstin, ActGroupCode) VALUES ('S12SUP', 'LOCAL WHOLESALE', 'MILL ROAD', '09', '09AAACL1234F1Z5', '500102')");
             connect.ddlOperation("INSERT INTO AccountMaster (AccountCode, AccountName, StateCode, gstin, ActGroupCode) VALUES ('S12MUM', 'MUMBAI TRADERS', '27', '27AAACM9876K1Z2', '500102')");
-            connect.ddlOperation("INSERT INTO ItemGroups VALUES ('S12G', 'STEP 12 GOODS')");
+            connect.ddlOperation("INSERT INTO ItemGroups VALUES ('S12G', 'S12 GOODS')");
         }
 
         private static string Item(string code, decimal gst)

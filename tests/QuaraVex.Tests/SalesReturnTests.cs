@@ -35,7 +35,7 @@ namespace QuaraVex.Tests
         /// <summary>
         /// A customer with the credit limit given (one above 0 buys on credit) and a credit sale to it of 3
         /// pieces of a new item, written as Sales_Insert, Sales_InsertHistory and Sales_UpdateStock_Forward
-        /// (step 9, not yet in main) leave them; the batch keeps 7 of the 10 bought. Returns the bill number.
+        /// leave them; the batch keeps 7 of the 10 bought. Returns the bill number.
         /// </summary>
         private static string Sale(string code, decimal maxCrdAmt)
         {

@@ -36,7 +36,7 @@ AS
 SELECT FormName AS FORMNAME FROM MenuMaster WHERE MainMenuId <> 0 AND MenuText = @P_MENUTEXT
 GO
 
--- Accounts: lookups and AccountMaster (step 4)
+-- Accounts: lookups and AccountMaster
 IF OBJECT_ID('Lov_Accounts', 'P') IS NOT NULL DROP PROCEDURE Lov_Accounts
 GO
 -- The accounts of one group, of several (written as the callers quote them: 100201','100202) or of
@@ -150,7 +150,7 @@ DELETE FROM AccountDetails WHERE ACCOUNTCODE = @P_AccountCode
 DELETE FROM AccountMaster WHERE AccountCode = @P_AccountCode
 GO
 
--- Items, HSN codes, groups and bill lookups (step 5)
+-- Items, HSN codes, groups and bill lookups
 IF OBJECT_ID('Lov_Items', 'P') IS NOT NULL DROP PROCEDURE Lov_Items
 GO
 -- Help_Items: one row per item and rate of the year (an item without a rate shows once, with zeros).
@@ -224,7 +224,7 @@ WHERE p.FY = @P_FY AND (p.Billno LIKE @P_SKEY + '%' OR a.AccountName LIKE '%' + 
 ORDER BY p.Transdate DESC, p.Billno DESC
 GO
 
--- Reports through the report viewer (steps 6 and 16)
+-- Reports through the report viewer
 IF OBJECT_ID('Report_TotalTransactions', 'P') IS NOT NULL DROP PROCEDURE Report_TotalTransactions
 GO
 CREATE PROCEDURE Report_TotalTransactions @P_FY varchar(2), @P_DT1 datetime, @P_DT2 datetime
@@ -426,7 +426,7 @@ WHERE oqty <> 0 OR pqty <> 0 OR prqty <> 0 OR sqty <> 0 OR srqty <> 0
 ORDER BY itemname, itemcode
 GO
 
--- Purchase, Contra and the ledger postings (step 7)
+-- Purchase, Contra and the ledger postings
 IF OBJECT_ID('LedgerInsert_Forward', 'P') IS NOT NULL DROP PROCEDURE LedgerInsert_Forward
 GO
 CREATE PROCEDURE LedgerInsert_Forward @P_FY varchar(2), @P_TRANSDATE datetime, @P_VOUCHERNO varchar(20), @P_PACCOUNTCODE varchar(10) = NULL,
@@ -607,7 +607,7 @@ WHERE s.fy = @P_FY
 DELETE FROM History WHERE FY = @P_FY AND Billno = @P_Billno AND Ttype = 'P'
 GO
 
--- Item Groups, HSN Master and Item Master (step 8)
+-- Item Groups, HSN Master and Item Master
 IF OBJECT_ID('Common_ItemGroupDetails', 'P') IS NOT NULL DROP PROCEDURE Common_ItemGroupDetails
 GO
 CREATE PROCEDURE Common_ItemGroupDetails @P_ItemGroup varchar(20)
@@ -764,7 +764,7 @@ AS
 DELETE FROM Stockmaster WHERE fy = @P_fy AND Itemcode = @P_ITEMCODE AND Mrp = @P_MRP AND PurchRate = @P_PurchRate
 GO
 
--- Sales (step 9)
+-- Sales
 IF OBJECT_ID('Sales_NextBillno', 'P') IS NOT NULL DROP PROCEDURE Sales_NextBillno
 GO
 CREATE PROCEDURE Sales_NextBillno @P_FY varchar(2)
@@ -957,7 +957,7 @@ SELECT shopno, shopname FROM (
 ORDER BY shopno
 GO
 
--- Sales returns (step 10)
+-- Sales returns
 IF OBJECT_ID('SalesReturn_NextBillno', 'P') IS NOT NULL DROP PROCEDURE SalesReturn_NextBillno
 GO
 CREATE PROCEDURE SalesReturn_NextBillno @P_FY varchar(2)
@@ -1083,7 +1083,7 @@ JOIN (SELECT ItemCode, Mrp, PurchRate, SUM(Qty) AS Qty FROM History
 WHERE s.fy = @P_FY
 GO
 
--- Sales receipts (step 11)
+-- Sales receipts
 -- A receipt settles credit bills: a Sales bill of the year paid on credit (PymtType C, for its rounded
 -- amount) or a bill carried in AccountPendings (less what it had received). What a bill has
 -- received is that and the receipt, discount and tax of the year's ReceiptDetails rows on it.
@@ -1200,7 +1200,7 @@ INSERT INTO ReceiptDetails (FY, Receiptno, Accountcode, Billno, ReceiptAmt, Disc
 VALUES (@P_FY, @P_Receiptno, @P_AccountCode, @P_Billno, @P_ReceiptAmt, @P_DiscAmt, @P_cgstAmt, @P_sgstAmt, @P_igstAmt, @P_Ordinalno)
 GO
 
--- Purchase returns (step 12)
+-- Purchase returns
 IF OBJECT_ID('PurchaseReturn_NextBillno', 'P') IS NOT NULL DROP PROCEDURE PurchaseReturn_NextBillno
 GO
 CREATE PROCEDURE PurchaseReturn_NextBillno @P_FY varchar(2)
@@ -1322,7 +1322,7 @@ WHERE fy = @P_FY AND EXISTS (SELECT * FROM History h WHERE h.FY = @P_FY AND h.Bi
 DELETE FROM History WHERE FY = @P_FY AND Billno = @P_Billno AND Ttype = 'T'
 GO
 
--- Vouchers: Journal, Payments, Receipts (step 13)
+-- Vouchers: Journal, Payments, Receipts
 IF OBJECT_ID('Accounts_VoucherDetails', 'P') IS NOT NULL DROP PROCEDURE Accounts_VoucherDetails
 GO
 CREATE PROCEDURE Accounts_VoucherDetails @P_FY varchar(2), @P_VOUCHERNO varchar(20), @P_PASSEDFROM varchar(50), @P_TTYPE varchar(1)
@@ -1359,7 +1359,7 @@ WHERE L.FY = @P_FY AND L.PassedFrom = 'PAYMENTS' AND L.TType = 'C' AND A.ActGrou
 ORDER BY L.TRANSDATE, L.VOUCHERNO, L.Ordinalno
 GO
 
--- Account Ledger and Trial Balance (step 14)
+-- Account Ledger and Trial Balance
 IF OBJECT_ID('Report_AccountLedger', 'P') IS NOT NULL DROP PROCEDURE Report_AccountLedger
 GO
 CREATE PROCEDURE Report_AccountLedger @P_FY varchar(2), @P_AccountCode varchar(10), @P_DT1 datetime, @P_DT2 datetime
@@ -1436,7 +1436,7 @@ GROUP BY A.ActGroupCode, YEAR(L.TRANSDATE), MONTH(L.TRANSDATE)
 ORDER BY A.ActGroupCode, YEAR(L.TRANSDATE), MONTH(L.TRANSDATE)
 GO
 
--- GST reports and the Purchase Register (step 15)
+-- GST reports and the Purchase Register
 IF OBJECT_ID('Report_PurchRegister', 'P') IS NOT NULL DROP PROCEDURE Report_PurchRegister
 GO
 -- The year's purchase bills (SRVs) between the dates, of one supplier or of all when @P_ACCOUNTCODE
@@ -1451,7 +1451,7 @@ WHERE P.FY = @P_FY AND (@P_ACCOUNTCODE IS NULL OR P.Accountcode = @P_ACCOUNTCODE
 ORDER BY P.Transdate, P.Billno
 GO
 
--- GSTR-1 and GSTR-2 (step 17)
+-- GSTR-1 and GSTR-2
 IF OBJECT_ID('Efile_GSTR1', 'P') IS NOT NULL DROP PROCEDURE Efile_GSTR1
 GO
 CREATE PROCEDURE Efile_GSTR1 @P_FY varchar(2), @p_monthno int, @P_Year int, @p_mystatecode varchar(2), @p_maxlimit int
