@@ -511,15 +511,15 @@ namespace QuaraVex.Efiling
                 // A new sheet is inserted before the active sheet and becomes active itself. So
                 // the sheet added last, b2b, ends up first, and the order runs b2b, b2cl, b2cs,
                 // cdnr, hsn, exemp, docs, followed by the workbook's original sheets.
-                Microsoft.Office.Interop.Excel.Worksheet b2bsheet = (Microsoft.Office.Interop.Excel.Worksheet)excelBook.Worksheets.Add(missing, missing, missing, missing);
-                b2bsheet.Name = "docs";
+                Microsoft.Office.Interop.Excel.Worksheet docssheet = (Microsoft.Office.Interop.Excel.Worksheet)excelBook.Worksheets.Add(missing, missing, missing, missing);
+                docssheet.Name = "docs";
                 // ColumnCount includes hidden columns. For example, the hidden
                 // ApplicablePercOfTaxRate column on B2B is still written out.
                 for (j = 0; j <= dataGridViewDOCS.ColumnCount - 1; j++)
                 {
                     // Row 1 holds the header text. Because rowcount starts at 1 and is increased
                     // before each row is written, grid row 0 lands in sheet row 2.
-                    b2bsheet.Cells[i + 1, j + 1] = dataGridViewDOCS.Columns[j].HeaderText;
+                    docssheet.Cells[i + 1, j + 1] = dataGridViewDOCS.Columns[j].HeaderText;
                 }
                 for (i = 0; i <=dataGridViewDOCS.RowCount - 1; i++)
                 {
@@ -529,7 +529,7 @@ namespace QuaraVex.Efiling
                         DataGridViewCell cell = dataGridViewDOCS[j, i];
                         // The raw cell value is written rather than the formatted text, so dates
                         // and decimals reach Excel as typed values.
-                        b2bsheet.Cells[rowcount, j+1] = cell.Value;
+                        docssheet.Cells[rowcount, j+1] = cell.Value;
                     }
                 }
 
@@ -627,11 +627,11 @@ namespace QuaraVex.Efiling
 
                 //Add B2B sheet and values 
                 rowcount = 1; i = j = 0;
-                Microsoft.Office.Interop.Excel.Worksheet b2bsheet1 = (Microsoft.Office.Interop.Excel.Worksheet)excelBook.Worksheets.Add(missing, missing, missing, missing);
-                b2bsheet1.Name = "b2b";
+                Microsoft.Office.Interop.Excel.Worksheet b2bsheet = (Microsoft.Office.Interop.Excel.Worksheet)excelBook.Worksheets.Add(missing, missing, missing, missing);
+                b2bsheet.Name = "b2b";
                 for (j = 0; j <= dataGridViewB2B.ColumnCount - 1; j++)
                 {
-                    b2bsheet1.Cells[i + 1, j + 1] = dataGridViewB2B.Columns[j].HeaderText;
+                    b2bsheet.Cells[i + 1, j + 1] = dataGridViewB2B.Columns[j].HeaderText;
                 }
                 for (i = 0; i <= dataGridViewB2B.RowCount - 1; i++)
                 {
@@ -639,7 +639,7 @@ namespace QuaraVex.Efiling
                     for (j = 0; j <= dataGridViewB2B.ColumnCount - 1; j++)
                     {
                         DataGridViewCell cell = dataGridViewB2B[j, i];
-                        b2bsheet1.Cells[rowcount, j + 1] = cell.Value;
+                        b2bsheet.Cells[rowcount, j + 1] = cell.Value;
                     }
                 }
 
@@ -656,13 +656,13 @@ namespace QuaraVex.Efiling
                 excelApp.Quit();
 
                 //Release com objects to fully kill excel process from running in the background
-                releaseObject(b2bsheet1);
+                releaseObject(b2bsheet);
                 releaseObject(b2clsheet);
                 releaseObject(b2csheet);
                 releaseObject(cdnrsheet);
                 releaseObject(exempsheet);
                 releaseObject(hsnsheet);
-                releaseObject(b2bsheet);
+                releaseObject(docssheet);
                 releaseObject(excelApp);
 
                 MessageBox.Show("Excel file created as " + newfilename);
