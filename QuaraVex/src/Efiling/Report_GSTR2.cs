@@ -199,13 +199,13 @@ namespace QuaraVex.Efiling
                 outputfilename_full = @"c:\asplreports\GST_Reports\" + outputfilename;
 
                 Microsoft.Office.Interop.Excel.Application excel;
-                Microsoft.Office.Interop.Excel.Workbook worKbooK;
+                Microsoft.Office.Interop.Excel.Workbook workBook;
                 Microsoft.Office.Interop.Excel.Worksheet worKsheeT;
 
                 object missingValue = System.Reflection.Missing.Value;
                 excel = new Microsoft.Office.Interop.Excel.Application();
-                worKbooK = excel.Workbooks.Add(missingValue);
-                worKsheeT = (Microsoft.Office.Interop.Excel.Worksheet)worKbooK.Worksheets.get_Item(1);
+                workBook = excel.Workbooks.Add(missingValue);
+                worKsheeT = (Microsoft.Office.Interop.Excel.Worksheet)workBook.Worksheets.get_Item(1);
                 string applicationName = worKsheeT.Name.ToString();
 
                 excelsheet = 1;
@@ -213,7 +213,7 @@ namespace QuaraVex.Efiling
 
                 // Sheets added with no position go before the active sheet. Because "hsn" is added
                 // last, it comes first in the saved file.
-                Microsoft.Office.Interop.Excel.Worksheet worksheet = (Microsoft.Office.Interop.Excel.Worksheet)worKbooK.Worksheets.Add(missingValue, missingValue, missingValue, missingValue);
+                Microsoft.Office.Interop.Excel.Worksheet worksheet = (Microsoft.Office.Interop.Excel.Worksheet)workBook.Worksheets.Add(missingValue, missingValue, missingValue, missingValue);
                 worksheet.Name = "hsndetails";
                 for (j = 0; j <= dataGridViewHSNDetails.ColumnCount - 1; j++)
                 {
@@ -238,7 +238,7 @@ namespace QuaraVex.Efiling
 
                 excelsheet = 1;
                 i = j = 0;
-                Microsoft.Office.Interop.Excel.Worksheet worksheet2 = (Microsoft.Office.Interop.Excel.Worksheet)worKbooK.Worksheets.Add(missingValue, missingValue, missingValue, missingValue);
+                Microsoft.Office.Interop.Excel.Worksheet worksheet2 = (Microsoft.Office.Interop.Excel.Worksheet)workBook.Worksheets.Add(missingValue, missingValue, missingValue, missingValue);
                 worksheet2.Name = "hsn";
 
                 for (j = 0; j <= dataGridViewHSN.ColumnCount - 1; j++)
@@ -258,12 +258,12 @@ namespace QuaraVex.Efiling
                 // These three deletes remove the sheets at the end of the workbook. Those are the
                 // sheets the new workbook began with, because added sheets were placed before
                 // them.
-                worKbooK.Sheets[worKbooK.Sheets.Count].Delete();
-                worKbooK.Sheets[worKbooK.Sheets.Count].Delete();
-                worKbooK.Sheets[worKbooK.Sheets.Count].Delete();
+                workBook.Sheets[workBook.Sheets.Count].Delete();
+                workBook.Sheets[workBook.Sheets.Count].Delete();
+                workBook.Sheets[workBook.Sheets.Count].Delete();
                 // The xlWorkbookNormal format matches the .xls extension in the file name.
-                worKbooK.SaveAs(outputfilename_full, Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal, missingValue, missingValue, missingValue, missingValue, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, missingValue, missingValue, missingValue, missingValue, missingValue);
-                worKbooK.Close(true, missingValue, missingValue);
+                workBook.SaveAs(outputfilename_full, Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal, missingValue, missingValue, missingValue, missingValue, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, missingValue, missingValue, missingValue, missingValue, missingValue);
+                workBook.Close(true, missingValue, missingValue);
                 // Excel is quit before the COM references are released, so the process has no open
                 // workbook left.
                 excel.Quit();
@@ -272,7 +272,7 @@ namespace QuaraVex.Efiling
                 // order they were obtained.
                 releaseObject(worksheet2);
                 releaseObject(worksheet);
-                releaseObject(worKbooK);
+                releaseObject(workBook);
                 releaseObject(excel);
                 MessageBox.Show("Excel file created as " + outputfilename_full);
 
