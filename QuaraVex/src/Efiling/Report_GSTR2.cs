@@ -255,12 +255,10 @@ namespace QuaraVex.Efiling
                         worksheet2.Cells[excelsheet, j + 1] = cell.Value;
                     }
                 }
-                // These three deletes remove the sheets at the end of the workbook. Those are the
-                // sheets the new workbook began with, because added sheets were placed before
-                // them.
-                workBook.Sheets[workBook.Sheets.Count].Delete();
-                workBook.Sheets[workBook.Sheets.Count].Delete();
-                workBook.Sheets[workBook.Sheets.Count].Delete();
+                // The sheets the new workbook began with, however many, stand at its end after the
+                // hsndetails sheet, because added sheets were placed before them.
+                while (workBook.Sheets[workBook.Sheets.Count].Name != "hsndetails")
+                    workBook.Sheets[workBook.Sheets.Count].Delete();
                 // The xlWorkbookNormal format matches the .xls extension in the file name.
                 workBook.SaveAs(outputfilename_full, Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal, missingValue, missingValue, missingValue, missingValue, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, missingValue, missingValue, missingValue, missingValue, missingValue);
                 workBook.Close(true, missingValue, missingValue);
