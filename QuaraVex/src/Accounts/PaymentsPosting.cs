@@ -25,7 +25,7 @@ namespace QuaraVex.Accounts
         private Label label2;
         private TextBox txtAddress1;
         private TextBox txtAccountName;
-        private Button btnExcel;
+        private Button btnUpdate;
         private TextBox txtAccountCode;
         private DateTimePicker dtpToDate;
         private Button btnShow;
@@ -98,7 +98,7 @@ namespace QuaraVex.Accounts
             this.label2 = new Label();
             this.txtAddress1 = new TextBox();
             this.txtAccountName = new TextBox();
-            this.btnExcel = new Button();
+            this.btnUpdate = new Button();
             this.txtAccountCode = new TextBox();
             this.dtpToDate = new DateTimePicker();
             this.btnShow = new Button();
@@ -362,16 +362,16 @@ namespace QuaraVex.Accounts
             this.txtAccountName.TabIndex = 490;
             this.txtAccountName.TabStop = false;
             // 
-            // btnExcel
+            // btnUpdate
             // 
-            this.btnExcel.Enabled = false;
-            this.btnExcel.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            this.btnExcel.Location = new Point(441, 572);
-            this.btnExcel.Name = "btnExcel";
-            this.btnExcel.Size = new Size(75, 23);
-            this.btnExcel.TabIndex = 30;
-            this.btnExcel.Text = "&Update";
-            this.btnExcel.UseVisualStyleBackColor = true;
+            this.btnUpdate.Enabled = false;
+            this.btnUpdate.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.btnUpdate.Location = new Point(441, 572);
+            this.btnUpdate.Name = "btnUpdate";
+            this.btnUpdate.Size = new Size(75, 23);
+            this.btnUpdate.TabIndex = 30;
+            this.btnUpdate.Text = "&Update";
+            this.btnUpdate.UseVisualStyleBackColor = true;
             // 
             // txtAccountCode
             // 
@@ -423,7 +423,7 @@ namespace QuaraVex.Accounts
             this.Controls.Add(this.label3);
             this.Controls.Add(this.txtAddress1);
             this.Controls.Add(this.txtAccountName);
-            this.Controls.Add(this.btnExcel);
+            this.Controls.Add(this.btnUpdate);
             this.Controls.Add(this.txtAccountCode);
             this.Controls.Add(this.dtpToDate);
             this.Controls.Add(this.btnShow);
@@ -473,30 +473,30 @@ namespace QuaraVex.Accounts
         private void ShowReport()
         {
             x_Invamt = 0;
-            DataTable salesDt = new DataTable();
+            DataTable paymentsDt = new DataTable();
 
             Property.FY = MyGlobals.G_FY;
             Property.ACCOUNTCODE = (string.IsNullOrEmpty(txtAccountCode.Text.Trim())) ? null : txtAccountCode.Text;
             Property.XDT2 = Convert.ToDateTime(MyGlobals.G_FYTO);
-            salesDt= ObjSml.Accounts_PaymentPosting(Property);
+            paymentsDt= ObjSml.Accounts_PaymentPosting(Property);
             
-            if (salesDt.Rows.Count > 0)
+            if (paymentsDt.Rows.Count > 0)
             {
-                for (int i = 0; i < salesDt.Rows.Count; i++)
+                for (int i = 0; i < paymentsDt.Rows.Count; i++)
                 {
                     // A blank amount counts as zero. For example, amounts 100, blank and 50.5 give
                     // a total of 150.5.
-                    x_Invamt += Convert.ToDecimal((string.IsNullOrEmpty(salesDt.Rows[i]["amount"].ToString().Trim())) ? "0" : salesDt.Rows[i]["amount"].ToString());
+                    x_Invamt += Convert.ToDecimal((string.IsNullOrEmpty(paymentsDt.Rows[i]["amount"].ToString().Trim())) ? "0" : paymentsDt.Rows[i]["amount"].ToString());
                 }
                 // The total row is added only when data exists, so an empty result never shows a
                 // lone total row.
-                salesDt.Rows.Add();
+                paymentsDt.Rows.Add();
                 // PostedYN carries the "Total" label for this row. The tag and date cells stay
                 // empty.
-                salesDt.Rows[salesDt.Rows.Count - 1]["Postedyn"] = "Total";
-                salesDt.Rows[salesDt.Rows.Count - 1]["amount"] = x_Invamt;
+                paymentsDt.Rows[paymentsDt.Rows.Count - 1]["Postedyn"] = "Total";
+                paymentsDt.Rows[paymentsDt.Rows.Count - 1]["amount"] = x_Invamt;
 
-                dataGridView1.DataSource = salesDt;
+                dataGridView1.DataSource = paymentsDt;
                 // The grid's last row is the total row. Its tag box is unchecked, flat and greyed
                 // so it does not look taggable.
                 DataGridViewCell cell = dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells["Tag"];
