@@ -686,10 +686,9 @@ namespace QuaraVex.Efiling
         {
             try
             {
-                // ReleaseComObject returns the remaining reference count, which is not used. An object
-                // that is not a COM object (the Excel stand-in's) has nothing to release.
+                // An object that is not a COM object (the Excel stand-in's) has nothing to release.
                 // GC.Collect runs on every call, whether the release succeeded or threw.
-                int x=System.Runtime.InteropServices.Marshal.IsComObject(obj) ? System.Runtime.InteropServices.Marshal.ReleaseComObject(obj) : 0;
+                if (System.Runtime.InteropServices.Marshal.IsComObject(obj)) System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
                 obj = null;
             }
             catch (Exception ex)
