@@ -590,6 +590,7 @@ namespace QuaraVex
             }
             catch (Exception ex)
             {
+                _Success = false;
                 MessageBox.Show(ex.Message, "Error Occured While Calculating Row", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -624,8 +625,12 @@ namespace QuaraVex
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
-            RowCalculations();
             _Success = true;
+            RowCalculations();
+            if (_Success == false)
+            {
+                return;
+            }
             for (int i = 0; i < dataGridView1.Rows.Count; i++)
             {
 
@@ -904,7 +909,6 @@ namespace QuaraVex
                 else if (ddlPymtType.SelectedIndex == 2)
                     InsertLedger(txtBillno.Text, "CDCARD", "D", x_RndAmt, "By Sales Billno " + txtBillno.Text);
 
-                // Cess is in the bill amount but is given no ledger entry of its own here.
                 InsertLedger(txtBillno.Text, "SALE", "C", x_SaleAmt, "By Sales Billno " + txtBillno.Text);
                 if (x_DiscAmt != 0)
                     InsertLedger(txtBillno.Text, "DISC", "D", x_DiscAmt, "By Sales Billno " + txtBillno.Text);
@@ -920,6 +924,9 @@ namespace QuaraVex
 
                 if (x_IGSTAMT != 0)
                     InsertLedger(txtBillno.Text, "IGST", "C", x_IGSTAMT, "By Sales Billno " + txtBillno.Text);
+
+                if (x_CessAmt != 0)
+                    InsertLedger(txtBillno.Text, "CESS", "C", x_CessAmt, "By Sales Billno " + txtBillno.Text);
 
                 if (x_CD2Amt != 0)
                     InsertLedger(txtBillno.Text, "DISC2", "D", x_CD2Amt, "By Sales Billno(CD2) " + txtBillno.Text);

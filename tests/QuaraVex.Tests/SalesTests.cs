@@ -316,6 +316,35 @@ namespace QuaraVex.Tests
         }
 
         [Fact]
+        public void AFreightTypoSavesNothingAndACessItemsBillCreditsItsCess()
+        {
+            Sql("INSERT INTO ItemMaster (ItemCode, ItemName, ItemGroup, gst, cess, mrg) VALUES ('S9D', 'S9 COLA', 'S9G', 5, 1, 8)");
+            Sql("INSERT INTO Stockmaster (fy, Itemcode, Mrp, PurchRate, gst, cess, mrg, Salerate, Basicrate, OQty, BQty, EffDate) VALUES ('20', 'S9D', 106, 80, 5, 1, 0, 106, 100, 5, 5, '20200401')");
+            Sales form = OpenSales();
+            Header(form, new DateTime(2020, 6, 1), "S9IN");
+            Control<ComboBox>(form, "ddlPymtType").SelectedIndex = 1;
+            Dialogs.Raise(form, "ddlPymtType_SelectionChangeCommitted");
+            Type(form, 0, "ITEMCODE", "S9D");
+            Type(form, 0, "QTY", 1);
+            Control<TextBox>(form, "txtFrtAmt").Text = "5O";
+            Dialogs.Messages.Clear();
+            // The calculation's error is answered; a print question, which must not come, is refused.
+            Dialogs.Answers.Enqueue(DialogResult.None);
+            Dialogs.Answers.Enqueue(DialogResult.No);
+            Dialogs.Raise(form, "btnSave_Click");
+            Assert.Single(Dialogs.Messages);
+            Dialogs.Answers.Clear();
+            Assert.Equal(0m, Value("SELECT COUNT(*) FROM SalesMaster"));
+
+            Control<TextBox>(form, "txtFrtAmt").Text = "";
+            Save(form, DialogResult.No);
+            // 100 + 2.50 CGST + 2.50 SGST + 1.00 cess.
+            Assert.Equal(106m, Ledger("1", "S9IN", "D"));
+            Assert.Equal(1m, Ledger("1", "CESS", "C"));
+            Assert.Equal(0m, Value("SELECT SUM(CASE WHEN TType = 'D' THEN Amount ELSE -Amount END) FROM AccountLedger WHERE VOUCHERNO = '1'"));
+        }
+
+        [Fact]
         public void AnOutOfStateCustomerIsChargedIgstAndAnInStateOneFoundByMobileCgstAndSgst()
         {
             Sales form = OpenSales();
