@@ -524,7 +524,7 @@ namespace QuaraVex
                         x_PurchAmt = x_PurchAmt + v_Amount; x_DiscAmt = x_DiscAmt + v_DiscAmt;
                         x_CGSTAMT = x_CGSTAMT + v_CGSTAMT; x_SGSTAMT = x_SGSTAMT + v_SGSTAMT;
                         x_IGSTAMT = x_IGSTAMT + v_IGSTAMT;
-                        v_Amount = v_Amount + v_CGSTAMT + v_SGSTAMT + v_IGSTAMT;
+                        v_Amount = v_Amount - v_DiscAmt + v_CGSTAMT + v_SGSTAMT + v_IGSTAMT;
                         dataGridView1.Rows[i].Cells["AMOUNT"].Value = Math.Round(v_Amount, 2).ToString("0.00");
                         dataGridView1.Rows[i].Cells["DISCAMT"].Value = v_DiscAmt.ToString("0.00");
                         dataGridView1.Rows[i].Cells["cgst"].Value = v_CGST.ToString("0.00");

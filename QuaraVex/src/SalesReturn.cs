@@ -641,7 +641,7 @@ namespace QuaraVex
                         x_SGSTAMT = x_SGSTAMT + v_SGSTAMT;
                         x_IGSTAMT = x_IGSTAMT + v_IGSTAMT;
 
-                        v_Amount = v_Amount + v_CGSTAMT + v_SGSTAMT + v_IGSTAMT;
+                        v_Amount = v_Amount - v_DiscAmt + v_CGSTAMT + v_SGSTAMT + v_IGSTAMT;
 
                         dataGridView1.Rows[r].Cells["AMOUNT"].Value = System.Math.Round(v_Amount,2).ToString("0.00");
                         dataGridView1.Rows[r].Cells["DISCAMT"].Value = v_DiscAmt.ToString("0.00");
