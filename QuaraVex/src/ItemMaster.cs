@@ -350,8 +350,8 @@ namespace QuaraVex
 
         /// <summary>
         /// Saves the whole screen in one transaction. Any exception rolls back the header and every
-        /// rate row together and shows the message. Afterwards, a called form closes and a
-        /// standalone form returns focus to the code field.
+        /// rate row together and shows the message. After a save that succeeded, a called form
+        /// closes and a standalone form returns focus to the code field.
         /// </summary>
         private void WriteItemMaster()
         {
@@ -475,13 +475,13 @@ namespace QuaraVex
                         MessageBox.Show("Item deleted successfully", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                 }
-                // A called form always closes here, even after a failed save, so the caller is
-                // returned to.
-                if (v_CalledRoutine)
+                // A failed save keeps the screen as typed. Otherwise a called form closes, so the
+                // caller is returned to.
+                if (_Success && v_CalledRoutine)
                 {
                     this.Close();
                 }
-                else
+                else if (_Success)
                 {
                     txtItemCode.Focus();
                 }
@@ -799,18 +799,18 @@ namespace QuaraVex
         }
 
         /// <summary>
-        /// Returns true only when every quantity column in the current row is 0 or blank, apart
+        /// Returns true only when every quantity column in the given row is 0 or blank, apart
         /// from opening and balance. Any movement quantity means other records refer to this rate,
         /// so the row must stay.
         /// </summary>
-        private bool CheckIsExistingRate()
+        private bool CheckIsExistingRate(int r)
         {
             bool v_RetVal = true;
             for (int i = 0; i < dataGridView1.Columns.Count; i++)
             {
                 if (dataGridView1.Columns[i].Name.ToUpper().Contains("QTY"))
                 {
-                    if (Convert.ToDecimal(dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[i].EditedFormattedValue.ToString().Trim().Length > 0 ? dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[i].EditedFormattedValue.ToString() : "0") != 0)
+                    if (Convert.ToDecimal(dataGridView1.Rows[r].Cells[i].EditedFormattedValue.ToString().Trim().Length > 0 ? dataGridView1.Rows[r].Cells[i].EditedFormattedValue.ToString() : "0") != 0)
                     {
                         if (dataGridView1.Columns[i].Name.ToUpper() != "OQTY" && dataGridView1.Columns[i].Name.ToUpper() != "BQTY")
                         {
@@ -829,7 +829,7 @@ namespace QuaraVex
         /// </summary>
         private void dataGridView1_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (CheckIsExistingRate())
+            if (CheckIsExistingRate(e.Row.Index))
             {
                 DialogResult v_DialogResult = MessageBox.Show("Delete Rate", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                 if (v_DialogResult == DialogResult.Yes)

@@ -303,6 +303,13 @@ namespace QuaraVex.Tests
             TypeRate(grid, 1, "45", "32", "44", null);
             // The GST typed in the header reaches the rate rows.
             Assert.Equal(18m, grid["gst", 1].Value);
+            // A cess typed wrong fails the save and keeps what was typed.
+            Dialogs.Field<TextBox>(form, "txtcess").Text = "1x";
+            Click(form, "btnSave");
+            Assert.Equal(0, Scalar("SELECT COUNT(*) FROM ItemMaster WHERE ItemCode = 'MTI1'"));
+            Assert.Equal("Bath soap 100g", Dialogs.Field<TextBox>(form, "txtItemName").Text);
+            Assert.Equal("45", grid["mrp", 1].EditedFormattedValue.ToString().Substring(0, 2));
+            Dialogs.Field<TextBox>(form, "txtcess").Text = "";
             Click(form, "btnSave");
             Assert.Equal("Item created successfully", Dialogs.Messages.Last());
 
@@ -332,15 +339,24 @@ namespace QuaraVex.Tests
         {
             NewGroup("MTGM", "MASTER TESTS M");
             NewItem("MTM1", "Moved soap", "MTGM", "40", "30", "38");
-            // Two sold from that rate.
+            // Two sold from that rate; a second rate has not moved.
             connect.ddlOperation("UPDATE Stockmaster SET SQty = 2, BQty = -2 WHERE Itemcode = 'MTM1'");
+            connect.ddlOperation("INSERT INTO Stockmaster (fy, Itemcode, Mrp, PurchRate, Salerate, BQty, OQty) VALUES ('20', 'MTM1', 45, 32, 44, 0, 0)");
 
             ItemMaster form = Open<ItemMaster>("Item Mas&ter");
             Enter(form, "txtItemCode", "MTM1");
-            DeleteRow(form, Dialogs.Field<DataGridView>(form, "dataGridView1"), 0);
+            DataGridView grid = Dialogs.Field<DataGridView>(form, "dataGridView1");
+            int moved = grid.Rows.Cast<DataGridViewRow>().First(r => 40m.Equals(r.Cells["mrp"].Value)).Index;
+            // The moved rate selected while the current cell stands on the other one.
+            grid.Focus();
+            grid.CurrentCell = grid[0, 1 - moved];
+            grid.ClearSelection();
+            grid.Rows[moved].Selected = true;
+            Dialogs.Call(form, "dataGridView1_KeyDown", grid, new KeyEventArgs(Keys.Delete));
+            Pump();
             Assert.Equal("Child record available against this rate", Dialogs.Messages.Last());
-            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM Stockmaster WHERE Itemcode = 'MTM1'"));
-            Assert.Equal(40m, Dialogs.Field<DataGridView>(form, "dataGridView1")["mrp", 0].Value);
+            Assert.Equal(2, Scalar("SELECT COUNT(*) FROM Stockmaster WHERE Itemcode = 'MTM1'"));
+            Assert.Equal(40m, grid["mrp", moved].Value);
         }
 
         [Fact]
